@@ -1,0 +1,7 @@
+namespace AlriLin.housesale.customer
+{
+    public partial class houseDetail
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

@@ -1,0 +1,7 @@
+namespace AlriLin.housesale.customer
+{
+    public partial class houseDetailAdd
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

@@ -1,0 +1,16 @@
+namespace AlriLin.housesale.sysconfig
+{
+    public partial class bonusFormula
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlHead Head1;
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        protected global::DevExpress.Web.ASPxMenu.ASPxPopupMenu ASPxPopupMenu1;
+        protected global::System.Web.UI.WebControls.LinqDataSource linqDataProjectNo;
+        protected global::System.Web.UI.ScriptManager ScriptManager1;
+        protected global::System.Web.UI.UpdatePanel UpdatePanel1;
+        protected global::DevExpress.Web.ASPxGridView.Export.ASPxGridViewExporter gridExport;
+        protected global::DevExpress.Web.ASPxMenu.ASPxMenu ASPxMenu1;
+        protected global::DevExpress.Web.ASPxGridView.ASPxGridView grid;
+        protected global::System.Web.UI.WebControls.SqlDataSource SqlDataSource1;
+    }
+}

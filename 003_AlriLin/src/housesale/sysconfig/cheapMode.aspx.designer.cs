@@ -1,0 +1,17 @@
+namespace AlriLin.housesale.sysconfig
+{
+    public partial class cheapMode
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        protected global::DevExpress.Web.ASPxMenu.ASPxPopupMenu ASPxPopupMenu1;
+        protected global::System.Web.UI.WebControls.SqlDataSource linqDataProjectNo;
+        protected global::System.Web.UI.WebControls.SqlDataSource SqlDataSource1;
+        protected global::System.Web.UI.ScriptManager ScriptManager1;
+        protected global::System.Web.UI.UpdatePanel UpdatePanel1;
+        protected global::DevExpress.Web.ASPxGridView.Export.ASPxGridViewExporter gridExport;
+        protected global::System.Web.UI.WebControls.HiddenField myhidden;
+        protected global::DevExpress.Web.ASPxCallback.ASPxCallback ASPxCallback1;
+        protected global::DevExpress.Web.ASPxMenu.ASPxMenu ASPxMenu1;
+        protected global::DevExpress.Web.ASPxGridView.ASPxGridView grid1;
+    }
+}

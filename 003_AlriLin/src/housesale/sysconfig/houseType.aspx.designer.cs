@@ -1,0 +1,21 @@
+namespace AlriLin.housesale.sysconfig
+{
+    public partial class houseType
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlHead Head1;
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        protected global::DevExpress.Web.ASPxMenu.ASPxPopupMenu ASPxPopupMenu1;
+        protected global::System.Web.UI.ScriptManager ScriptManager1;
+        protected global::System.Web.UI.UpdatePanel UpdatePanel1;
+        protected global::DevExpress.Web.ASPxGridView.Export.ASPxGridViewExporter gridExport;
+        protected global::DevExpress.Web.ASPxCallback.ASPxCallback ASPxCallback1;
+        protected global::DevExpress.Web.ASPxCallback.ASPxCallback ASPxCallback2;
+        protected global::DevExpress.Web.ASPxHiddenField.ASPxHiddenField ASPxHiddenField1;
+        protected global::System.Web.UI.WebControls.SqlDataSource SqlDataSource1;
+        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataToward;
+        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataUpdateType;
+        protected global::System.Web.UI.WebControls.SqlDataSource linqDataProjectNo;
+        protected global::DevExpress.Web.ASPxMenu.ASPxMenu ASPxMenu2;
+        protected global::DevExpress.Web.ASPxGridView.ASPxGridView grid1;
+    }
+}

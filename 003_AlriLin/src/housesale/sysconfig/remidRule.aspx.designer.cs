@@ -1,0 +1,13 @@
+namespace AlriLin.housesale.sysconfig
+{
+    public partial class remidRule
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        protected global::System.Web.UI.ScriptManager ScriptManager1;
+        protected global::System.Web.UI.UpdatePanel UpdatePanel1;
+        protected global::DevExpress.Web.ASPxCallback.ASPxCallback ASPxCallback1;
+        protected global::DevExpress.Web.ASPxMenu.ASPxMenu ASPxMenu1;
+        protected global::DevExpress.Web.ASPxGridView.ASPxGridView grid1;
+        protected global::System.Web.UI.WebControls.SqlDataSource SqlDataSource1;
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using AlriLinDB;
+
+namespace AlriLin
+{
+    public partial class notice : System.Web.UI.Page
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (!this.Context.User.Identity.IsAuthenticated)
+            {
+                Response.Redirect("default.aspx");
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System.ServiceModel;
+
+namespace WSServiceLibrary
+{
+    [ServiceBehavior(IncludeExceptionDetailInFaults = true)]
+    public class RenbeZoService : IRenbeZoService
+    {
+    }
+}
