@@ -126,7 +126,7 @@ namespace AlriLin.housesale.houseBuild
                          where p.rowID.ToString() == s_rowid
                          select p;
                 var q = from p in DB.uploadFileImage
-                        where p.YWrowID.ToString() == rid
+                        where p.YWrowID.ToString() == s_rowid
                         select p;
                 List<AlriLinDB.buildingBase> Lqb = qb.ToList();
                 if (Lqb.Count == 0)

@@ -12,9 +12,9 @@ namespace AlriLin.housesale.houseBuild
         protected global::DevExpress.Web.ASPxMenu.ASPxMenu ASPxMenu2;
         protected global::DevExpress.Web.ASPxGridView.ASPxGridView grid1;
         protected global::System.Web.UI.WebControls.SqlDataSource SqlDataSource1;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataSource4;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataSource3;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataSource2;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataSource1;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataSource4;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataSource3;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataSource2;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataSource1;
     }
 }

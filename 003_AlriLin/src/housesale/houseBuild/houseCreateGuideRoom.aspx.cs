@@ -62,6 +62,7 @@ namespace AlriLin.housesale.houseBuild
 
             }
             #endregion--参数传递--
+            if (!IsPostBack)
             refreshData(projectNo,buildingNo,unitNo,roomNo);
             loadHoldsTypeList(projectNo);
         }
@@ -323,7 +324,7 @@ namespace AlriLin.housesale.houseBuild
                     //holdsNo
                     houseList[0].holdsNo = ASPxCB_holdsName.SelectedItem.Value.ToString();
                     //holdsName
-                    houseList[0].houseName = myASPxHiddenField.Get("holdsName").ToString();
+                    houseList[0].holdsName = myASPxHiddenField.Get("holdsName").ToString();
                     //regDate
                     houseList[0].regDate = DateTime.Now;
                     //regPerson
