@@ -31,7 +31,7 @@ namespace AlriLin.power {
         
         protected global::System.Web.UI.WebControls.Panel Panel1;
         
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataSource1;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataSource1;
         
         protected global::DevExpress.Web.ASPxGridView.ASPxGridView ASPxGridView1;
     }

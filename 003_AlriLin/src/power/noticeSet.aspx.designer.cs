@@ -8,7 +8,7 @@ namespace AlriLin.power
         protected global::System.Web.UI.UpdatePanel UpdatePanel1;
         protected global::DevExpress.Web.ASPxGridView.Export.ASPxGridViewExporter gridExport;
         protected global::DevExpress.Web.ASPxCallback.ASPxCallback ASPxCallback1;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataSource1;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataSource1;
         protected global::System.Web.UI.WebControls.SqlDataSource SqlDataSource1;
         protected global::System.Web.UI.WebControls.HiddenField HiddenField1;
         protected global::DevExpress.Web.ASPxMenu.ASPxMenu ASPxMenu1;

@@ -9,8 +9,8 @@ namespace AlriLin.housesale.sysconfig
         protected global::DevExpress.Web.ASPxCallback.ASPxCallback ASPxCallback1;
         protected global::DevExpress.Web.ASPxHiddenField.ASPxHiddenField ASPxHiddenField1;
         protected global::System.Web.UI.WebControls.SqlDataSource linqDataProjectNo;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataToward;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataUpdateType;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataToward;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataUpdateType;
         protected global::DevExpress.Web.ASPxEditors.ASPxComboBox projectNoComo;
         protected global::DevExpress.Web.ASPxEditors.ASPxTextBox holdsNo;
         protected global::DevExpress.Web.ASPxEditors.ASPxTextBox holdsName;
