@@ -48,6 +48,7 @@ namespace AlriLin.housesale.StatReport
             ViewState["projectno"] = ASPxCB_projectNo.Value == null ? proDef : ASPxCB_projectNo.Value.ToString();
             ViewState["buildno"] = String.IsNullOrEmpty(buildNoText.Text) ? buDef : buildNoText.Text;
             ViewState["rowLimit"] = string.IsNullOrEmpty(rowText.Text) ? rowDef : rowText.Text;
+            ReportViewer1.Report = creatRPT();
             ReportViewer1.DataBind();
         }
 

@@ -42,11 +42,11 @@ namespace AlriLin.housesale.houseGathering
         protected DevExpress.Web.ASPxEditors.ASPxTextBox oweNote;
         protected DevExpress.Web.ASPxEditors.ASPxDateEdit refundDate;
         protected DevExpress.Web.ASPxEditors.ASPxTextBox Note;
-        protected System.Web.UI.WebControls.LinqDataSource LinqDataSource1;
-        protected System.Web.UI.WebControls.LinqDataSource list1;
-        protected System.Web.UI.WebControls.LinqDataSource LinqDataSource2;
-        protected System.Web.UI.WebControls.LinqDataSource list2;
-        protected System.Web.UI.WebControls.LinqDataSource list3;
+        protected System.Web.UI.WebControls.SqlDataSource LinqDataSource1;
+        protected System.Web.UI.WebControls.SqlDataSource list1;
+        protected System.Web.UI.WebControls.SqlDataSource LinqDataSource2;
+        protected System.Web.UI.WebControls.SqlDataSource list2;
+        protected System.Web.UI.WebControls.SqlDataSource list3;
 
         protected void Page_Load(object sender, EventArgs e)
         {

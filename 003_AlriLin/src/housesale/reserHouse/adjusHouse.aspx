@@ -1,0 +1,44 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="AlriLin.housesale.reserHouse.adjusHouse" %>
+<!DOCTYPE html>
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head id="Head1" runat="server">
+<meta charset="utf-8" />
+<title>面积补差</title>
+<script type="text/javascript">
+function q(n) { var m = new RegExp('[?&]' + n + '=([^&]*)').exec(location.search); return m ? decodeURIComponent(m[1]) : ''; }
+function show(r) { document.getElementById("msg").innerHTML = r; }
+function done(r) { show(r == 't' ? '保存成功' : (r == 'f' ? '保存失败' : r)); }
+</script>
+</head>
+<body>
+<form id="form1" runat="server">
+<dx:ASPxCallback ID="ASPxCallback2" runat="server" ClientInstanceName="ASPxCallback2" OnCallback="ASPxCallback2_Callback"><ClientSideEvents CallbackComplete="function(s,e){if (e.parameter == '0') done(e.result); else { adjusArea.SetText(s.cp_adjusArea); newSaleTotal.SetText(s.cp_newSaleTotal); adjusMoney.SetText(s.cp_adjusMoney); }}" /></dx:ASPxCallback>
+<table>
+<tr><td>业务编号</td><td><dx:ASPxTextBox ID="businessNo" runat="server" ClientInstanceName="businessNo" /></td></tr>
+<tr><td>合同号</td><td><dx:ASPxTextBox ID="contractNo" runat="server" ClientInstanceName="contractNo" /></td></tr>
+<tr><td>房号</td><td><dx:ASPxTextBox ID="houseNo" runat="server" ClientInstanceName="houseNo" /></td></tr>
+<tr><td>房屋名称</td><td><dx:ASPxTextBox ID="houseName" runat="server" ClientInstanceName="houseName" /></td></tr>
+<tr><td>签约日期</td><td><dx:ASPxTextBox ID="signingDate" runat="server" ClientInstanceName="signingDate" /></td></tr>
+<tr><td>置业顾问</td><td><dx:ASPxTextBox ID="salePerson" runat="server" ClientInstanceName="salePerson" /></td></tr>
+<tr><td>销售面积</td><td><dx:ASPxTextBox ID="saleArea" runat="server" ClientInstanceName="saleArea" /></td></tr>
+<tr><td>单价</td><td><dx:ASPxTextBox ID="salePrice" runat="server" ClientInstanceName="salePrice" /></td></tr>
+<tr><td>总价</td><td><dx:ASPxTextBox ID="saleTotal" runat="server" ClientInstanceName="saleTotal" /></td></tr>
+<tr><td>优惠合计</td><td><dx:ASPxTextBox ID="cheapTotal" runat="server" ClientInstanceName="cheapTotal" /></td></tr>
+<tr><td>其他费用</td><td><dx:ASPxTextBox ID="ohterMoney" runat="server" ClientInstanceName="ohterMoney" /></td></tr>
+<tr><td>成交总价</td><td><dx:ASPxTextBox ID="totalMoney" runat="server" ClientInstanceName="totalMoney" /></td></tr>
+<tr><td>客户</td><td><dx:ASPxTextBox ID="customerName" runat="server" ClientInstanceName="customerName" /></td></tr>
+<tr><td>证件号</td><td><dx:ASPxTextBox ID="cardID" runat="server" ClientInstanceName="cardID" /></td></tr>
+<tr><td>oldSaleArea</td><td><dx:ASPxTextBox ID="oldSaleArea" runat="server" ClientInstanceName="oldSaleArea" /></td></tr>
+<tr><td>newSaleArea</td><td><dx:ASPxTextBox ID="newSaleArea" runat="server" ClientInstanceName="newSaleArea"><ClientSideEvents ValueChanged="function(s,e){ASPxCallback2.PerformCallback('1');}" /></dx:ASPxTextBox></td></tr>
+<tr><td>oldSaleTotal</td><td><dx:ASPxTextBox ID="oldSaleTotal" runat="server" ClientInstanceName="oldSaleTotal" /></td></tr>
+<tr><td>newSaleTotal</td><td><dx:ASPxTextBox ID="newSaleTotal" runat="server" ClientInstanceName="newSaleTotal" /></td></tr>
+<tr><td>adjusArea</td><td><dx:ASPxTextBox ID="adjusArea" runat="server" ClientInstanceName="adjusArea" /></td></tr>
+<tr><td>adjusMoney</td><td><dx:ASPxTextBox ID="adjusMoney" runat="server" ClientInstanceName="adjusMoney" /></td></tr>
+<tr><td>shouldDate</td><td><dx:ASPxDateEdit ID="shouldDate" runat="server" ClientInstanceName="shouldDate" /></td></tr>
+<tr><td>备注</td><td><dx:ASPxTextBox ID="Note" runat="server" ClientInstanceName="Note" /></td></tr>
+</table>
+<input type="button" value="计算" onclick="ASPxCallback2.PerformCallback('1')" /> <input type="button" value="保存" onclick="ASPxCallback2.PerformCallback('0')" /> <a href="javascript:history.back()">返回</a>
+<span id="msg"></span>
+</form>
+</body>
+</html>
