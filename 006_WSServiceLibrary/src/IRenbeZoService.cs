@@ -1,0 +1,9 @@
+using System.ServiceModel;
+
+namespace WSServiceLibrary
+{
+    [ServiceContract]
+    public interface IRenbeZoService
+    {
+    }
+}
