@@ -262,6 +262,7 @@ namespace SqlServerStandIn
                 else if (k.Is("isnull") && Next(t, i, "(")) t[i] = new Tok(TokKind.Word, "COALESCE");
                 else if (k.Is("like")) t[i] = new Tok(TokKind.Word, "ILIKE");
                 else if (k.Is("convert") && Next(t, i, "(")) Convert(t, i);
+                else if (k.Is("dateadd") && Next(t, i, "(")) DateAdd(t, i);
                 else if ((k.Is("count") || k.Is("count_big")) && Next(t, i, "("))
                 {
                     int close = Close(t, i + 1);
@@ -311,7 +312,7 @@ namespace SqlServerStandIn
                 var prev = i > 0 ? st[i - 1] : null;
                 string lower = k.Text.ToLowerInvariant(), actual = null;
                 bool afterDot = prev != null && prev.IsPunct(".");
-                if (prev != null && prev.IsPunct("(") && i > 1 && st[i - 2].Is("convert")) { t.Add(k); continue; }
+                if (prev != null && prev.IsPunct("(") && i > 1 && (st[i - 2].Is("convert") || st[i - 2].Is("dateadd"))) { t.Add(k); continue; }
                 if (Next(st, i, "("))
                 {
                     Catalog.Proc p;
@@ -343,18 +344,48 @@ namespace SqlServerStandIn
         static void Convert(List<Tok> t, int i)
         {
             int close = Close(t, i + 1);
+            var args = Args(t, i + 1, close);
+            var repl = new List<Tok> { new Tok(TokKind.Word, "CAST"), new Tok(TokKind.Punct, "(") };
+            repl.AddRange(args[1]);
+            repl.Add(new Tok(TokKind.Word, "AS"));
+            repl.Add(new Tok(TokKind.Word, PgType(args[0])));
+            repl.Add(new Tok(TokKind.Punct, ")"));
+            t.RemoveRange(i, close - i + 1);
+            t.InsertRange(i, repl);
+        }
+
+        static List<List<Tok>> Args(List<Tok> t, int open, int close)
+        {
             var args = new List<List<Tok>> { new List<Tok>() };
             int depth = 0;
-            for (int j = i + 2; j < close; j++)
+            for (int j = open + 1; j < close; j++)
             {
                 if (t[j].IsPunct("(")) depth++; else if (t[j].IsPunct(")")) depth--;
                 if (depth == 0 && t[j].IsPunct(",")) { args.Add(new List<Tok>()); continue; }
                 args[args.Count - 1].Add(t[j]);
             }
-            var repl = new List<Tok> { new Tok(TokKind.Word, "CAST"), new Tok(TokKind.Punct, "(") };
+            return args;
+        }
+
+        static readonly Dictionary<string, string> DateParts = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "year", "year" }, { "yy", "year" }, { "yyyy", "year" }, { "month", "month" }, { "mm", "month" }, { "m", "month" },
+            { "day", "day" }, { "dd", "day" }, { "d", "day" }, { "week", "week" }, { "wk", "week" }, { "hour", "hour" }, { "hh", "hour" },
+            { "minute", "minute" }, { "mi", "minute" }, { "n", "minute" }, { "second", "second" }, { "ss", "second" }, { "s", "second" },
+            { "millisecond", "millisecond" }, { "ms", "millisecond" }
+        };
+
+        /// <summary>DATEADD(part, n, date) becomes (date + (n) * INTERVAL '1 part').</summary>
+        static void DateAdd(List<Tok> t, int i)
+        {
+            int close = Close(t, i + 1);
+            var args = Args(t, i + 1, close);
+            var repl = new List<Tok> { new Tok(TokKind.Punct, "("), new Tok(TokKind.Word, "CAST"), new Tok(TokKind.Punct, "(") };
+            repl.AddRange(args[2]);
+            repl.AddRange(Words("AS timestamp ) + ("));
             repl.AddRange(args[1]);
-            repl.Add(new Tok(TokKind.Word, "AS"));
-            repl.Add(new Tok(TokKind.Word, PgType(args[0])));
+            repl.AddRange(Words(") * INTERVAL"));
+            repl.Add(new Tok(TokKind.String, "1 " + DateParts[args[0][0].Text]));
             repl.Add(new Tok(TokKind.Punct, ")"));
             t.RemoveRange(i, close - i + 1);
             t.InsertRange(i, repl);
