@@ -1,0 +1,43 @@
+// Stands in for DevExpress v11.1 (DevExpress.Web.ASPxGridLookup): a drop-down that lists the rows of its data
+// source (KeyFieldName as value, TextFormatString over the columns as text); Text is the chosen row's text.
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Linq;
+using System.Web.UI;
+using DevExpress.Web.ASPxClasses;
+using DevExpress.Web.ASPxEditors;
+using DevExpress.Web.ASPxGridView;
+
+namespace DevExpress.Web.ASPxGridLookup
+{
+    public class GridLookupProperties
+    {
+        [PersistenceMode(PersistenceMode.InnerProperty)] public ASPxGridViewSettings Settings { get; } = new ASPxGridViewSettings(new StateBag());
+        [PersistenceMode(PersistenceMode.InnerProperty)] public ASPxGridViewBehaviorSettings SettingsBehavior { get; } = new ASPxGridViewBehaviorSettings();
+        [PersistenceMode(PersistenceMode.InnerProperty)] public ASPxGridViewPagerSettings SettingsPager { get; } = new ASPxGridViewPagerSettings(new StateBag());
+    }
+
+    public class ASPxGridLookup : ASPxComboBox
+    {
+        readonly GridViewColumnCollection gridColumns = new GridViewColumnCollection(null);
+
+        public string KeyFieldName { get { return ValueField; } set { ValueField = value; } }
+        public string SelectionMode { get; set; }
+        public bool AutoGenerateColumns { get; set; }
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        public new GridViewColumnCollection Columns { get { return gridColumns; } }
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        public GridLookupProperties GridViewProperties { get; } = new GridLookupProperties();
+
+        public override void DataBind()
+        {
+            base.Columns.Clear();
+            foreach (var c in gridColumns.OfType<GridViewDataColumn>())
+                if (c.Visible && !string.IsNullOrEmpty(c.FieldName)) base.Columns.Add(new ListBoxColumn { FieldName = c.FieldName, Caption = c.Caption });
+            if (string.IsNullOrEmpty(TextFormatString) && base.Columns.Count > 0)
+                TextFormatString = string.Join(" ", Enumerable.Range(0, base.Columns.Count).Select(i => "{" + i + "}"));
+            base.DataBind();
+        }
+    }
+}
