@@ -36,7 +36,7 @@ namespace AlriLin.housesale.customer
         protected DevExpress.Web.ASPxEditors.ASPxDateEdit ASPxDateE_signingDate;
         protected DevExpress.Web.ASPxEditors.ASPxComboBox ASPxCmB_customerSource2;
         protected DevExpress.Web.ASPxEditors.ASPxTextBox customerNo;
-        protected System.Web.UI.WebControls.LinqDataSource LinqDataSource1;
+        protected System.Web.UI.WebControls.SqlDataSource LinqDataSource1;
 
         private string optType;
         private string rowID;

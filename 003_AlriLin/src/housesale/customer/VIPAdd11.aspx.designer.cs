@@ -24,6 +24,6 @@ namespace AlriLin.housesale.customer
         protected global::DevExpress.Web.ASPxEditors.ASPxComboBox ASPxCmB_customerSource2;
         protected global::DevExpress.Web.ASPxEditors.ASPxTextBox customerNo;
         protected global::DevExpress.Web.ASPxEditors.ASPxTextBox proNO;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataSource1;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataSource1;
     }
 }

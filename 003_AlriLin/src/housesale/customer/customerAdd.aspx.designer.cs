@@ -49,20 +49,20 @@ namespace AlriLin.housesale.customer
         protected global::DevExpress.Web.ASPxEditors.ASPxTextBox tx_VIPCode;
         protected global::DevExpress.Web.ASPxEditors.ASPxTextBox tx_VIPDate;
         protected global::System.Web.UI.WebControls.SqlDataSource linqDataProjectNo;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataSource1;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataSource2;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataSource3;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataSource4;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataSource5;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataSource6;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataSource7;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataSource8;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataSource9;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataSource10;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataSource12;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataSource13;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataSource14;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataSource15;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataSource18;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataSource1;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataSource2;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataSource3;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataSource4;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataSource5;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataSource6;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataSource7;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataSource8;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataSource9;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataSource10;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataSource12;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataSource13;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataSource14;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataSource15;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataSource18;
     }
 }

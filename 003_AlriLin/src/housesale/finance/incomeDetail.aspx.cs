@@ -24,9 +24,9 @@ namespace AlriLin.housesale.finance
         protected global::DevExpress.Web.ASPxCallback.ASPxCallback ASPxCallback1;
         protected global::DevExpress.Web.ASPxCallback.ASPxCallback ASPxCallback2;
         protected global::DevExpress.Web.ASPxHiddenField.ASPxHiddenField ASPxHiddenField1;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataAcceptType;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataItemsName;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataPayType;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataAcceptType;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataItemsName;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataPayType;
         protected global::System.Web.UI.WebControls.SqlDataSource SqlDataSource1;
         protected global::DevExpress.Web.ASPxMenu.ASPxMenu ASPxMenu2;
         protected global::DevExpress.Web.ASPxEditors.ASPxComboBox projectNoComo;

@@ -8,9 +8,9 @@ namespace AlriLin.housesale.finance
         protected global::System.Web.UI.UpdatePanel UpdatePanel1;
         protected global::DevExpress.Web.ASPxCallback.ASPxCallback ASPxCallback1;
         protected global::DevExpress.Web.ASPxHiddenField.ASPxHiddenField ASPxHiddenField1;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataAcceptType;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataItemsName;
-        protected global::System.Web.UI.WebControls.LinqDataSource LinqDataPayType;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataAcceptType;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataItemsName;
+        protected global::System.Web.UI.WebControls.SqlDataSource LinqDataPayType;
         protected global::DevExpress.Web.ASPxEditors.ASPxTextBox businessNo;
         protected global::DevExpress.Web.ASPxEditors.ASPxTextBox houseNo;
         protected global::DevExpress.Web.ASPxEditors.ASPxTextBox houseName;

@@ -64,7 +64,8 @@ namespace  AlriLin.housesale.finance
             {
                 using (RenbeZoDataClassesDataContext db = new RenbeZoDataClassesDataContext())
                 {
-                    AlriLinDB.invoiceDetail rec = new invoiceDetail();
+                    AlriLinDB.invoiceDetail rec = new AlriLinDB.invoiceDetail();
+                    rec.rowID = Guid.NewGuid();
                 
                     rec.businessNo = businessNo.Text;
                     rec.houseNo = houseNo.Text;

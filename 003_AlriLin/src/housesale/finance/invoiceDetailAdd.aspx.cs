@@ -71,6 +71,7 @@ namespace AlriLin.housesale.finance
                 using (AlriLinDB.RenbeZoDataClassesDataContext db = new AlriLinDB.RenbeZoDataClassesDataContext())
                 {
                     AlriLinDB.invoiceDetail objItem = new AlriLinDB.invoiceDetail();
+                    objItem.rowID = Guid.NewGuid();
                     objItem.businessNo = businessNo.Text;
                     objItem.houseNo = houseNo.Text;
                     objItem.houseName = houseName.Text;
