@@ -1,0 +1,183 @@
+using System;
+using System.Linq;
+using Tests.Fixture;
+using Xunit;
+using static Tests.Pages.PageKit;
+
+namespace Tests.Pages
+{
+    /// <summary>Jobs W25–W29: projects, buildings, units and the generated layout, rooms, the room-state board.</summary>
+    public class BuildPagesTests
+    {
+        const string Dir = "housesale/houseBuild/";
+
+        /// <summary>Adds a project through projectAdd (which makes it the session's current project); returns its projectNo.</summary>
+        internal static string NewProject(SiteClient client, string name)
+        {
+            string rowID = Call(client, client.Get("housesale/project/projectAdd.aspx?opt=a"), "ASPxCallback1", "0", "ASPxTextBox_projectName", name);
+            return One("SELECT projectNo FROM projectDeatil WHERE rowID = @p0", Guid.Parse(rowID));
+        }
+
+        /// <summary>Adds a building to the current project through houseCreateGuide; returns the callback's answer.</summary>
+        static string NewBuilding(SiteClient client, string name)
+        {
+            return Call(client, client.Get(Dir + "houseCreateGuide.aspx"), "ASPxCallback1", "0", "ASPxTB_buildingName", name,
+                "ASPxCB_buildingType", Code("楼栋类别"), "ASPxCB_layerCount", Code("层数"), "ASPxCB_houseType", Code("房屋类别"));
+        }
+
+        static string Code(string type) { return One("SELECT MIN(code) FROM codeDictionary WHERE typeName = @p0", type); }
+
+        static string AddUnit(SiteClient client, string no, string lines, string columns)
+        {
+            return Call(client, client.Get(Dir + "houseCreateGuideUnitAdd.aspx?opt=a"), "ASPxCallback1", "0",
+                "unitNo", no, "unitName", no + "单元", "roomNum", "", "lineCount", lines, "columnCount", columns);
+        }
+
+        static string GenerateLayout(SiteClient client, string buildingNo)
+        {
+            return Call(client, client.Get(Dir + "houseCreateGuide.aspx"), "ASPxCallback2", "0",
+                "ASPxHiddenField1", "{\"buildingNo\":\"" + buildingNo + "\"}");
+        }
+
+        /// <summary>A project with one building of two units (3×2 and 2×2 rooms) laid out through the pages; the session's
+        /// current project and building are these. Returns the projectNo.</summary>
+        internal static string LaidOutProject(SiteClient client, string name)
+        {
+            string projectNo = NewProject(client, name);
+            Assert.Equal("001", NewBuilding(client, name + "1号楼"));
+            Assert.Equal("t", AddUnit(client, "01", "3", "2"));
+            Assert.Equal("t", AddUnit(client, "02", "2", "2"));
+            Assert.Equal("0", GenerateLayout(client, "001"));
+            return projectNo;
+        }
+
+        [Fact]
+        public void W25_projects_are_added_edited_listed_made_current_and_deleted_within_the_licence()
+        {
+            int before = int.Parse(One("SELECT COUNT(*) FROM projectDeatil"));
+            var client = TestSite.SignIn(projectReg: (before + 2).ToString());
+            string add = "housesale/project/projectAdd.aspx?opt=a";
+            string id1 = Call(client, client.Get(add), "ASPxCallback1", "0", "ASPxTextBox_projectName", "东湖花园", "ASPxTextBox_saleTel", "0101");
+            string id2 = Call(client, client.Get(add), "ASPxCallback1", "0", "ASPxTextBox_projectName", "西湖花园");
+            Assert.Equal("超注册限制", Call(client, client.Get(add), "ASPxCallback1", "0", "ASPxTextBox_projectName", "南湖花园"));
+            Assert.Equal((before + 2).ToString(), One("SELECT COUNT(*) FROM projectDeatil"));
+            var row = Rows("SELECT projectNo, saleTel FROM projectDeatil WHERE rowID = @p0", Guid.Parse(id1)).Rows[0];
+            Assert.Equal(7, row["projectNo"].ToString().Trim().Length);
+            Assert.Equal("0101", row["saleTel"]);
+
+            var edit = client.Get("housesale/project/projectAdd.aspx?opt=e&rowID=" + id1);
+            Assert.Equal("东湖花园", Field(edit, "ASPxTextBox_projectName"));
+            Assert.Equal(id1, Call(client, edit, "ASPxCallback1", "0", "ASPxTextBox_saleTel", "0202"));
+            Assert.Equal("0202", One("SELECT saleTel FROM projectDeatil WHERE rowID = @p0", Guid.Parse(id1)));
+
+            var list = client.Get("housesale/project/projectList.aspx");
+            Assert.Contains("东湖花园", list.Html);
+            Assert.Contains("西湖花园", list.Html);
+            Call(client, list, "ASPxCallback2", id2);
+            Assert.Equal("西湖花园", Field(client.Get(Dir + "houseCreateGuide.aspx"), "ASPxTB_ProjectName"));
+            Call(client, list, "ASPxCallback1", id1);
+            Assert.Equal("0", One("SELECT COUNT(*) FROM projectDeatil WHERE rowID = @p0", Guid.Parse(id1)));
+        }
+
+        [Fact]
+        public void W26_buildings_are_added_within_the_licence_edited_listed_and_deleted()
+        {
+            int before = int.Parse(One("SELECT COUNT(*) FROM buildingBase"));
+            var client = TestSite.SignIn(buildNoReg: (before + 2).ToString());
+            string projectNo = NewProject(client, "楼栋项目");
+            Assert.Equal(projectNo, Field(client.Get(Dir + "houseCreateGuide.aspx"), "ASPxTB_ProjectNo"));
+            Assert.Equal("001", NewBuilding(client, "1号楼"));
+            Assert.Equal("002", NewBuilding(client, "2号楼"));
+            Assert.Equal("超注册限制", NewBuilding(client, "3号楼"));
+            Assert.Equal("2", One("SELECT COUNT(*) FROM buildingBase WHERE projectNo = @p0", projectNo));
+
+            string id1 = One("SELECT rowID FROM buildingBase WHERE projectNo = @p0 AND buildingsNo = '001'", projectNo);
+            var edit = client.Get(Dir + "houseCreateGuideBuildAdd.aspx?opt=e&rowID=" + id1);
+            Assert.Equal("1号楼", Field(edit, "ASPxTB_buildingName"));
+            Assert.Equal(id1, Call(client, edit, "ASPxCallback1", "0", "ASPxTB_buildingName", "一号楼"));
+            Assert.Equal("一号楼", One("SELECT buildingsName FROM buildingBase WHERE rowID = @p0", Guid.Parse(id1)));
+
+            var list = client.Get(Dir + "houseCreateGuideBuild.aspx");
+            Assert.Contains("一号楼", list.Html);
+            Assert.Contains("2号楼", list.Html);
+            string id2 = One("SELECT rowID FROM buildingBase WHERE projectNo = @p0 AND buildingsNo = '002'", projectNo);
+            Assert.Equal("1", One("SELECT COUNT(*) FROM uploadFileImage WHERE YWrowID = @p0", id2));
+            Call(client, list, "ASPxCallback1", "2", "grid1$S", "{\"sel\":[\"" + id2 + "\"]}");
+            Assert.Equal("1", One("SELECT COUNT(*) FROM buildingBase WHERE projectNo = @p0", projectNo));
+            Assert.Equal("0", One("SELECT COUNT(*) FROM uploadFileImage WHERE YWrowID = @p0", id2));
+        }
+
+        [Fact]
+        public void W27_units_are_entered_and_the_layout_is_generated()
+        {
+            var client = TestSite.SignIn();
+            string projectNo = NewProject(client, "单元项目");
+            Assert.Equal("001", NewBuilding(client, "1号楼"));
+
+            var guide = client.Get(Dir + "houseCreateGuide.aspx");
+            string grid = Name(guide, "grid1$S").Replace("$S", "");
+            var form = client.PostBack(guide, null, grid, "NEW");
+            client.PostBack(form, Form(form, "E_unitNo", "01", "E_unitName", "一单元", "E_roomNum", "6", "E_lineCount", "3", "E_columnCount", "2"), grid, "UPDATE");
+            Assert.Equal("t", AddUnit(client, "02", "2", "2"));
+            Assert.Throws<InvalidOperationException>(() => AddUnit(client, "03", "2", ""));
+            Assert.Equal("2", One("SELECT COUNT(*) FROM buildingUnit WHERE projectNo = @p0", projectNo));
+
+            Assert.Equal("0", GenerateLayout(client, "001"));
+            var rooms = Rows("SELECT houseNo, unitNo, houseState FROM buildingUnitDetail WHERE projectNo = @p0 AND buildingsNo = '001'", projectNo);
+            Assert.Equal(3 * 2 + 2 * 2, rooms.Rows.Count);
+            Assert.Equal(6, rooms.Select("unitNo = '01'").Length);
+            Assert.All(rooms.Select(), r => Assert.Equal("01", r["houseState"]));
+            Assert.All(rooms.Select(), r => Assert.StartsWith(projectNo + "001", r["houseNo"].ToString()));
+            Assert.Equal("10", One("SELECT COUNT(*) FROM houseDetail WHERE projectNo = @p0", projectNo));
+        }
+
+        [Fact]
+        public void W28_room_attributes_are_saved_and_only_unsold_rooms_deleted()
+        {
+            var client = TestSite.SignIn();
+            string projectNo = LaidOutProject(client, "房屋项目");
+            var houses = Rows("SELECT houseNo FROM buildingUnitDetail WHERE projectNo = @p0 ORDER BY houseNo", projectNo).Select().Select(r => r[0].ToString()).ToList();
+            Exec("INSERT INTO houseType (rowID, projectNo, holdsNo, holdsName, buildArea, saleArea) VALUES (NEWID(), @p0, 'A1', '两室一厅', 95.5, 88)", projectNo);
+
+            string url = Dir + "houseCreatGuideroom.aspx?houseNo=" + houses[0] + "&projectNo=" + projectNo;
+            var page = client.Get(url);
+            Assert.Equal(houses[0], Field(page, "houseNoASPxTextBox"));
+            string json = client.Callback(page, "ASPxCallback1", "0", Form(page, "holdsName", "A1"));
+            Assert.Equal("95.5", Prop(json, "cp_buildAreaASPxTextBox"));
+            Call(client, page, "ASPxCallback2", "0", "holdsName", "A1", "saleAreaASPxTextBox", "90", "salePriceASPxTextBox", "8000");
+            var saved = Rows("SELECT holdsNo, saleArea, salePrice FROM houseDetail WHERE houseNo = @p0", houses[0]).Rows[0];
+            Assert.Equal("A1", saved["holdsNo"]);
+            Assert.Equal(90.0, Convert.ToDouble(saved["saleArea"]));
+            Assert.Equal(8000.0, Convert.ToDouble(saved["salePrice"]));
+
+            Exec("UPDATE buildingUnitDetail SET houseState = '05' WHERE houseNo = @p0", houses[2]);
+            Assert.Equal("e", Call(client, client.Get(Dir + "houseCreatGuideroom.aspx?houseNo=" + houses[2] + "&projectNo=" + projectNo), "ASPxCallback3", "0"));
+            Assert.Equal("d", Call(client, client.Get(Dir + "houseCreatGuideroom.aspx?houseNo=" + houses[1] + "&projectNo=" + projectNo), "ASPxCallback3", "0"));
+            Assert.Equal("0", One("SELECT COUNT(*) FROM buildingUnitDetail WHERE houseNo = @p0", houses[1]));
+            Assert.Equal("0", One("SELECT COUNT(*) FROM houseDetail WHERE houseNo = @p0", houses[1]));
+            Assert.Equal("1", One("SELECT COUNT(*) FROM houseDetail WHERE houseNo = @p0", houses[2]));
+        }
+
+        [Fact]
+        public void W29_the_board_colours_rooms_by_state_and_holds_and_releases_a_room()
+        {
+            var client = TestSite.SignIn();
+            string projectNo = LaidOutProject(client, "房态项目");
+            string house = One("SELECT MIN(houseNo) FROM buildingUnitDetail WHERE projectNo = @p0", projectNo);
+            Func<string, string> color = code => One("SELECT Color FROM houseState WHERE code = @p0", code);
+
+            var board = client.Get(Dir + "houseBuildList1.aspx?menuType=yldj");
+            Assert.Contains("预留/取消预留", board.Html);
+            Assert.DoesNotContain("预订登记", board.Html);
+            Assert.Equal(10, System.Text.RegularExpressions.Regex.Matches(board.Html, "houseState='01'").Count);
+            Assert.Contains("background-color:" + color("01") + ";' roomCode='" + house + "'", board.Html);
+
+            Assert.Equal("02", Call(client, board, "ASPxCallback1", "2", "hiddenHouseNo", house));
+            Assert.Equal("02", One("SELECT houseState FROM buildingUnitDetail WHERE houseNo = @p0", house));
+            string cells = Call(client, board, "ASPxCallback_loadRoom", projectNo + ":001");
+            Assert.Contains("background-color:" + color("02") + ";' roomCode='" + house + "'", cells);
+            Assert.Equal("01", Call(client, board, "ASPxCallback1", "1", "hiddenHouseNo", house));
+            Assert.Equal("01", One("SELECT houseState FROM buildingUnitDetail WHERE houseNo = @p0", house));
+        }
+    }
+}

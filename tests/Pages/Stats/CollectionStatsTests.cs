@@ -1,0 +1,118 @@
+using System;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Tests.Fixture;
+using Xunit;
+using static Tests.Pages.PageKit;
+
+namespace Tests.Pages
+{
+    /// <summary>Jobs W40–W43: loan receipts, receivables, commission, sales statistics and the sales-control report.</summary>
+    public class CollectionStatsTests
+    {
+        const string Dir = "housesale/houseGathering/";
+
+        /// <summary>A project with one room sold outright (total 970000: 20000 deposit, 280000 down, 700000 commercial loan).</summary>
+        static string[] SoldRoom(SiteClient client, string name)
+        {
+            string p = SalesPagesTests.SaleProject(client, name);
+            string h = One("SELECT MIN(houseNo) FROM buildingUnitDetail WHERE projectNo = @p0", p);
+            Assert.Equal("t", SalesPagesTests.Sell(client, "housesale/reserHouse/apprHouseAdd.aspx?houseNO=" + h + "&bussionNo=null&bussionType=xsdj", SalesPagesTests.Emp(p, "张三")));
+            return new[] { p, h, One("SELECT businessNo FROM buildingUnitDetail WHERE houseNo = @p0", h) };
+        }
+
+        /// <summary>The posted name of a button (buttons are not among a page's fields).</summary>
+        static string Button(SitePage page, string id)
+        {
+            var m = Regex.Match(page.Html, "name=\"([^\"]*\\$)?" + id + "\"");
+            return m.Success ? m.Groups[1].Value + id : id;
+        }
+
+        [Fact]
+        public void W40_loan_money_received_is_recorded_and_the_board_sees_the_loan_paid()
+        {
+            var client = TestSite.SignIn();
+            var s = SoldRoom(client, "贷款项目");
+            var board = client.Get("housesale/houseBuild/houseBuildList1.aspx?menuType=sydkdj");
+            Assert.Equal("1", Call(client, board, "ASPxCallback3", s[2]));
+            Assert.Equal("2", Call(client, board, "ASPxCallback2", s[2]));
+
+            var page = client.Get(Dir + "reserveLoans.aspx?itemNo=0301&bussionNo=" + s[2] + "&houseNO=" + s[1]);
+            Assert.Equal("700000", Field(page, "totleShouldMoney"));
+            Assert.Throws<InvalidOperationException>(() => Call(client, page, "ASPxCallback2", "0", "acceptMoney", ""));
+            Assert.Equal("t", Call(client, page, "ASPxCallback2", "0", "acceptMoney", "700000", "acceptVouchers", "V-001"));
+            var row = Rows("SELECT acceptMoney, acceptType, Note FROM houseGatheringDetail WHERE businessNo = @p0", s[2]);
+            Assert.Equal(1, row.Rows.Count);
+            Assert.Equal(700000, Convert.ToDouble(row.Rows[0]["acceptMoney"]));
+            Assert.Equal("05", row.Rows[0]["acceptType"]);
+            Assert.Equal("0", Call(client, board, "ASPxCallback3", s[2]));
+        }
+
+        [Fact]
+        public void W41_receivables_are_listed_and_a_payment_and_an_owe_note_recorded()
+        {
+            var client = TestSite.SignIn();
+            var s = SoldRoom(client, "收款项目");
+            Assert.Contains(s[2], client.Get(Dir + "houseGatheringList.aspx").Html);
+
+            var page = client.Get(Dir + "houseGatheringOperation.aspx?businessNo=" + s[2]);
+            Assert.Equal(s[1], Field(page, "houseNo"));
+            Assert.Contains("首付", page.Html);
+            string item = One("SELECT rowID FROM houseGatheringItems WHERE businessNo = @p0 AND itemNo = '0103'", s[2]);
+            string[] picked = Call(client, page, "ASPxCallback1", item).Split(',');
+            Assert.Equal(new[] { "280000", "首付" }, picked.Take(2).ToArray());
+            Assert.Equal("0103", picked[3]);
+
+            Assert.Equal("t", Call(client, page, "ASPxCallback3", "0", "acceptMoney", "280000", "itemsName", "首付", "itemNo", "0103",
+                "roomNo", picked[4], "acceptType", "01", "payType", "01"));
+            Assert.Equal("t", Call(client, page, "ASPxCallback3", "0", "oweFlag", "C", "acceptMoney", "20000", "refundDate", DateTime.Today.AddDays(10).ToString("yyyy-MM-dd")));
+            var rows = Rows("SELECT itemNo, acceptMoney, oweNote FROM houseGatheringDetail WHERE businessNo = @p0 ORDER BY itemNo", s[2]).Select();
+            Assert.Equal(2, rows.Length);
+            Assert.Contains(rows, r => r["itemNo"].ToString() == "0103" && Convert.ToDouble(r["acceptMoney"]) == 280000);
+            Assert.Contains(rows, r => r["oweNote"].ToString().Contains("前付欠款:20000"));
+        }
+
+        [Fact]
+        public void W42_commission_is_computed_from_the_salespersons_formula_and_released()
+        {
+            var client = TestSite.SignIn();
+            var s = SoldRoom(client, "提成项目");
+            var page = client.Get(Dir + "scaleDetail.aspx");
+            Assert.Contains(s[2], page.Html);
+            string grid = Name(page, "ASPxGridView1$S").Replace("$S", "");
+            client.PostBack(page, new System.Collections.Generic.Dictionary<string, string> { { grid + "$S", "{\"sel\":[\"" + s[2] + "\"]}" }, { Button(page, "ASPxButton2"), "计算并发放所选提成" } });
+            var paid = Rows("SELECT rewardMoney, shouldMoney, releasFlag FROM scaleDetail WHERE businessNo = @p0", s[2]);
+            Assert.Equal(1, paid.Rows.Count);
+            Assert.Equal(Convert.ToDouble(paid.Rows[0]["shouldMoney"]) * 0.01, Convert.ToDouble(paid.Rows[0]["rewardMoney"]), 2);
+            Assert.True(Convert.ToDouble(paid.Rows[0]["rewardMoney"]) > 0);
+            Assert.Equal("1", One("SELECT PushMoneyFlag FROM houseSale WHERE businessNo = @p0", s[2]));
+        }
+
+        [Fact]
+        public void W43_sales_control_statistics_sales_detail_and_the_report_follow_the_chosen_project()
+        {
+            var client = TestSite.SignIn();
+            var s = SoldRoom(client, "统计项目");
+            string other = BuildPagesTests.LaidOutProject(client, "对照项目");
+            const string stat = "housesale/StatReport/";
+
+            var control = client.Get(stat + "houseSaleControl.aspx");
+            Assert.Contains("全部", control.Html);
+            var shown = client.PostBack(control, Form(control, "ASPxCB_projectNo", s[0], "buildNoText", "001"));
+            Assert.Contains("统计项目1号楼", shown.Html);
+            Assert.DoesNotContain("对照项目1号楼", shown.Html);
+
+            var detail = client.Get(stat + "houseSaleDetail.aspx");
+            var day = client.PostBack(detail, Form(detail, "ASPxCB_projectNo", s[0], "ASPxDateEdit1", DateTime.Today.ToString("yyyyMMdd")));
+            Assert.Contains(s[1], day.Html);
+
+            var report = client.Get(stat + "report.aspx?projectno=" + s[0] + "&buildno=001");
+            Assert.Contains(s[1], report.Html);
+            string otherHouse = One("SELECT MIN(houseNo) FROM buildingUnitDetail WHERE projectNo = @p0", other);
+            var again = client.PostBack(report, new System.Collections.Generic.Dictionary<string, string> {
+                { Name(report, "ASPxCB_projectNo"), other }, { Name(report, "buildNoText"), "001" }, { "rowText", "50" }, { Button(report, "Button1"), "查询" } });
+            Assert.Contains(otherHouse, again.Html);
+            Assert.DoesNotContain(s[1], again.Html);
+        }
+    }
+}
