@@ -17,14 +17,17 @@ mkdir -p "$run"; [ "$(id -u)" = 0 ] && chown postgres "$run"
 if [ ! -f "$run/pgdata/PG_VERSION" ]; then
   as_pg "$bin/initdb" -D "$run/pgdata" -U postgres -A trust -E UTF8 --locale=C >"$run/initdb.log"
 fi
-as_pg "$bin/pg_ctl" -D "$run/pgdata" -l "$run/postgres.log" -w -o "-h 127.0.0.1 -p $pgport -k '$run'" start >/dev/null
+if ! as_pg "$bin/pg_ctl" -D "$run/pgdata" status >/dev/null 2>&1; then
+  as_pg "$bin/pg_ctl" -D "$run/pgdata" -l "$run/postgres.log" -w -o "-h 127.0.0.1 -p $pgport -k '$run'" start >/dev/null
+fi
 head -1 "$run/pgdata/postmaster.pid" >"$run/postgres.pid"
 exists=$("$bin/psql" -h 127.0.0.1 -p "$pgport" -U postgres -d postgres -tAc "SELECT 1 FROM pg_database WHERE datname='$db'")
 if [ "${SQL_FRESH:-0}" = 1 ] || [ -z "$exists" ]; then
   PG_PORT="$pgport" SQL_DB="$db" "$here/build-db.sh"
 fi
 exe="${SQL_EXE:-$here/bin/Debug/net48/SqlServer.exe}"
-[ -n "$SQL_EXE" ] || [ -f "$exe" ] || dotnet build -v q "$here/SqlServer.csproj" >/dev/null
+if [ -z "$SQL_EXE" ]; then dotnet build -v q "$here/SqlServer.csproj" >"$run/build.log" || { cat "$run/build.log" >&2; exit 1; }; fi
+if [ -f "$run/sqlserver.pid" ] && kill -0 "$(cat "$run/sqlserver.pid")" 2>/dev/null; then kill "$(cat "$run/sqlserver.pid")"; sleep 0.5; fi
 mono "$exe" --port "$port" --pg "Host=127.0.0.1;Port=$pgport;Database=$db;Username=postgres" >"$run/sqlserver.log" 2>&1 &
 echo $! >"$run/sqlserver.pid"
 for i in $(seq 1 100); do
