@@ -46,7 +46,7 @@ namespace AlriLin
         #region 登陆验证
         private void btnLogin_Click(object sender, System.Web.UI.ImageClickEventArgs e)
         {
-            DrateNor.verification verifyInstance=new DrateNor.verification();
+            AlriLin.verification verifyInstance=new AlriLin.verification();
             string verificationStr = verifyInstance.checkVerificationInfo();
 
             if (verificationStr == "0")

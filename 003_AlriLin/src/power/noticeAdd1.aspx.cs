@@ -14,6 +14,7 @@ using DevExpress.Web.ASPxHiddenField;
 using System.Data.SqlClient;
 namespace AlriLin.power
 {
+    using notice = AlriLinDB.notice;
     public partial class noticeAdd1 : System.Web.UI.Page
     {
         protected void Page_Load(object sender, EventArgs  e)

@@ -34,7 +34,7 @@ namespace AlriLin.housesale.sysconfig
                     //编辑===========================
                     using (AlriLinDB.RenbeZoDataClassesDataContext db = new AlriLinDB.RenbeZoDataClassesDataContext())
                     {
-                        houseType ht = db.houseType.Where((p) => p.rowID.ToString() == s_rowID).First();
+                        AlriLinDB.houseType ht = db.houseType.Where((p) => p.rowID.ToString() == s_rowID).First();
 
                         projectNoComo.Text = ht.projectNo;
                         holdsNo.Text = ht.holdsNo;
@@ -139,7 +139,7 @@ namespace AlriLin.housesale.sysconfig
                 AlriLinDB.RenbeZoDataClassesDataContext db = new AlriLinDB.RenbeZoDataClassesDataContext();
                 try
                 {
-                    houseType ht = new houseType();
+                    AlriLinDB.houseType ht = new AlriLinDB.houseType();
                     ht.rowID = System.Guid.NewGuid();
                     string s_id = "2012001";
                     db.pro_GetprojectDeatilID(ref s_id); 
@@ -183,7 +183,7 @@ namespace AlriLin.housesale.sysconfig
                 //修改
                 using (AlriLinDB.RenbeZoDataClassesDataContext db = new AlriLinDB.RenbeZoDataClassesDataContext())
                 {
-                    List<houseType> ht = db.houseType.Where((p) => p.rowID.ToString() == s_rowID).ToList();
+                    List<AlriLinDB.houseType> ht = db.houseType.Where((p) => p.rowID.ToString() == s_rowID).ToList();
                     if (ht.Count == 0)
                     {
                         return "f";

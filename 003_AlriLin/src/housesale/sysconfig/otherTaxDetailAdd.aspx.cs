@@ -32,7 +32,7 @@ namespace AlriLin.housesale.sysconfig
                 {
                     using (RenbeZoDataClassesDataContext bllDataClass = new RenbeZoDataClassesDataContext())
                     {
-                        otherTaxDetail dtlInfo = bllDataClass.otherTaxDetail.Where(p => p.rowID.ToString ()== this.s_rowID).ToList()[0];
+                        AlriLinDB.otherTaxDetail dtlInfo = bllDataClass.otherTaxDetail.Where(p => p.rowID.ToString ()== this.s_rowID).ToList()[0];
 
                         this.projectNoComo.Value = dtlInfo.projectNo;
                         this.modeName1.Value = dtlInfo.modeCode;
@@ -60,7 +60,7 @@ namespace AlriLin.housesale.sysconfig
 
                 if (optType .ToLower ()== "a")  //新增
                 {
-                    otherTaxDetail detail = new otherTaxDetail();
+                    AlriLinDB.otherTaxDetail detail = new AlriLinDB.otherTaxDetail();
                     detail.rowID = Guid.NewGuid();
                     detail.projectNo = this.projectNoComo.Value.ToString();
                     detail.modeCode = this.modeName1.Value.ToString();
@@ -85,7 +85,7 @@ namespace AlriLin.housesale.sysconfig
                 }
                 else //修改
                 {
-                    otherTaxDetail detail = bllDataClass.otherTaxDetail.Where(p => p.rowID.ToString() == this.s_rowID).ToList().FirstOrDefault();
+                    AlriLinDB.otherTaxDetail detail = bllDataClass.otherTaxDetail.Where(p => p.rowID.ToString() == this.s_rowID).ToList().FirstOrDefault();
 
                     if (detail != null)
                     {
