@@ -263,6 +263,7 @@ namespace SqlServerStandIn
                 else if (k.Is("like")) t[i] = new Tok(TokKind.Word, "ILIKE");
                 else if (k.Is("convert") && Next(t, i, "(")) Convert(t, i);
                 else if (k.Is("dateadd") && Next(t, i, "(")) DateAdd(t, i);
+                else if (k.Is("cast") && Next(t, i, "(")) CastType(t, i);
                 else if ((k.Is("count") || k.Is("count_big")) && Next(t, i, "("))
                 {
                     int close = Close(t, i + 1);
@@ -304,10 +305,14 @@ namespace SqlServerStandIn
             var rels = new HashSet<string>(st.Where(x => x.Kind == TokKind.Word || x.Kind == TokKind.Quoted)
                 .Select(x => x.Text.ToLowerInvariant()).Where(cat.Relations.ContainsKey));
             var t = new List<Tok>(st.Count);
+            var inCast = new Stack<bool>();
             for (int i = 0; i < st.Count; i++)
             {
                 var k = st[i];
+                if (k.IsPunct("(")) inCast.Push(i > 0 && st[i - 1].Is("cast"));
+                else if (k.IsPunct(")") && inCast.Count > 0) inCast.Pop();
                 bool bare = k.Kind == TokKind.Word;
+                if (bare && i > 0 && st[i - 1].Is("as") && inCast.Count > 0 && inCast.Peek()) { t.Add(k); continue; }
                 if (!(bare || k.Kind == TokKind.Quoted) || (bare && Keywords.Contains(k.Text))) { t.Add(k); continue; }
                 var prev = i > 0 ? st[i - 1] : null;
                 string lower = k.Text.ToLowerInvariant(), actual = null;
@@ -365,6 +370,21 @@ namespace SqlServerStandIn
                 args[args.Count - 1].Add(t[j]);
             }
             return args;
+        }
+
+        /// <summary>CAST(x AS nvarchar(50)): the T-SQL type becomes PostgreSQL's.</summary>
+        static void CastType(List<Tok> t, int i)
+        {
+            int close = Close(t, i + 1), depth = 0, at = -1;
+            for (int j = i + 2; j < close; j++)
+            {
+                if (t[j].IsPunct("(")) depth++; else if (t[j].IsPunct(")")) depth--;
+                else if (depth == 0 && t[j].Is("as")) at = j;
+            }
+            if (at < 0 || at + 1 >= close) return;
+            string type = PgType(t.GetRange(at + 1, close - at - 1));
+            t.RemoveRange(at + 1, close - at - 1);
+            t.Insert(at + 1, new Tok(TokKind.Word, type));
         }
 
         static readonly Dictionary<string, string> DateParts = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
