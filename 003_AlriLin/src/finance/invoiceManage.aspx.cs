@@ -170,10 +170,6 @@ namespace AlriLin.finance
                                                                     where p.businessNo == sBussionNo
                                                                     select p).ToList();
 
-                if (invoice.Count == 0)
-                {
-                    return;
-                }
                 double sum1 = 0, sum2 = 0;
 
                 //计算已交金额的和

@@ -271,7 +271,6 @@ namespace AlriLin.housesale.customer
                     if (costumerList.Count > 0)
                     {
                         AlriLinDB.costumerDetail costumerEntity = costumerList[0];
-                        costumerEntity.projectNo = projectNo;
                         costumerEntity.customerNo = customerNo;
                         costumerEntity.customerName = customerName;
                         costumerEntity.cardID = cardID;
