@@ -139,7 +139,6 @@ namespace DevExpress.Web.ASPxEditors
             if (Page != null) Page.RegisterRequiresPostBack(this);
         }
 
-        internal string AutoPostBackScript { get { return AutoPostBack && Page != null ? Page.ClientScript.GetPostBackEventReference(this, "") : null; } }
 
         /// <summary>Common attributes of the input element: name, id, disabled, readonly.</summary>
         protected void AddInputAttributes(HtmlTextWriter w)
@@ -173,7 +172,7 @@ namespace DevExpress.Web.ASPxEditors
             w.RenderEndTag();
             var props = new Dictionary<string, object>();
             props["autoPostBack"] = AutoPostBack;
-            props["readOnly"] = ReadOnly;
+            if (AutoPostBack) Page.ClientScript.GetPostBackEventReference(this, "");
             AddClientProperties(props);
             RenderClientObject(w, ClientKind, props);
         }
@@ -220,7 +219,6 @@ namespace DevExpress.Web.ASPxEditors
             w.AddAttribute(HtmlTextWriterAttribute.Type, Password ? "password" : "text");
             w.AddAttribute(HtmlTextWriterAttribute.Value, Text);
             if (MaxLength > 0) w.AddAttribute(HtmlTextWriterAttribute.Maxlength, MaxLength.ToString(CultureInfo.InvariantCulture));
-            if (AutoPostBackScript != null) w.AddAttribute("onchange", AutoPostBackScript);
             w.RenderBeginTag(HtmlTextWriterTag.Input);
             w.RenderEndTag();
         }
@@ -242,7 +240,6 @@ namespace DevExpress.Web.ASPxEditors
             if (Rows > 0) w.AddAttribute(HtmlTextWriterAttribute.Rows, Rows.ToString(CultureInfo.InvariantCulture));
             if (Columns > 0) w.AddAttribute(HtmlTextWriterAttribute.Cols, Columns.ToString(CultureInfo.InvariantCulture));
             if (!Height.IsEmpty) w.AddStyleAttribute(HtmlTextWriterStyle.Height, "100%");
-            if (AutoPostBackScript != null) w.AddAttribute("onchange", AutoPostBackScript);
             w.RenderBeginTag(HtmlTextWriterTag.Textarea);
             w.WriteEncodedText(Text);
             w.RenderEndTag();
@@ -449,7 +446,6 @@ namespace DevExpress.Web.ASPxEditors
             bool dateOnly = Format == "yyyy-MM-dd";
             w.AddAttribute(HtmlTextWriterAttribute.Type, dateOnly && !ReadOnly ? "date" : "text");
             w.AddAttribute(HtmlTextWriterAttribute.Value, Text);
-            if (AutoPostBackScript != null) w.AddAttribute("onchange", AutoPostBackScript);
             w.RenderBeginTag(HtmlTextWriterTag.Input);
             w.RenderEndTag();
         }
@@ -689,6 +685,7 @@ namespace DevExpress.Web.ASPxEditors
             {
                 w.AddAttribute(HtmlTextWriterAttribute.Value, ViewState["Value"] == null ? "" : DataHelper.ToText(ViewState["Value"]));
                 w.AddAttribute(HtmlTextWriterAttribute.Selected, "selected");
+                w.AddAttribute("data-ph", "1");
                 w.RenderBeginTag(HtmlTextWriterTag.Option);
                 w.WriteEncodedText(Text);
                 w.RenderEndTag();

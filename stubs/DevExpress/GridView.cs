@@ -48,7 +48,7 @@ namespace DevExpress.Web.ASPxGridView
         public ASPxGridView() : base(HtmlTextWriterTag.Div)
         {
             columns = new GridViewColumnCollection(this);
-            settings = new ASPxGridViewSettings(ViewState);
+            settings = new ASPxGridViewSettings(ViewState, ResetData);
             settingsPager = new ASPxGridViewPagerSettings(ViewState);
             AutoGenerateColumns = true;
         }
@@ -254,7 +254,7 @@ namespace DevExpress.Web.ASPxGridView
                 var all = columns.Count > 0 ? columns.ToList() : DataColumns.Cast<GridViewColumn>().ToList();
                 return all.Select((c, i) => new { c, i }).Where(x => x.c.Visible && x.c.VisibleIndex != -2)
                     .OrderBy(x => x.c.VisibleIndex < 0 ? int.MaxValue : x.c.VisibleIndex).ThenBy(x => x.i)
-                    .Select(x => x.c).Where(c => !(c is GridViewDataColumn) || ((GridViewDataColumn)c).FieldName != GroupField).ToList();
+                    .Select(x => x.c).Where(c => GroupField == null || !(c is GridViewDataColumn) || ((GridViewDataColumn)c).FieldName != GroupField).ToList();
             }
         }
 

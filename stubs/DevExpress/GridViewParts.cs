@@ -205,18 +205,19 @@ namespace DevExpress.Web.ASPxGridView
     public class ASPxGridViewSettings
     {
         readonly StateBag state;
-        internal ASPxGridViewSettings(StateBag state) { this.state = state; ShowColumnHeaders = true; }
+        readonly Action changed;
+        internal ASPxGridViewSettings(StateBag state, Action changed) { this.state = state; this.changed = changed; ShowColumnHeaders = true; }
         /// <summary>Shows the filter row; hiding it drops the filter it held.</summary>
         public bool ShowFilterRow
         {
             get { return (bool?)state["ShowFilterRow"] ?? false; }
-            set { state["ShowFilterRow"] = value; if (!value) state["Filter"] = null; }
+            set { state["ShowFilterRow"] = value; if (!value && state["Filter"] != null) { state["Filter"] = null; changed(); } }
         }
         /// <summary>Shows the group panel; hiding it ungroups the rows.</summary>
         public bool ShowGroupPanel
         {
             get { return (bool?)state["ShowGroupPanel"] ?? false; }
-            set { state["ShowGroupPanel"] = value; if (!value) state["GroupField"] = null; }
+            set { state["ShowGroupPanel"] = value; if (!value && state["GroupField"] != null) { state["GroupField"] = null; changed(); } }
         }
         public bool ShowFooter { get; set; }
         public bool ShowTitlePanel { get; set; }
