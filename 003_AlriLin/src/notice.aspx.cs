@@ -15,7 +15,7 @@ namespace AlriLin
         {
             if (!this.Context.User.Identity.IsAuthenticated)
             {
-                Response.Redirect("default.aspx");
+                Response.Redirect("Default.aspx");
             }
         }
     }
