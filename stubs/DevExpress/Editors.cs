@@ -555,18 +555,18 @@ namespace DevExpress.Web.ASPxEditors
         ListEditItemCollection Items { get; }
     }
 
-    public class ASPxComboBox : ASPxDropDownEditBase, IListEditItemsOwner
+    /// <summary>A drop-down list of items (the combo box and the grid lookup).</summary>
+    public abstract class ASPxAutoCompleteBoxBase : ASPxDropDownEditBase, IListEditItemsOwner
     {
         static readonly object EventSelectedIndexChanged = new object();
         readonly ListItems list;
         object dataSource;
-        public ASPxComboBox() { list = new ListItems(this); }
+        protected ASPxAutoCompleteBoxBase() { list = new ListItems(this); }
         internal override string ClientKind { get { return "ComboBox"; } }
+        internal ListBoxColumnCollection ListColumns { get { return list.Columns; } }
 
         [PersistenceMode(PersistenceMode.InnerProperty)]
         public ListEditItemCollection Items { get { return list.Items; } }
-        [PersistenceMode(PersistenceMode.InnerProperty)]
-        public ListBoxColumnCollection Columns { get { return list.Columns; } }
         public string TextField { get; set; }
         public string ValueField { get; set; }
         public string TextFormatString { get; set; }
@@ -713,6 +713,12 @@ namespace DevExpress.Web.ASPxEditors
             base.AddClientProperties(props);
             props["selectedIndex"] = SelectedIndex;
         }
+    }
+
+    public class ASPxComboBox : ASPxAutoCompleteBoxBase
+    {
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        public ListBoxColumnCollection Columns { get { return ListColumns; } }
     }
 
     /// <summary>The base of the list box and the radio list.</summary>

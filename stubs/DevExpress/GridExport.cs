@@ -77,8 +77,10 @@ namespace DevExpress.Web.ASPxGridView.Export
             bold.IsBold = true;
             var headStyle = book.CreateCellStyle();
             headStyle.SetFont(bold);
+            var dateTimeStyle = book.CreateCellStyle();
+            dateTimeStyle.DataFormat = book.CreateDataFormat().GetFormat("yyyy-mm-dd hh:mm:ss");
             var dateStyle = book.CreateCellStyle();
-            dateStyle.DataFormat = book.CreateDataFormat().GetFormat("yyyy-mm-dd hh:mm:ss");
+            dateStyle.DataFormat = book.CreateDataFormat().GetFormat("yyyy-mm-dd");
             var head = sheet.CreateRow(0);
             for (int c = 0; c < headers.Count; c++)
             {
@@ -95,7 +97,7 @@ namespace DevExpress.Web.ASPxGridView.Export
                     var cell = row.CreateCell(c);
                     object v = values[r][c];
                     if (v == null) continue;
-                    if (v is DateTime) { cell.SetCellValue((DateTime)v); cell.CellStyle = dateStyle; }
+                    if (v is DateTime) { cell.SetCellValue((DateTime)v); cell.CellStyle = ((DateTime)v).TimeOfDay == TimeSpan.Zero ? dateStyle : dateTimeStyle; }
                     else if (v is int || v is long || v is short || v is double || v is float || v is decimal) cell.SetCellValue(Convert.ToDouble(v, CultureInfo.InvariantCulture));
                     else if (v is bool) cell.SetCellValue((bool)v);
                     else cell.SetCellValue(texts[r][c]);

@@ -18,7 +18,7 @@ namespace DevExpress.Web.ASPxGridLookup
         [PersistenceMode(PersistenceMode.InnerProperty)] public ASPxGridViewPagerSettings SettingsPager { get; } = new ASPxGridViewPagerSettings(new StateBag());
     }
 
-    public class ASPxGridLookup : ASPxComboBox
+    public class ASPxGridLookup : ASPxAutoCompleteBoxBase
     {
         readonly GridViewColumnCollection gridColumns = new GridViewColumnCollection(null);
 
@@ -26,17 +26,17 @@ namespace DevExpress.Web.ASPxGridLookup
         public string SelectionMode { get; set; }
         public bool AutoGenerateColumns { get; set; }
         [PersistenceMode(PersistenceMode.InnerProperty)]
-        public new GridViewColumnCollection Columns { get { return gridColumns; } }
+        public GridViewColumnCollection Columns { get { return gridColumns; } }
         [PersistenceMode(PersistenceMode.InnerProperty)]
         public GridLookupProperties GridViewProperties { get; } = new GridLookupProperties();
 
         public override void DataBind()
         {
-            base.Columns.Clear();
+            ListColumns.Clear();
             foreach (var c in gridColumns.OfType<GridViewDataColumn>())
-                if (c.Visible && !string.IsNullOrEmpty(c.FieldName)) base.Columns.Add(new ListBoxColumn { FieldName = c.FieldName, Caption = c.Caption });
-            if (string.IsNullOrEmpty(TextFormatString) && base.Columns.Count > 0)
-                TextFormatString = string.Join(" ", Enumerable.Range(0, base.Columns.Count).Select(i => "{" + i + "}"));
+                if (c.Visible && !string.IsNullOrEmpty(c.FieldName)) ListColumns.Add(new ListBoxColumn { FieldName = c.FieldName, Caption = c.Caption });
+            if (string.IsNullOrEmpty(TextFormatString) && ListColumns.Count > 0)
+                TextFormatString = string.Join(" ", Enumerable.Range(0, ListColumns.Count).Select(i => "{" + i + "}"));
             base.DataBind();
         }
     }

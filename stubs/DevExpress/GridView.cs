@@ -43,7 +43,7 @@ namespace DevExpress.Web.ASPxGridView
         readonly List<GridViewDetailRowTemplateContainer> details = new List<GridViewDetailRowTemplateContainer>();
         Table rowTable;
         string errorText;
-        bool selectionChanged, focusChanged;
+        bool selectionChanged, focusChanged, fromSnapshot;
 
         public ASPxGridView() : base(HtmlTextWriterTag.Div)
         {
@@ -146,7 +146,10 @@ namespace DevExpress.Web.ASPxGridView
                 else if (dataSourceSet)
                     allRows = DataHelper.GetData(this, dataSource, null, DataMember).Cast<object>().ToList();
                 else
+                {
                     allRows = Snapshot.Load(ViewState["Rows"]);
+                    fromSnapshot = true;
+                }
                 return allRows;
             }
         }
@@ -654,7 +657,7 @@ namespace DevExpress.Web.ASPxGridView
 
         protected override object SaveViewState()
         {
-            if (dataSourceSet && string.IsNullOrEmpty(DataSourceID)) ViewState["Rows"] = Snapshot.Save(AllRows);
+            if (dataSourceSet && string.IsNullOrEmpty(DataSourceID)) { ViewState["Rows"] = Snapshot.Save(AllRows); ViewState["Cells"] = templateCells; }
             return base.SaveViewState();
         }
 
@@ -665,6 +668,7 @@ namespace DevExpress.Web.ASPxGridView
             base.OnPreRender(e);
             EnsureChildControls();
             if (!dataSourceSet && string.IsNullOrEmpty(DataSourceID) && ViewState["Rows"] == null) OnDataBinding(EventArgs.Empty);
+            if (!dataSourceSet) templateCells = ViewState["Cells"] as Dictionary<string, string>;
             if (PageIndex >= PageCount) PageIndex = PageCount - 1;
             foreach (var d in details)
             {
@@ -676,6 +680,19 @@ namespace DevExpress.Web.ASPxGridView
         }
 
         List<KeyValuePair<int, TableRow>> pageRows;
+        Dictionary<string, string> templateCells;
+
+        /// <summary>Rows bound from DataSource come back from view state without their objects: their template
+        /// cells are kept as rendered, as the templates' bindings may need the objects.</summary>
+        void KeepTemplateCell(string key, Control c)
+        {
+            if (templateCells == null) templateCells = new Dictionary<string, string>();
+            using (var sw = new System.IO.StringWriter(CultureInfo.InvariantCulture))
+            {
+                c.RenderControl(new HtmlTextWriter(sw));
+                templateCells[key] = sw.ToString();
+            }
+        }
 
         void BuildRows()
         {
@@ -710,13 +727,18 @@ namespace DevExpress.Web.ASPxGridView
                     if (cmd != null) { cell.Text = CommandCellHtml(cmd, vi, key, selected.Contains(key)); ci++; continue; }
                     var dc = (GridViewDataColumn)col;
                     ApplyStyle(cell, dc.CellStyle);
-                    if (dc.DataItemTemplate != null)
+                    string kept;
+                    if (dc.DataItemTemplate != null && fromSnapshot && templateCells != null && templateCells.TryGetValue(key + "|" + ci, out kept))
+                        cell.Text = kept;
+                    else if (dc.DataItemTemplate != null)
                     {
                         var c = new GridViewDataItemTemplateContainer(this, vi, keyValue, row, dc) { ID = "c" + vi + "_" + ci };
                         c.Text = DisplayText(dc, DataHelper.GetField(row, dc.FieldName));
                         dc.DataItemTemplate.InstantiateIn(c);
                         cell.Controls.Add(c);
-                        c.DataBind();
+                        try { c.DataBind(); }
+                        catch (InvalidCastException) { if (!fromSnapshot) throw; cell.Controls.Clear(); }
+                        if (dataSourceSet && string.IsNullOrEmpty(DataSourceID)) KeepTemplateCell(key + "|" + ci, c);
                     }
                     else cell.Text = CellHtml(dc, row);
                     var ce = new ASPxGridViewTableDataCellEventArgs(this, vi, keyValue, row, cell, dc);
@@ -800,7 +822,7 @@ namespace DevExpress.Web.ASPxGridView
             w.AddAttribute(HtmlTextWriterAttribute.Cellpadding, "3");
             w.AddAttribute(HtmlTextWriterAttribute.Cellspacing, "0");
             w.AddStyleAttribute("border-collapse", "collapse");
-            w.AddStyleAttribute("width", Width.IsEmpty ? "100%" : "100%");
+            if (!Width.IsEmpty) w.AddStyleAttribute("width", "100%");
             w.RenderBeginTag(HtmlTextWriterTag.Table);
             if (Caption.Length > 0 || !string.IsNullOrEmpty(SettingsText.Title) && Settings.ShowTitlePanel)
             {

@@ -322,11 +322,11 @@ namespace DevExpress.XtraReports.Web
                 if (viewer.Report != null && viewer.Report.PrintingSystem.Document.PageCount == 0) viewer.Report.CreateDocument();
                 string js = "dx.get('" + viewer.ClientID + "')";
                 int index = viewer.PageIndex, count = viewer.PageCount;
-                Button(w, "|<", js + ".GotoPage(0)");
-                Button(w, "<", js + ".PrevPage()");
+                Button(w, "|\u25C0", js + ".GotoPage(0)");
+                Button(w, "\u25C0", js + ".PrevPage()");
                 w.WriteEncodedText(" " + Math.Min(index + 1, Math.Max(count, 1)) + " / " + count + " ");
-                Button(w, ">", js + ".NextPage()");
-                Button(w, ">|", js + ".GotoPage(" + (count - 1) + ")");
+                Button(w, "\u25B6", js + ".NextPage()");
+                Button(w, "\u25B6|", js + ".GotoPage(" + (count - 1) + ")");
                 Button(w, "Print", js + ".Print()");
             }
             w.RenderEndTag();
