@@ -565,7 +565,8 @@ var dx = (function () {
     function create(kind, id, name, props, events) {
         var c = new kinds[kind](id, name, props, events);
         byId[id] = c;
-        window[name] = c;
+        var current = window[name];
+        if (current == null || current instanceof Element || current instanceof HTMLCollection || current instanceof Control) window[name] = c;
         created.push(c);
         if (document.readyState != "loading") c.raise("Init", {});
         return c;
