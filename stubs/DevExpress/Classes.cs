@@ -133,8 +133,12 @@ namespace DevExpress.Web.ASPxClasses
             p["enabled"] = IsEnabledOnClient;
             p["visible"] = ClientVisible;
             string name = string.IsNullOrEmpty(ClientInstanceName) ? ClientID : ClientInstanceName;
-            w.Write("<script type=\"text/javascript\">dx.create('" + kind + "','" + ClientID + "','" + name + "',"
-                + ToJson(p) + "," + clientSideEvents.ToScript() + ");</script>");
+            string create = "dx.create('" + kind + "','" + ClientID + "','" + name + "'," + ToJson(p) + "," + clientSideEvents.ToScript() + ");";
+            var manager = ScriptManager.GetCurrent(Page);
+            if (manager != null && manager.IsInAsyncPostBack)
+                ScriptManager.RegisterStartupScript(this, typeof(ASPxWebControl), ClientID, create, true);
+            else
+                w.Write("<script type=\"text/javascript\">" + create + "</script>");
         }
 
         internal static string ToJson(object o)

@@ -395,6 +395,17 @@ namespace DevExpress.Web.ASPxEditors
             }
         }
 
+        /// <summary>Text set from other forms of a date (a DateTime's ToString) is kept in the edit format.</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                var d = Parse(value);
+                base.Text = d == null ? (value ?? "") : ((DateTime)d).ToString(Format, CultureInfo.InvariantCulture);
+            }
+        }
+
         /// <summary>The date, or DateTime.MinValue when empty.</summary>
         public DateTime Date
         {

@@ -583,7 +583,7 @@ namespace DevExpress.Web.ASPxGridView
         void DoUpdate()
         {
             EnsureChildControls();
-            if (!IsEditing) return;
+            if (!IsEditing || !EditorsValid(editForm)) return;
             try
             {
                 if (IsNewRowEditing)
@@ -636,6 +636,19 @@ namespace DevExpress.Web.ASPxGridView
             }
             var sel = Selected; sel.Remove(key); Selected = sel;
             ResetData();
+        }
+
+        /// <summary>The edit form's editors validate (their Validation events) before the row is saved.</summary>
+        static bool EditorsValid(Control container)
+        {
+            bool valid = true;
+            foreach (Control c in container.Controls)
+            {
+                var edit = c as ASPxEdit;
+                if (edit != null) { edit.Validate(); valid &= edit.IsValid; }
+                if (c.HasControls()) valid &= EditorsValid(c);
+            }
+            return valid;
         }
 
         static void Complete(Action<DataSourceViewOperationCallback> operation)
