@@ -14,22 +14,22 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server">
         <ContentTemplate>
         <h3>通知公告</h3>
-        <dx:ASPxDataView ID="ASPxDataView1" runat="server" DataSourceID="LinqDataSource1" ColumnCount="1" Width="100%">
+        <dx:ASPxDataView ID="ASPxDataView1" runat="server" DataSourceID="LinqDataSource1" ColumnCount="1" RowPerPage="10" Width="100%">
             <ItemTemplate>
                 <b><%# Eval("Title") %></b> <span style="color:#789">（<%# Eval("OperatorName") %> <%# Eval("StartDate", "{0:yyyy-MM-dd}") %> 至 <%# Eval("EndDate", "{0:yyyy-MM-dd}") %>）</span>
                 <div><%# Eval("Contents") %></div>
             </ItemTemplate>
         </dx:ASPxDataView>
         <h3>业务提醒</h3>
-        <dx:ASPxDataView ID="ASPxDataView2" runat="server" DataSourceID="LinqDataSource2" ColumnCount="1" Width="100%">
+        <dx:ASPxDataView ID="ASPxDataView2" runat="server" DataSourceID="LinqDataSource2" ColumnCount="1" RowPerPage="10" Width="100%">
             <ItemTemplate><%# Eval("dateColumn", "{0:yyyy-MM-dd}") %> <%# Eval("businessNo") %> <%# Eval("Note") %></ItemTemplate>
         </dx:ASPxDataView>
         <h3>欠款提醒</h3>
-        <dx:ASPxDataView ID="ASPxDataView3" runat="server" DataSourceID="LinqDataSource3" ColumnCount="1" Width="100%">
+        <dx:ASPxDataView ID="ASPxDataView3" runat="server" DataSourceID="LinqDataSource3" ColumnCount="1" RowPerPage="10" Width="100%">
             <ItemTemplate><%# Eval("houseName") %>（<%# Eval("businessNo") %>）欠款 <%# Eval("owed") %> 元</ItemTemplate>
         </dx:ASPxDataView>
         <h3>房源概况</h3>
-        <dx:ASPxDataView ID="ASPxDataView4" runat="server" DataSourceID="LinqDataSource4" ColumnCount="4" Width="100%">
+        <dx:ASPxDataView ID="ASPxDataView4" runat="server" DataSourceID="LinqDataSource4" ColumnCount="4" RowPerPage="5" Width="100%">
             <ItemTemplate><%# Eval("houseStateName") %>：<%# Eval("num") %> 套</ItemTemplate>
         </dx:ASPxDataView>
         </ContentTemplate>

@@ -104,6 +104,7 @@ http {{
   }}
 }}", dir, port, site, fcgi));
             AppDomain.CurrentDomain.ProcessExit += (s, e) => Stop();
+            AppDomain.CurrentDomain.DomainUnload += (s, e) => Stop();
             Run("MONO_IOMAP=all exec fastcgi-mono-server4 --applications=/:" + site + " --socket=tcp:127.0.0.1:" + fcgi + " >" + dir + "/fcgi.log 2>&1");
             Run("exec nginx -c " + dir + "/nginx.conf >" + dir + "/nginx.log 2>&1");
 
@@ -136,7 +137,8 @@ http {{
                     for (int i = 0; i < 50 && kill(pid, 0) == 0; i++) Sleep(100);
                 pids.Clear();
             }
-            try { Directory.Delete(dir, true); } catch (Exception) { }
+            try { if (dir != null) Directory.Delete(dir, true); } catch (Exception) { }
+            dir = null;
         }
 
         static int FreePort()
