@@ -599,7 +599,8 @@ namespace DevExpress.Web.ASPxEditors
         public override void DataBind()
         {
             OnDataBinding(EventArgs.Empty);
-            list.Bind(dataSource, DataSourceID, TextField, ValueField, TextFormatString, ValueType);
+            if (dataSource != null || !string.IsNullOrEmpty(DataSourceID))
+                list.Bind(dataSource, DataSourceID, TextField, ValueField, TextFormatString, ValueType);
             foreach (Control c in Controls) c.DataBind();
         }
 
@@ -753,7 +754,8 @@ namespace DevExpress.Web.ASPxEditors
         public override void DataBind()
         {
             OnDataBinding(EventArgs.Empty);
-            list.Bind(DataSource, DataSourceID, TextField, ValueField, null, ValueType);
+            if (DataSource != null || !string.IsNullOrEmpty(DataSourceID))
+                list.Bind(DataSource, DataSourceID, TextField, ValueField, null, ValueType);
         }
 
         protected override void OnLoad(EventArgs e)
