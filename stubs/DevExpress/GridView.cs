@@ -737,7 +737,7 @@ namespace DevExpress.Web.ASPxGridView
                     var cell = new TableCell();
                     tr.Cells.Add(cell);
                     var cmd = col as GridViewCommandColumn;
-                    if (cmd != null) { cell.Text = CommandCellHtml(cmd, vi, key, selected.Contains(key)); ci++; continue; }
+                    if (cmd != null) { cell.Text = CommandCellHtml(cmd, vi, key, selected.Contains(key)); cell.Wrap = false; ci++; continue; }
                     var dc = (GridViewDataColumn)col;
                     ApplyStyle(cell, dc.CellStyle);
                     string kept;

@@ -251,6 +251,11 @@ var dx = (function () {
             if (h && typeof h.WebForm_InitCallback == "function") {
                 h.__theFormPostData = ""; h.__theFormPostCollection = [];
                 h.WebForm_InitCallback();
+                // the framework's list leaves out inputs of the newer types (the date and color editors use them)
+                var skip = /^(text|hidden|password|checkbox|radio|button|submit|reset|file|image)$/, els = form().elements;
+                for (var j = 0; j < els.length; j++)
+                    if (els[j].tagName == "INPUT" && els[j].name && !els[j].disabled && !skip.test(els[j].type))
+                        h.__theFormPostData += els[j].name + "=" + encodeURIComponent(els[j].value) + "&";
                 return;
             }
         }
