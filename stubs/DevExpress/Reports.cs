@@ -223,9 +223,9 @@ namespace DevExpress.XtraReports.UI
                 y = 0;
                 if (pageHeader != null) Place(page, pageHeader, null, ref y);
             };
-            if (pageHeader != null) Place(page, pageHeader, null, ref y);
             var header = bands.Get<ReportHeaderBand>();
             if (header != null) Place(page, header, null, ref y);
+            if (pageHeader != null) Place(page, pageHeader, null, ref y);
             var detail = bands.Get<DetailBand>();
             float footerHeight = pageFooter != null ? pageFooter.HeightF : 0;
             if (detail != null)
