@@ -72,13 +72,30 @@ namespace DevExpress.Web.ASPxDataView
             }
             ViewState["Shown"] = items.Count;
             boundThisRequest = true;
+            ChildControlsCreated = true;
         }
 
-        /// <summary>Items shown before are rebuilt (from the data source) so their template controls keep working.</summary>
+        /// <summary>On a postback without binding, the items shown before come back from view state (their bound text with them).</summary>
+        protected override void CreateChildControls()
+        {
+            if (boundThisRequest || !(ViewState["Shown"] is int)) return;
+            Controls.Clear();
+            items.Clear();
+            for (int i = 0; i < (int)ViewState["Shown"]; i++)
+            {
+                var c = new DataViewItemTemplateContainer(null, i) { ID = "IT" + i };
+                if (ItemTemplate != null) ItemTemplate.InstantiateIn(c);
+                Controls.Add(c);
+                items.Add(c);
+            }
+        }
+
+        /// <summary>A data source control is read again on each request; items bound from DataSource are rebuilt from view state.</summary>
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
             if (!string.IsNullOrEmpty(DataSourceID) && !boundThisRequest) DataBind();
+            else EnsureChildControls();
         }
 
         public void RaisePostBackEvent(string eventArgument)
