@@ -322,7 +322,7 @@ namespace SqlServerStandIn
                 {
                     Catalog.Proc p;
                     if (cat.Procs.TryGetValue(lower, out p)) actual = p.Name;
-                    else if (!bare && cat.Relations.ContainsKey(lower)) actual = cat.Relations[lower];
+                    else if (cat.Relations.ContainsKey(lower)) actual = cat.Relations[lower];   // INSERT INTO t (cols)
                 }
                 else if (prev != null && prev.Is("as") && !afterDot) actual = k.Text;
                 else if (Next(st, i, ".") && Catalog.Schemas.Contains(lower)) actual = lower;
