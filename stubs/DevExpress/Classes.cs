@@ -79,12 +79,6 @@ namespace DevExpress.Web.ASPxClasses
         public string ClientInstanceName { get { return (string)ViewState["ClientInstanceName"] ?? ""; } set { ViewState["ClientInstanceName"] = value; } }
         public bool ClientVisible { get { return (bool?)ViewState["ClientVisible"] ?? true; } set { ViewState["ClientVisible"] = value; } }
         public bool ClientEnabled { get { return (bool?)ViewState["ClientEnabled"] ?? true; } set { ViewState["ClientEnabled"] = value; } }
-        public bool EnableClientSideAPI { get; set; }
-        public string Theme { get; set; }
-        public string SkinIDName { get; set; }
-        public bool EnableDefaultAppearance { get; set; }
-        public bool EnableTheming { get; set; }
-        public bool EnableAnimation { get; set; }
 
         [PersistenceMode(PersistenceMode.InnerProperty), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public ClientSideEvents ClientSideEvents { get { return clientSideEvents; } }

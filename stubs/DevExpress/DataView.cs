@@ -13,20 +13,12 @@ namespace DevExpress.Web.ASPxDataView
         internal DataViewItemTemplateContainer(object dataItem, int index) { DataItem = dataItem; ItemIndex = index; }
         public object DataItem { get; private set; }
         public int ItemIndex { get; private set; }
-        public int DataItemIndex { get { return ItemIndex; } }
-        public int DisplayIndex { get { return ItemIndex; } }
-    }
-
-    public class DataViewPagerSettings
-    {
-        public bool Visible { get; set; }
-        public string Mode { get; set; }
-        public bool ShowNumericButtons { get; set; }
+        int IDataItemContainer.DataItemIndex { get { return ItemIndex; } }
+        int IDataItemContainer.DisplayIndex { get { return ItemIndex; } }
     }
 
     public class ASPxDataView : ASPxWebControl, INamingContainer, IPostBackEventHandler
     {
-        readonly DataViewPagerSettings pagerSettings = new DataViewPagerSettings();
         readonly List<DataViewItemTemplateContainer> items = new List<DataViewItemTemplateContainer>();
         object dataSource;
         bool boundThisRequest;
@@ -35,16 +27,12 @@ namespace DevExpress.Web.ASPxDataView
 
         [PersistenceMode(PersistenceMode.InnerProperty), TemplateContainer(typeof(DataViewItemTemplateContainer))]
         public ITemplate ItemTemplate { get; set; }
-        [PersistenceMode(PersistenceMode.InnerProperty)]
-        public DataViewPagerSettings PagerSettings { get { return pagerSettings; } }
         public object DataSource { get { return dataSource; } set { dataSource = value; } }
         public string DataSourceID { get; set; }
         public int ColumnCount { get; set; }
         public int RowPerPage { get; set; }
         public bool AllowPaging { get { return (bool?)ViewState["AllowPaging"] ?? true; } set { ViewState["AllowPaging"] = value; } }
         public int PageIndex { get { return (int?)ViewState["PageIndex"] ?? 0; } set { ViewState["PageIndex"] = value; } }
-        public string ItemSpacing { get; set; }
-        public string Layout { get; set; }
 
         public override void DataBind()
         {

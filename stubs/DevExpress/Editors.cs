@@ -38,15 +38,8 @@ namespace DevExpress.Web.ASPxEditors
     {
         readonly RequiredFieldValidationPattern required = new RequiredFieldValidationPattern();
         readonly RegularExpressionValidationPattern regex = new RegularExpressionValidationPattern();
-        public ValidationSettings() { CausesValidation = false; }
         public string ErrorText { get; set; }
         public string ValidationGroup { get; set; }
-        public bool CausesValidation { get; set; }
-        public bool SetFocusOnError { get; set; }
-        public string ErrorDisplayMode { get; set; }
-        public string ErrorTextPosition { get; set; }
-        public string Display { get; set; }
-        public bool EnableCustomValidation { get; set; }
         [PersistenceMode(PersistenceMode.InnerProperty)]
         public RequiredFieldValidationPattern RequiredField { get { return required; } }
         [PersistenceMode(PersistenceMode.InnerProperty)]
@@ -72,8 +65,6 @@ namespace DevExpress.Web.ASPxEditors
         public bool ReadOnly { get { return (bool?)ViewState["ReadOnly"] ?? false; } set { ViewState["ReadOnly"] = value; } }
         public bool AutoPostBack { get; set; }
         public string NullText { get; set; }
-        public string HorizontalAlign { get; set; }
-        public int TabIndexValue { get; set; }
 
         [PersistenceMode(PersistenceMode.InnerProperty)]
         public ValidationSettings ValidationSettings { get { return validationSettings; } }
@@ -252,9 +243,6 @@ namespace DevExpress.Web.ASPxEditors
         public EditButton() { Visible = true; }
         public string Text { get; set; }
         public bool Visible { get; set; }
-        public string Kind { get; set; }
-        public string Position { get; set; }
-        public string ImageUrl { get; set; }
     }
 
     public class EditButtonCollection : Collection<EditButton>
@@ -322,8 +310,6 @@ namespace DevExpress.Web.ASPxEditors
 
     public abstract class ASPxDropDownEditBase : ASPxButtonEditBase
     {
-        public string DropDownButtonVisible { get; set; }
-        public bool AnimationType { get; set; }
     }
 
     /// <summary>A text editor with a drop-down window that holds the DropDownWindowTemplate.</summary>
@@ -377,9 +363,6 @@ namespace DevExpress.Web.ASPxEditors
         internal override string ClientKind { get { return "DateEdit"; } }
         public string EditFormat { get; set; }
         public string EditFormatString { get; set; }
-        public bool UseMaskBehavior { get; set; }
-        public DateTime MinDate { get; set; }
-        public DateTime MaxDate { get; set; }
         public event EventHandler DateChanged { add { Events.AddHandler(EventDateChanged, value); } remove { Events.RemoveHandler(EventDateChanged, value); } }
 
         internal string Format
@@ -476,8 +459,6 @@ namespace DevExpress.Web.ASPxEditors
         public ListEditItem(string text, object value) { Text = text; Value = value; }
         public string Text { get; set; }
         public object Value { get; set; }
-        public string ImageUrl { get; set; }
-        public bool Selected { get; set; }
         public int Index { get; internal set; }
         public override string ToString() { return Text; }
     }
@@ -499,8 +480,6 @@ namespace DevExpress.Web.ASPxEditors
     {
         public string FieldName { get; set; }
         public string Caption { get; set; }
-        public Unit Width { get; set; }
-        public bool Visible { get; set; }
     }
 
     public class ListBoxColumnCollection : Collection<ListBoxColumn>
@@ -583,14 +562,6 @@ namespace DevExpress.Web.ASPxEditors
         public string TextFormatString { get; set; }
         public string DataSourceID { get; set; }
         public string DropDownStyle { get; set; }
-        public string IncrementalFilteringMode { get; set; }
-        public bool EnableCallbackMode { get; set; }
-        public int CallbackPageSize { get; set; }
-        public bool EnableIncrementalFiltering { get; set; }
-        public bool EnableSynchronization { get; set; }
-        public string ImageUrlField { get; set; }
-        public string DropDownHeight { get; set; }
-        public string DropDownWidth { get; set; }
         [TypeConverter(typeof(TypeNameConverter))]
         public Type ValueType { get; set; }
         public object DataSource { get { return dataSource; } set { dataSource = value; } }
@@ -601,6 +572,7 @@ namespace DevExpress.Web.ASPxEditors
             OnDataBinding(EventArgs.Empty);
             if (dataSource != null || !string.IsNullOrEmpty(DataSourceID))
                 list.Bind(dataSource, DataSourceID, TextField, ValueField, TextFormatString, ValueType);
+            if (pendingIndex >= 0 && pendingIndex < Items.Count && ViewState["Value"] == null) SelectedIndex = pendingIndex;
             foreach (Control c in Controls) c.DataBind();
         }
 
@@ -654,11 +626,18 @@ namespace DevExpress.Web.ASPxEditors
             }
         }
 
+        /// <summary>An index set before the items are bound (SelectedIndex in markup with a DataSourceID) is applied after binding.</summary>
         public int SelectedIndex
         {
             get { object v = ViewState["Value"]; return v == null ? -1 : Items.IndexOfValue(v); }
-            set { if (value < 0 || value >= Items.Count) Value = null; else Value = Items[value].Value; }
+            set
+            {
+                pendingIndex = value >= Items.Count ? value : -1;
+                if (value < 0 || value >= Items.Count) Value = null; else Value = Items[value].Value;
+            }
         }
+
+        int pendingIndex = -1;
 
         public ListEditItem SelectedItem
         {
@@ -744,7 +723,6 @@ namespace DevExpress.Web.ASPxEditors
         public ListEditItemCollection Items { get { return list.Items; } }
         public string TextField { get; set; }
         public string ValueField { get; set; }
-        public string ImageUrlField { get; set; }
         public string DataSourceID { get; set; }
         public object DataSource { get; set; }
         [TypeConverter(typeof(TypeNameConverter))]
@@ -756,6 +734,7 @@ namespace DevExpress.Web.ASPxEditors
             OnDataBinding(EventArgs.Empty);
             if (DataSource != null || !string.IsNullOrEmpty(DataSourceID))
                 list.Bind(DataSource, DataSourceID, TextField, ValueField, null, ValueType);
+            if (pendingIndex >= 0 && pendingIndex < Items.Count && ViewState["Value"] == null) SelectedIndex = pendingIndex;
         }
 
         protected override void OnLoad(EventArgs e)
@@ -791,11 +770,16 @@ namespace DevExpress.Web.ASPxEditors
             {
                 object v = ViewState["Value"];
                 if (v != null) return Items.IndexOfValue(v);
-                for (int i = 0; i < Items.Count; i++) if (Items[i].Selected) return i;
                 return -1;
             }
-            set { ViewState["Value"] = value < 0 || value >= Items.Count ? null : Items[value].Value; }
+            set
+            {
+                pendingIndex = value >= Items.Count ? value : -1;
+                ViewState["Value"] = value < 0 || value >= Items.Count ? null : Items[value].Value;
+            }
         }
+
+        int pendingIndex = -1;
 
         public ListEditItem SelectedItem
         {
@@ -878,8 +862,6 @@ namespace DevExpress.Web.ASPxEditors
     public class ASPxRadioButtonList : ASPxListEdit
     {
         public RepeatDirection RepeatDirection { get; set; }
-        public int RepeatColumns { get; set; }
-        public string RepeatLayout { get; set; }
         internal override string ClientKind { get { return "RadioButtonList"; } }
 
         protected override void RenderInput(HtmlTextWriter w)
@@ -913,8 +895,6 @@ namespace DevExpress.Web.ASPxEditors
         public string Text { get; set; }
         public bool Checked { get { return (bool?)ViewState["Checked"] ?? false; } set { ViewState["Checked"] = value; } }
         public override object Value { get { return Checked; } set { Checked = value != null && (value is bool ? (bool)value : Convert.ToBoolean(value, CultureInfo.InvariantCulture)); } }
-        public object ValueChecked { get; set; }
-        public object ValueUnchecked { get; set; }
         public event EventHandler CheckedChanged { add { Events.AddHandler(EventCheckedChanged, value); } remove { Events.RemoveHandler(EventCheckedChanged, value); } }
 
         protected override bool LoadPostValue(NameValueCollection post)
@@ -971,9 +951,7 @@ namespace DevExpress.Web.ASPxEditors
     {
         public string Text { get { return (string)ViewState["Text"] ?? ""; } set { ViewState["Text"] = value; } }
         public override object Value { get { return Text; } set { Text = DataHelper.ToText(value); } }
-        public string AssociatedControlID { get; set; }
         public bool EncodeHtml { get { return (bool?)ViewState["EncodeHtml"] ?? true; } set { ViewState["EncodeHtml"] = value; } }
-        public bool Wrap { get; set; }
 
         protected override void Render(HtmlTextWriter w)
         {
@@ -1006,7 +984,6 @@ namespace DevExpress.Web.ASPxEditors
     public class ASPxImage : ASPxStaticEdit
     {
         public string AlternateText { get; set; }
-        public string ToolTipText { get; set; }
 
         protected override void Render(HtmlTextWriter w)
         {
@@ -1024,29 +1001,18 @@ namespace DevExpress.Web.ASPxEditors
     public class ASPxButton : ASPxWebControl, IPostBackEventHandler
     {
         static readonly object EventClick = new object();
-        static readonly object EventCommand = new object();
         public ASPxButton() : base(HtmlTextWriterTag.Input) { AutoPostBack = true; CausesValidation = true; }
         public string Text { get { return (string)ViewState["Text"] ?? ""; } set { ViewState["Text"] = value; } }
         public bool AutoPostBack { get; set; }
         public bool CausesValidation { get; set; }
         public string ValidationGroup { get; set; }
-        public bool UseSubmitBehavior { get; set; }
-        public string CommandName { get; set; }
-        public string CommandArgument { get; set; }
-        public string PostBackUrl { get; set; }
-        public string GroupName { get; set; }
-        public bool Checked { get; set; }
-        public bool Wrap { get; set; }
         public event EventHandler Click { add { Events.AddHandler(EventClick, value); } remove { Events.RemoveHandler(EventClick, value); } }
-        public event CommandEventHandler Command { add { Events.AddHandler(EventCommand, value); } remove { Events.RemoveHandler(EventCommand, value); } }
 
         public void RaisePostBackEvent(string eventArgument)
         {
             if (CausesValidation) Page.Validate(ValidationGroup);
             var h = (EventHandler)Events[EventClick];
             if (h != null) h(this, EventArgs.Empty);
-            var c = (CommandEventHandler)Events[EventCommand];
-            if (c != null) c(this, new CommandEventArgs(CommandName, CommandArgument));
         }
 
         protected override void Render(HtmlTextWriter w)

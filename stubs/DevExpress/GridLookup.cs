@@ -11,24 +11,13 @@ using DevExpress.Web.ASPxGridView;
 
 namespace DevExpress.Web.ASPxGridLookup
 {
-    public class GridLookupProperties
-    {
-        [PersistenceMode(PersistenceMode.InnerProperty)] public ASPxGridViewSettings Settings { get; } = new ASPxGridViewSettings(new StateBag(), () => { });
-        [PersistenceMode(PersistenceMode.InnerProperty)] public ASPxGridViewBehaviorSettings SettingsBehavior { get; } = new ASPxGridViewBehaviorSettings();
-        [PersistenceMode(PersistenceMode.InnerProperty)] public ASPxGridViewPagerSettings SettingsPager { get; } = new ASPxGridViewPagerSettings(new StateBag());
-    }
-
     public class ASPxGridLookup : ASPxAutoCompleteBoxBase
     {
         readonly GridViewColumnCollection gridColumns = new GridViewColumnCollection(null);
 
         public string KeyFieldName { get { return ValueField; } set { ValueField = value; } }
-        public string SelectionMode { get; set; }
-        public bool AutoGenerateColumns { get; set; }
         [PersistenceMode(PersistenceMode.InnerProperty)]
         public GridViewColumnCollection Columns { get { return gridColumns; } }
-        [PersistenceMode(PersistenceMode.InnerProperty)]
-        public GridLookupProperties GridViewProperties { get; } = new GridLookupProperties();
 
         public override void DataBind()
         {

@@ -19,18 +19,15 @@ using DevExpress.Web.Data;
 namespace DevExpress.Web.ASPxGridView
 {
     /// <summary>Client: GetSelectedFieldValues(fields, cb), GetSelectedRowCount(), SelectRowOnPage(i, sel), SelectRows(),
-    /// UnselectRows(), GetRowKey(i), GetRowValues(i, fields, cb), GetFocusedRowIndex(), SetFocusedRowIndex(i),
-    /// GetVisibleRowsOnPage(), GetTopVisibleIndex(), AddNewRow(), StartEditRow(i), StartEditRowByKey(k), UpdateEdit(),
-    /// CancelEdit(), DeleteRow(i), DeleteRowByKey(k), GotoPage(i), NextPage(), PrevPage(), Refresh(), PerformCallback(arg),
-    /// ClearFilter(), GroupBy(field), SortBy(field), ExpandDetailRow(i), CollapseDetailRow(i), IsEditing(), IsNewRowEditing();
-    /// events RowClick / RowDblClick (e.visibleIndex), FocusedRowChanged, SelectionChanged.</summary>
+    /// UnselectRows(), GetRowKey(i), GetRowValues(i, fields, cb), GetVisibleRowsOnPage(), GetTopVisibleIndex(), AddNewRow(),
+    /// StartEditRow(i), StartEditRowByKey(k), UpdateEdit(), CancelEdit(), DeleteRow(i), DeleteRowByKey(k), GotoPage(i),
+    /// NextPage(), PrevPage(), Refresh(), PerformCallback(), GroupBy(field), SortBy(field), IsEditing(), IsNewRowEditing();
+    /// events RowClick / RowDblClick (e.visibleIndex), SelectionChanged.</summary>
     public class ASPxGridView : ASPxWebControl, INamingContainer, IPostBackEventHandler, IPostBackDataHandler
     {
         static readonly object EventRowInserting = new object(), EventRowUpdating = new object(), EventRowDeleting = new object(),
             EventCustomErrorText = new object(), EventHtmlRowPrepared = new object(), EventHtmlDataCellPrepared = new object(),
-            EventAutoFilter = new object(), EventBeforeSelect = new object(), EventPageIndexChanged = new object(),
-            EventPageIndexChanging = new object(), EventCustomCallback = new object(), EventDataBound = new object(),
-            EventSelectionChanged = new object(), EventFocusedRowChanged = new object();
+            EventAutoFilter = new object(), EventBeforeSelect = new object(), EventPageIndexChanged = new object();
 
         readonly GridViewColumnCollection columns;
         readonly ASPxGridViewSettings settings;
@@ -43,7 +40,7 @@ namespace DevExpress.Web.ASPxGridView
         readonly List<GridViewDetailRowTemplateContainer> details = new List<GridViewDetailRowTemplateContainer>();
         Table rowTable;
         string errorText;
-        bool selectionChanged, focusChanged, fromSnapshot;
+        bool fromSnapshot;
 
         public ASPxGridView() : base(HtmlTextWriterTag.Div)
         {
@@ -56,24 +53,12 @@ namespace DevExpress.Web.ASPxGridView
         [PersistenceMode(PersistenceMode.InnerProperty)] public GridViewColumnCollection Columns { get { return columns; } }
         [PersistenceMode(PersistenceMode.InnerProperty)] public ASPxGridViewSettings Settings { get { return settings; } }
         [PersistenceMode(PersistenceMode.InnerProperty)] public ASPxGridViewPagerSettings SettingsPager { get { return settingsPager; } }
-        [PersistenceMode(PersistenceMode.InnerProperty)] public ASPxGridViewBehaviorSettings SettingsBehavior { get; } = new ASPxGridViewBehaviorSettings();
-        [PersistenceMode(PersistenceMode.InnerProperty)] public ASPxGridViewEditingSettings SettingsEditing { get; } = new ASPxGridViewEditingSettings();
-        [PersistenceMode(PersistenceMode.InnerProperty)] public ASPxGridViewTextSettings SettingsText { get; } = new ASPxGridViewTextSettings();
         [PersistenceMode(PersistenceMode.InnerProperty)] public ASPxGridViewDetailSettings SettingsDetail { get; } = new ASPxGridViewDetailSettings();
-        [PersistenceMode(PersistenceMode.InnerProperty)] public ASPxGridViewLoadingPanelSettings SettingsLoadingPanel { get; } = new ASPxGridViewLoadingPanelSettings();
-        [PersistenceMode(PersistenceMode.InnerProperty)] public ASPxGridViewCookiesSettings SettingsCookies { get; } = new ASPxGridViewCookiesSettings();
-        [PersistenceMode(PersistenceMode.InnerProperty)] public ASPxGridViewCustomizationWindowSettings SettingsCustomizationWindow { get; } = new ASPxGridViewCustomizationWindowSettings();
         [PersistenceMode(PersistenceMode.InnerProperty)] public GridViewTemplates Templates { get; } = new GridViewTemplates();
-        [PersistenceMode(PersistenceMode.InnerProperty)] public GridViewStyles Styles { get; } = new GridViewStyles();
 
         public string KeyFieldName { get; set; }
         public string DataSourceID { get; set; }
-        public string DataMember { get; set; }
         public bool AutoGenerateColumns { get; set; }
-        public bool EnableRowsCache { get; set; }
-        public bool EnableCallBacks { get; set; }
-        public bool EnableCallbackCompression { get; set; }
-        public string PreviewFieldName { get; set; }
         public string Caption { get { return (string)ViewState["Caption"] ?? ""; } set { ViewState["Caption"] = value; } }
         public object DataSource { get { return dataSource; } set { dataSource = value; dataSourceSet = true; ResetData(); } }
 
@@ -82,14 +67,11 @@ namespace DevExpress.Web.ASPxGridView
             get { return (int?)ViewState["PageIndex"] ?? 0; }
             set { ViewState["PageIndex"] = value; }
         }
-        public int PageCount { get { int size = PageSize; return size <= 0 ? 1 : Math.Max(1, (ShownRows.Count + size - 1) / size); } }
-        public int VisibleRowCount { get { return ShownRows.Count; } }
-        public int FocusedRowIndex { get { return (int?)ViewState["Focus"] ?? -1; } set { ViewState["Focus"] = value; } }
-        public bool IsEditing { get { return EditingKey != null || IsNewRowEditing; } }
-        public bool IsNewRowEditing { get { return (bool?)ViewState["New"] ?? false; } }
-        public int EditingRowVisibleIndex { get { return EditingKey == null ? -1 : IndexOfKey(EditingKey); } }
+        int PageCount { get { int size = PageSize; return size <= 0 ? 1 : Math.Max(1, (ShownRows.Count + size - 1) / size); } }
+        bool IsEditing { get { return EditingKey != null || IsNewRowEditing; } }
+        bool IsNewRowEditing { get { return (bool?)ViewState["New"] ?? false; } }
         string EditingKey { get { return (string)ViewState["Edit"]; } set { ViewState["Edit"] = value; } }
-        int PageSize { get { return SettingsPager.Mode == "ShowAllRecords" ? 0 : SettingsPager.PageSize; } }
+        int PageSize { get { return SettingsPager.PageSize; } }
         List<string> Selected { get { var s = ViewState["Sel"] as string[]; return s == null ? new List<string>() : new List<string>(s); } set { ViewState["Sel"] = value.ToArray(); } }
         List<string> Expanded { get { var s = ViewState["Exp"] as string[]; return s == null ? new List<string>() : new List<string>(s); } set { ViewState["Exp"] = value.ToArray(); } }
         Dictionary<string, string> Filter { get { return ViewState["Filter"] as Dictionary<string, string> ?? new Dictionary<string, string>(); } set { ViewState["Filter"] = value; } }
@@ -106,11 +88,6 @@ namespace DevExpress.Web.ASPxGridView
         public event ASPxGridViewAutoFilterEventHandler ProcessColumnAutoFilter { add { Events.AddHandler(EventAutoFilter, value); } remove { Events.RemoveHandler(EventAutoFilter, value); } }
         public event EventHandler BeforePerformDataSelect { add { Events.AddHandler(EventBeforeSelect, value); } remove { Events.RemoveHandler(EventBeforeSelect, value); } }
         public event EventHandler PageIndexChanged { add { Events.AddHandler(EventPageIndexChanged, value); } remove { Events.RemoveHandler(EventPageIndexChanged, value); } }
-        public event GridViewPageEventHandler PageIndexChanging { add { Events.AddHandler(EventPageIndexChanging, value); } remove { Events.RemoveHandler(EventPageIndexChanging, value); } }
-        public event ASPxGridViewCustomCallbackEventHandler CustomCallback { add { Events.AddHandler(EventCustomCallback, value); } remove { Events.RemoveHandler(EventCustomCallback, value); } }
-        public event EventHandler DataBound { add { Events.AddHandler(EventDataBound, value); } remove { Events.RemoveHandler(EventDataBound, value); } }
-        public event EventHandler SelectionChanged { add { Events.AddHandler(EventSelectionChanged, value); } remove { Events.RemoveHandler(EventSelectionChanged, value); } }
-        public event EventHandler FocusedRowChanged { add { Events.AddHandler(EventFocusedRowChanged, value); } remove { Events.RemoveHandler(EventFocusedRowChanged, value); } }
 
         void Raise(object key, EventArgs e)
         {
@@ -127,9 +104,7 @@ namespace DevExpress.Web.ASPxGridView
             ResetData();
             OnDataBinding(EventArgs.Empty);
             if (!dataSourceSet && string.IsNullOrEmpty(DataSourceID)) return;
-            var rows = AllRows;
             if (editForm != null && editForm.DataItem == null && EditingKey != null) editForm.DataItem = RowByKey(EditingKey);
-            Raise(EventDataBound, EventArgs.Empty);
         }
 
         /// <summary>Every row of the data source (DataSourceID, else the DataSource set in this request, else the rows kept from the last binding).</summary>
@@ -141,10 +116,10 @@ namespace DevExpress.Web.ASPxGridView
                 if (!string.IsNullOrEmpty(DataSourceID))
                 {
                     Raise(EventBeforeSelect, EventArgs.Empty);
-                    allRows = DataHelper.GetData(this, null, DataSourceID, DataMember).Cast<object>().ToList();
+                    allRows = DataHelper.GetData(this, null, DataSourceID, null).Cast<object>().ToList();
                 }
                 else if (dataSourceSet)
-                    allRows = DataHelper.GetData(this, dataSource, null, DataMember).Cast<object>().ToList();
+                    allRows = DataHelper.GetData(this, dataSource, null, null).Cast<object>().ToList();
                 else
                 {
                     allRows = Snapshot.Load(ViewState["Rows"]);
@@ -265,11 +240,6 @@ namespace DevExpress.Web.ASPxGridView
         {
             if (value == null) return "";
             var p = col.PropertiesEdit;
-            if (col.Kind == "Combo" && p.Items.Count > 0)
-            {
-                var item = p.Items.FindByValue(value);
-                if (item != null) return item.Text ?? "";
-            }
             if (!string.IsNullOrEmpty(p.DisplayFormatString))
                 return p.DisplayFormatString.Contains("{0") ? string.Format(p.DisplayFormatString, value) : (value is IFormattable ? ((IFormattable)value).ToString(p.DisplayFormatString, null) : value.ToString());
             if (value is DateTime)
@@ -286,20 +256,6 @@ namespace DevExpress.Web.ASPxGridView
         {
             var rows = ShownRows;
             return visibleIndex >= 0 && visibleIndex < rows.Count ? rows[visibleIndex] : null;
-        }
-
-        public object GetRowValues(int visibleIndex, params string[] fieldNames)
-        {
-            var row = GetRow(visibleIndex);
-            if (fieldNames.Length == 1) return DataHelper.GetField(row, fieldNames[0]);
-            return fieldNames.Select(f => DataHelper.GetField(row, f)).ToArray();
-        }
-
-        public object GetRowValuesByKeyValue(object keyValue, params string[] fieldNames)
-        {
-            var row = RowByKey(DataHelper.ToText(keyValue));
-            if (fieldNames.Length == 1) return DataHelper.GetField(row, fieldNames[0]);
-            return fieldNames.Select(f => DataHelper.GetField(row, f)).ToArray();
         }
 
         /// <summary>The values of the fields of every selected row (one value a row for one field, else an object[] a row).</summary>
@@ -334,17 +290,6 @@ namespace DevExpress.Web.ASPxGridView
             }
             return null;
         }
-
-        public void AddNewRow() { EditingKey = null; ViewState["New"] = true; errorText = null; RebuildChildren(true); }
-        public void StartEdit(int visibleIndex)
-        {
-            var row = GetRow(visibleIndex);
-            if (row == null) return;
-            EditingKey = KeyOf(row, visibleIndex); ViewState["New"] = false; errorText = null; RebuildChildren(true);
-        }
-        public void CancelEdit() { EditingKey = null; ViewState["New"] = false; errorText = null; RebuildChildren(false); }
-        public void UpdateEdit() { DoUpdate(); }
-        public void DeleteRow(int visibleIndex) { var row = GetRow(visibleIndex); if (row != null) DoDelete(KeyOf(row, visibleIndex)); }
 
         // ---------------------------------------------------------------- child controls: edit form and detail rows
 
@@ -408,22 +353,11 @@ namespace DevExpress.Web.ASPxGridView
             var table = new Table { CellPadding = 2 };
             foreach (var col in DataColumns)
             {
-                if (col.ReadOnly || !col.Visible && col.EditFormSettings.Visible != "True" || col.EditFormSettings.Visible == "False" || col.DataItemTemplate != null && col.EditItemTemplate == null && string.IsNullOrEmpty(col.FieldName)) continue;
+                if (col.ReadOnly || !col.Visible && col.EditFormSettings.Visible != "True" || col.EditFormSettings.Visible == "False" || string.IsNullOrEmpty(col.FieldName)) continue;
                 var tr = new TableRow();
                 tr.Cells.Add(new TableCell { Text = HttpUtility.HtmlEncode(col.EditFormSettings.Caption ?? col.HeaderText) + ":" });
                 var cell = new TableCell();
-                ASPxEdit editor;
-                switch (col.Kind)
-                {
-                    case "Date": editor = new ASPxDateEdit { EditFormatString = col.PropertiesEdit.EditFormatString, EditFormat = col.PropertiesEdit.EditFormat }; break;
-                    case "Check": editor = new ASPxCheckBox(); break;
-                    case "Memo": editor = new ASPxMemo { Rows = col.PropertiesEdit.Rows }; break;
-                    case "Combo":
-                        var combo = new ASPxComboBox { TextField = col.PropertiesEdit.TextField, ValueField = col.PropertiesEdit.ValueField, DataSourceID = col.PropertiesEdit.DataSourceID, ValueType = col.PropertiesEdit.ValueType };
-                        foreach (var item in col.PropertiesEdit.Items) combo.Items.Add(item.Text, item.Value);
-                        editor = combo; break;
-                    default: editor = new ASPxTextBox(); break;
-                }
+                ASPxEdit editor = col.IsDate ? new ASPxDateEdit { EditFormatString = col.PropertiesEdit.EditFormatString, EditFormat = col.PropertiesEdit.EditFormat } : (ASPxEdit)new ASPxTextBox();
                 editor.ID = "E_" + col.FieldName;
                 cell.Controls.Add(editor);
                 tr.Cells.Add(cell);
@@ -476,13 +410,8 @@ namespace DevExpress.Web.ASPxGridView
                 var o = FromJson(state) as Dictionary<string, object>;
                 if (o != null)
                 {
-                    object sel, focus;
-                    if (o.TryGetValue("sel", out sel) && sel is object[])
-                    {
-                        var posted = ((object[])sel).Select(DataHelper.ToText).ToList();
-                        if (!posted.SequenceEqual(Selected)) { Selected = posted; selectionChanged = true; }
-                    }
-                    if (o.TryGetValue("focus", out focus) && focus is int && (int)focus != FocusedRowIndex) { FocusedRowIndex = (int)focus; focusChanged = true; }
+                    object sel;
+                    if (o.TryGetValue("sel", out sel) && sel is object[]) Selected = ((object[])sel).Select(DataHelper.ToText).ToList();
                 }
             }
             if (Settings.ShowFilterRow)
@@ -503,18 +432,14 @@ namespace DevExpress.Web.ASPxGridView
                 {
                     Filter = filter;
                     PageIndex = 0;
-                    foreach (var col in changed) Raise(EventAutoFilter, new ASPxGridViewAutoFilterEventArgs(col, filter[col.FieldName]) { Kind = "CreateCriteria" });
+                    foreach (var col in changed) Raise(EventAutoFilter, new ASPxGridViewAutoFilterEventArgs(col, filter[col.FieldName]));
                     ResetData();
                 }
             }
-            return selectionChanged || focusChanged;
+            return false;
         }
 
-        void IPostBackDataHandler.RaisePostDataChangedEvent()
-        {
-            if (selectionChanged) Raise(EventSelectionChanged, EventArgs.Empty);
-            if (focusChanged) Raise(EventFocusedRowChanged, EventArgs.Empty);
-        }
+        void IPostBackDataHandler.RaisePostDataChangedEvent() { }
 
         public void RaisePostBackEvent(string eventArgument)
         {
@@ -527,10 +452,7 @@ namespace DevExpress.Web.ASPxGridView
                 case "PAGE":
                     int page;
                     if (!int.TryParse(value, out page)) break;
-                    var pe = new GridViewPageEventArgs(page);
-                    Raise(EventPageIndexChanging, pe);
-                    if (pe.Cancel) break;
-                    PageIndex = Math.Max(0, Math.Min(pe.NewPageIndex, PageCount - 1));
+                    PageIndex = Math.Max(0, Math.Min(page, PageCount - 1));
                     Raise(EventPageIndexChanged, EventArgs.Empty);
                     break;
                 case "SORT":
@@ -542,17 +464,14 @@ namespace DevExpress.Web.ASPxGridView
                     PageIndex = 0;
                     ResetData();
                     break;
-                case "CLEARFILTER":
-                    Filter = null; PageIndex = 0; ResetData();
-                    break;
                 case "EDIT":
                     EditingKey = value; ViewState["New"] = false; errorText = null; RebuildChildren(true);
                     break;
                 case "NEW":
-                    AddNewRow();
+                    EditingKey = null; ViewState["New"] = true; errorText = null; RebuildChildren(true);
                     break;
                 case "CANCEL":
-                    CancelEdit();
+                    EditingKey = null; ViewState["New"] = false; errorText = null; RebuildChildren(false);
                     break;
                 case "UPDATE":
                     DoUpdate();
@@ -563,19 +482,12 @@ namespace DevExpress.Web.ASPxGridView
                 case "DETAIL":
                     var exp = Expanded;
                     if (exp.Contains(value)) exp.Remove(value);
-                    else { if (SettingsDetail.AllowOnlyOneMasterRowExpanded) exp.Clear(); exp.Add(value); }
+                    else exp.Add(value);
                     Expanded = exp;
                     RebuildChildren(false);
                     break;
-                case "SELECT":
-                    var sel = Selected;
-                    if (sel.Contains(value)) sel.Remove(value); else { if (SettingsBehavior.AllowSelectSingleRowOnly) sel.Clear(); sel.Add(value); }
-                    Selected = sel;
-                    Raise(EventSelectionChanged, EventArgs.Empty);
-                    break;
-                case "CALLBACK":
+                case "REFRESH":
                     ResetData();
-                    Raise(EventCustomCallback, new ASPxGridViewCustomCallbackEventArgs(value));
                     break;
             }
         }
@@ -592,7 +504,7 @@ namespace DevExpress.Web.ASPxGridView
                     foreach (DictionaryEntry kv in CollectNewValues()) args.NewValues[kv.Key] = kv.Value;
                     Raise(EventRowInserting, args);
                     if (!args.Cancel && !string.IsNullOrEmpty(DataSourceID))
-                        Complete(cb => DataHelper.GetView(this, DataSourceID, DataMember).Insert(args.NewValues, cb));
+                        Complete(cb => DataHelper.GetView(this, DataSourceID, null).Insert(args.NewValues, cb));
                 }
                 else
                 {
@@ -603,7 +515,7 @@ namespace DevExpress.Web.ASPxGridView
                     foreach (DictionaryEntry kv in CollectNewValues()) args.NewValues[kv.Key] = kv.Value;
                     Raise(EventRowUpdating, args);
                     if (!args.Cancel && !string.IsNullOrEmpty(DataSourceID))
-                        Complete(cb => DataHelper.GetView(this, DataSourceID, DataMember).Update(args.Keys, args.NewValues, args.OldValues, cb));
+                        Complete(cb => DataHelper.GetView(this, DataSourceID, null).Update(args.Keys, args.NewValues, args.OldValues, cb));
                 }
             }
             catch (Exception ex)
@@ -627,7 +539,7 @@ namespace DevExpress.Web.ASPxGridView
             {
                 Raise(EventRowDeleting, args);
                 if (!args.Cancel && !string.IsNullOrEmpty(DataSourceID))
-                    Complete(cb => DataHelper.GetView(this, DataSourceID, DataMember).Delete(args.Keys, args.Values, cb));
+                    Complete(cb => DataHelper.GetView(this, DataSourceID, null).Delete(args.Keys, args.Values, cb));
             }
             catch (Exception ex)
             {
@@ -726,7 +638,7 @@ namespace DevExpress.Web.ASPxGridView
                 object keyValue = KeyValueOf(row);
                 var tr = new TableRow();
                 rowTable.Rows.Add(tr);
-                if (SettingsDetail.ShowDetailRow && SettingsDetail.ShowDetailButtons)
+                if (SettingsDetail.ShowDetailRow)
                 {
                     var cell = new TableCell { Text = "<a href=\"javascript:;\" onclick=\"dx.get('" + ClientID + "').toggleDetail(" + vi + ")\">" + (Expanded.Contains(key) ? "−" : "+") + "</a>" };
                     tr.Cells.Add(cell);
@@ -739,14 +651,12 @@ namespace DevExpress.Web.ASPxGridView
                     var cmd = col as GridViewCommandColumn;
                     if (cmd != null) { cell.Text = CommandCellHtml(cmd, vi, key, selected.Contains(key)); cell.Wrap = false; ci++; continue; }
                     var dc = (GridViewDataColumn)col;
-                    ApplyStyle(cell, dc.CellStyle);
                     string kept;
                     if (dc.DataItemTemplate != null && fromSnapshot && templateCells != null && templateCells.TryGetValue(key + "|" + ci, out kept))
                         cell.Text = kept;
                     else if (dc.DataItemTemplate != null)
                     {
                         var c = new GridViewDataItemTemplateContainer(this, vi, keyValue, row, dc) { ID = "c" + vi + "_" + ci };
-                        c.Text = DisplayText(dc, DataHelper.GetField(row, dc.FieldName));
                         dc.DataItemTemplate.InstantiateIn(c);
                         cell.Controls.Add(c);
                         try { c.DataBind(); }
@@ -763,30 +673,10 @@ namespace DevExpress.Web.ASPxGridView
             }
         }
 
-        static void ApplyStyle(WebControl target, Style style)
-        {
-            if (style != null && !style.IsEmpty) target.MergeStyle(style);
-        }
-
         string CellHtml(GridViewDataColumn col, object row)
         {
             object value = DataHelper.GetField(row, col.FieldName);
             string text = HttpUtility.HtmlEncode(DisplayText(col, value));
-            var p = col.PropertiesEdit;
-            switch (col.Kind)
-            {
-                case "Check":
-                    return "<input type=\"checkbox\" disabled=\"disabled\"" + (value is bool && (bool)value ? " checked=\"checked\"" : "") + "/>";
-                case "HyperLink":
-                    if (value == null) return "";
-                    string url = string.IsNullOrEmpty(p.NavigateUrlFormatString) ? DataHelper.ToText(value) : string.Format(p.NavigateUrlFormatString, value);
-                    string linkText = !string.IsNullOrEmpty(p.TextField) ? HttpUtility.HtmlEncode(DataHelper.ToText(DataHelper.GetField(row, p.TextField))) : (p.Text ?? text);
-                    return "<a href=\"" + HttpUtility.HtmlAttributeEncode(ResolveClientUrl(url)) + "\"" + (string.IsNullOrEmpty(p.Target) ? "" : " target=\"" + HttpUtility.HtmlAttributeEncode(p.Target) + "\"") + ">" + linkText + "</a>";
-                case "Image":
-                    if (value == null) return "";
-                    string src = string.IsNullOrEmpty(p.ImageUrlFormatString) ? DataHelper.ToText(value) : string.Format(p.ImageUrlFormatString, value);
-                    return "<img alt=\"\" src=\"" + HttpUtility.HtmlAttributeEncode(ResolveClientUrl(src)) + "\"/>";
-            }
             return text.Length == 0 ? "&nbsp;" : text;
         }
 
@@ -796,10 +686,9 @@ namespace DevExpress.Web.ASPxGridView
             string js = "dx.get('" + ClientID + "')";
             if (cmd.ShowSelectCheckbox)
                 sb.Append("<input type=\"checkbox\" class=\"dxgvSelect\"" + (selected ? " checked=\"checked\"" : "") + " onclick=\"" + js + ".selectClick(" + vi + ",this.checked,event)\"/>");
-            if (cmd.SelectButton.Visible) sb.Append(Link(SettingsText.CommandSelect ?? "Select", js + ".SelectRowOnPage(" + vi + ",!" + js + ".IsRowSelectedOnPage(" + vi + "))"));
-            if (cmd.EditButton.Visible) sb.Append(Link(cmd.EditButton.Text ?? SettingsText.CommandEdit ?? "Edit", js + ".StartEditRow(" + vi + ")"));
-            if (cmd.NewButton.Visible) sb.Append(Link(cmd.NewButton.Text ?? SettingsText.CommandNew ?? "New", js + ".AddNewRow()"));
-            if (cmd.DeleteButton.Visible) sb.Append(Link(cmd.DeleteButton.Text ?? SettingsText.CommandDelete ?? "Delete", js + ".DeleteRow(" + vi + ")"));
+            if (cmd.EditButton.Visible) sb.Append(Link(cmd.EditButton.Text ?? "Edit", js + ".StartEditRow(" + vi + ")"));
+            if (cmd.NewButton.Visible) sb.Append(Link(cmd.NewButton.Text ?? "New", js + ".AddNewRow()"));
+            if (cmd.DeleteButton.Visible) sb.Append(Link(cmd.DeleteButton.Text ?? "Delete", js + ".DeleteRow(" + vi + ")"));
             return sb.Length == 0 ? "&nbsp;" : sb.ToString();
         }
 
@@ -812,15 +701,14 @@ namespace DevExpress.Web.ASPxGridView
         internal void RenderReplacement(HtmlTextWriter w, string type)
         {
             string js = "dx.get('" + ClientID + "')";
-            var cmd = columns.OfType<GridViewCommandColumn>().FirstOrDefault();
-            if (type == "EditFormUpdateButton") w.Write(Link(cmd != null && cmd.UpdateButton.Text != null ? cmd.UpdateButton.Text : SettingsText.CommandUpdate ?? "Update", js + ".UpdateEdit()"));
-            else if (type == "EditFormCancelButton") w.Write(Link(cmd != null && cmd.CancelButton.Text != null ? cmd.CancelButton.Text : SettingsText.CommandCancel ?? "Cancel", js + ".CancelEdit()"));
+            if (type == "EditFormUpdateButton") w.Write(Link("Update", js + ".UpdateEdit()"));
+            else if (type == "EditFormCancelButton") w.Write(Link("Cancel", js + ".CancelEdit()"));
         }
 
         protected override void Render(HtmlTextWriter w)
         {
             var visible = VisibleColumns;
-            int span = visible.Count + (SettingsDetail.ShowDetailRow && SettingsDetail.ShowDetailButtons ? 1 : 0);
+            int span = visible.Count + (SettingsDetail.ShowDetailRow ? 1 : 0);
             string js = "dx.get('" + ClientID + "')";
             AddWrapperAttributes(w);
             w.AddAttribute(HtmlTextWriterAttribute.Class, "dxgvControl" + (string.IsNullOrEmpty(CssClass) ? "" : " " + CssClass));
@@ -828,7 +716,7 @@ namespace DevExpress.Web.ASPxGridView
             w.AddAttribute(HtmlTextWriterAttribute.Type, "hidden");
             w.AddAttribute(HtmlTextWriterAttribute.Id, ClientID + "_S");
             w.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID + "$S");
-            w.AddAttribute(HtmlTextWriterAttribute.Value, ToJson(new Dictionary<string, object> { { "sel", Selected }, { "focus", FocusedRowIndex } }));
+            w.AddAttribute(HtmlTextWriterAttribute.Value, ToJson(new Dictionary<string, object> { { "sel", Selected } }));
             w.RenderBeginTag(HtmlTextWriterTag.Input);
             w.RenderEndTag();
             w.AddAttribute(HtmlTextWriterAttribute.Border, "1");
@@ -837,14 +725,13 @@ namespace DevExpress.Web.ASPxGridView
             w.AddStyleAttribute("border-collapse", "collapse");
             if (!Width.IsEmpty) w.AddStyleAttribute("width", "100%");
             w.RenderBeginTag(HtmlTextWriterTag.Table);
-            if (Caption.Length > 0 || !string.IsNullOrEmpty(SettingsText.Title) && Settings.ShowTitlePanel)
+            if (Caption.Length > 0)
             {
                 w.RenderBeginTag(HtmlTextWriterTag.Caption);
-                w.WriteEncodedText(Caption.Length > 0 ? Caption : SettingsText.Title);
+                w.WriteEncodedText(Caption);
                 w.RenderEndTag();
             }
             if (Settings.ShowGroupPanel) RenderGroupPanel(w, span);
-            if (Settings.ShowColumnHeaders)
             {
                 w.AddAttribute(HtmlTextWriterAttribute.Class, "dxgvHeaderRow");
                 w.AddStyleAttribute("background", "#e8e8e8");
@@ -855,13 +742,13 @@ namespace DevExpress.Web.ASPxGridView
                     if (!col.Width.IsEmpty) w.AddStyleAttribute("width", col.Width.ToString(CultureInfo.InvariantCulture));
                     w.RenderBeginTag(HtmlTextWriterTag.Th);
                     var dc = col as GridViewDataColumn;
-                    if (dc != null && SettingsBehavior.AllowSort && !string.IsNullOrEmpty(dc.FieldName))
+                    if (dc != null && !string.IsNullOrEmpty(dc.FieldName))
                     {
                         w.Write(Link(col.HeaderText, js + ".SortBy('" + HttpUtility.JavaScriptStringEncode(dc.FieldName) + "')"));
                         if (SortField == dc.FieldName) w.Write(SortDescending ? "&#9660;" : "&#9650;");
                     }
                     else if (col is GridViewCommandColumn && ((GridViewCommandColumn)col).ShowSelectCheckbox && col.Caption == null)
-                        w.Write("<input type=\"checkbox\" onclick=\"" + js + ".selectAllOnPage(this.checked)\"/>");
+                        w.Write("<input type=\"checkbox\" onclick=\"" + js + ".SelectRows(null,this.checked)\"/>");
                     else w.WriteEncodedText(col.HeaderText);
                     w.RenderEndTag();
                 }
@@ -904,7 +791,6 @@ namespace DevExpress.Web.ASPxGridView
                 tr.Attributes["class"] = "dxgvDataRow";
                 tr.Attributes["onclick"] = js + ".rowClick(" + pr.Key + ",event)";
                 tr.Attributes["ondblclick"] = js + ".rowDblClick(" + pr.Key + ",event)";
-                if (Styles.AlternatingRow.Enabled == "True" && n % 2 == 1 && tr.BackColor.IsEmpty) tr.BackColor = System.Drawing.Color.FromArgb(0xF6, 0xF6, 0xF6);
                 tr.RenderControl(w);
                 if (exp.Contains(key))
                 {
@@ -927,7 +813,7 @@ namespace DevExpress.Web.ASPxGridView
                 w.AddAttribute(HtmlTextWriterAttribute.Colspan, span.ToString(CultureInfo.InvariantCulture));
                 w.AddStyleAttribute("text-align", "center");
                 w.RenderBeginTag(HtmlTextWriterTag.Td);
-                w.WriteEncodedText(SettingsText.EmptyDataRow ?? "No data to display");
+                w.WriteEncodedText("No data to display");
                 w.RenderEndTag();
                 w.RenderEndTag();
             }
@@ -954,12 +840,6 @@ namespace DevExpress.Web.ASPxGridView
             p["pageCount"] = PageCount;
             p["editing"] = IsEditing;
             p["newRow"] = IsNewRowEditing;
-            p["allowFocusedRow"] = SettingsBehavior.AllowFocusedRow;
-            p["selectByRowClick"] = SettingsBehavior.AllowSelectByRowClick;
-            p["singleSelect"] = SettingsBehavior.AllowSelectSingleRowOnly;
-            p["selectionOnServer"] = SettingsBehavior.ProcessSelectionChangedOnServer;
-            p["focusOnServer"] = SettingsBehavior.ProcessFocusedRowChangedOnServer;
-            p["confirmDelete"] = SettingsBehavior.ConfirmDelete ? (SettingsText.ConfirmDelete ?? "Confirm Delete?") : null;
             p["postBack"] = Page.ClientScript.GetPostBackEventReference(this, "@@");
             return p;
         }
@@ -977,7 +857,7 @@ namespace DevExpress.Web.ASPxGridView
             w.RenderBeginTag(HtmlTextWriterTag.Tr);
             w.AddAttribute(HtmlTextWriterAttribute.Colspan, span.ToString(CultureInfo.InvariantCulture));
             w.RenderBeginTag(HtmlTextWriterTag.Td);
-            w.WriteEncodedText(SettingsText.GroupPanel ?? "Group by:");
+            w.WriteEncodedText("Group by:");
             w.Write(" ");
             w.AddAttribute(HtmlTextWriterAttribute.Id, ClientID + "_GP");
             w.AddAttribute("onchange", "dx.get('" + ClientID + "').GroupBy(this.value)");
@@ -1023,8 +903,6 @@ namespace DevExpress.Web.ASPxGridView
                     w.RenderBeginTag(HtmlTextWriterTag.Input);
                     w.RenderEndTag();
                 }
-                else if (col is GridViewCommandColumn && ((GridViewCommandColumn)col).ClearFilterButton.Visible)
-                    w.Write(Link(((GridViewCommandColumn)col).ClearFilterButton.Text ?? SettingsText.CommandClearFilter ?? "Clear", "dx.get('" + ClientID + "').ClearFilter()"));
                 w.RenderEndTag();
             }
             w.RenderEndTag();
@@ -1070,7 +948,7 @@ namespace DevExpress.Web.ASPxGridView
         void RenderPager(HtmlTextWriter w, int span)
         {
             int count = PageCount;
-            if (PageSize <= 0 || !SettingsPager.Visible || count <= 1 && !SettingsPager.AlwaysShowPager) return;
+            if (PageSize <= 0 || count <= 1) return;
             string js = "dx.get('" + ClientID + "')";
             w.AddAttribute(HtmlTextWriterAttribute.Class, "dxgvPagerRow");
             w.RenderBeginTag(HtmlTextWriterTag.Tr);

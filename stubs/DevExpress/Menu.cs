@@ -15,27 +15,13 @@ namespace DevExpress.Web.ASPxMenu
         public MenuItem(string text, string name) : this() { Text = text; Name = name; }
         public string Name { get; set; }
         public string Text { get; set; }
-        public string NavigateUrl { get; set; }
-        public string Target { get; set; }
-        public string ToolTip { get; set; }
         public bool Visible { get; set; }
         public bool Enabled { get; set; }
-        public bool BeginGroup { get; set; }
-        public string GroupName { get; set; }
-        public bool Checked { get; set; }
-        public MenuItemImage Image { get; } = new MenuItemImage();
         public int Index { get { return Parent == null ? -1 : Parent.Items.IndexOf(this); } }
         public MenuItem Parent { get; internal set; }
         [PersistenceMode(PersistenceMode.InnerProperty)]
         public MenuItemCollection Items { get { return items; } }
         internal string Path { get { return Parent == null || Parent.Parent == null && Parent.Name == "\u0000root" ? Index.ToString() : Parent.Path + "." + Index; } }
-    }
-
-    public class MenuItemImage
-    {
-        public string Url { get; set; }
-        public string Width { get; set; }
-        public string Height { get; set; }
     }
 
     public class MenuItemCollection : Collection<MenuItem>
@@ -72,8 +58,6 @@ namespace DevExpress.Web.ASPxMenu
         [PersistenceMode(PersistenceMode.InnerProperty)]
         public MenuItemCollection Items { get { return root.Items; } }
         public bool AutoPostBack { get; set; }
-        public string ItemLinkMode { get; set; }
-        public bool ShowPopOutImages { get; set; }
         public event MenuItemEventHandler ItemClick { add { Events.AddHandler(EventItemClick, value); } remove { Events.RemoveHandler(EventItemClick, value); } }
 
         public void RaisePostBackEvent(string eventArgument)
@@ -133,18 +117,14 @@ namespace DevExpress.Web.ASPxMenu
                 if (!vertical) w.AddStyleAttribute("display", "inline-block");
                 w.AddStyleAttribute("position", "relative");
                 w.AddStyleAttribute("padding", "2px 8px");
-                if (m.BeginGroup) w.AddStyleAttribute(vertical ? "border-top" : "border-left", "1px solid #aaa");
                 w.AddAttribute("data-path", m.Path);
                 w.AddAttribute("data-name", m.Name ?? "");
                 w.RenderBeginTag(HtmlTextWriterTag.Li);
-                w.AddAttribute(HtmlTextWriterAttribute.Href, string.IsNullOrEmpty(m.NavigateUrl) ? "javascript:;" : ResolveClientUrl(m.NavigateUrl));
-                if (!string.IsNullOrEmpty(m.Target)) w.AddAttribute(HtmlTextWriterAttribute.Target, m.Target);
-                if (!string.IsNullOrEmpty(m.ToolTip)) w.AddAttribute(HtmlTextWriterAttribute.Title, m.ToolTip);
-                if (string.IsNullOrEmpty(m.NavigateUrl) && m.Enabled)
+                w.AddAttribute(HtmlTextWriterAttribute.Href, "javascript:;");
+                if (m.Enabled)
                     w.AddAttribute(HtmlTextWriterAttribute.Onclick, "return dx.get('" + ClientID + "').itemClick('" + m.Path + "',event)");
                 if (!m.Enabled) w.AddStyleAttribute("color", "#999");
                 w.RenderBeginTag(HtmlTextWriterTag.A);
-                if (!string.IsNullOrEmpty(m.Image.Url)) { w.AddAttribute(HtmlTextWriterAttribute.Src, ResolveClientUrl(m.Image.Url)); w.AddAttribute(HtmlTextWriterAttribute.Alt, ""); w.RenderBeginTag(HtmlTextWriterTag.Img); w.RenderEndTag(); }
                 w.WriteEncodedText(m.Text ?? m.Name ?? "");
                 w.RenderEndTag();
                 if (m.Items.Count > 0)
@@ -202,9 +182,6 @@ namespace DevExpress.Web.ASPxMenu
     {
         public string PopupElementID { get; set; }
         public string PopupAction { get; set; }
-        public string PopupHorizontalAlign { get; set; }
-        public string PopupVerticalAlign { get; set; }
-        public string CloseAction { get; set; }
 
         protected override void Render(HtmlTextWriter w)
         {

@@ -16,7 +16,6 @@ namespace DevExpress.Web.ASPxTabControl
         public TabPage() { Visible = true; ClientVisible = true; Enabled = true; }
         public string Text { get; set; }
         public string Name { get; set; }
-        public string ToolTip { get; set; }
         public bool Visible { get; set; }
         public bool ClientVisible { get; set; }
         public bool Enabled { get; set; }
@@ -33,16 +32,11 @@ namespace DevExpress.Web.ASPxTabControl
 
     public class ASPxPageControl : ASPxWebControl, IPostBackDataHandler, INamingContainer
     {
-        static readonly object EventActiveTabChanged = new object();
         readonly TabPageCollection tabPages = new TabPageCollection();
         public ASPxPageControl() : base(HtmlTextWriterTag.Div) { }
 
         [PersistenceMode(PersistenceMode.InnerProperty)]
         public TabPageCollection TabPages { get { return tabPages; } }
-        public bool AutoPostBack { get; set; }
-        public string TabPosition { get; set; }
-        public bool EnableHierarchyRecreation { get; set; }
-        public event EventHandler ActiveTabChanged { add { Events.AddHandler(EventActiveTabChanged, value); } remove { Events.RemoveHandler(EventActiveTabChanged, value); } }
 
         public int ActiveTabIndex { get { return (int?)ViewState["ActiveTabIndex"] ?? 0; } set { ViewState["ActiveTabIndex"] = value; } }
         public TabPage ActiveTabPage { get { int i = ActiveTabIndex; return i >= 0 && i < tabPages.Count ? tabPages[i] : null; } set { ActiveTabIndex = value == null ? -1 : tabPages.IndexOf(value); } }
@@ -86,16 +80,11 @@ namespace DevExpress.Web.ASPxTabControl
         bool IPostBackDataHandler.LoadPostData(string postDataKey, NameValueCollection postCollection)
         {
             int i;
-            if (!int.TryParse(postCollection[UniqueID], out i) || i == ActiveTabIndex) return false;
-            ActiveTabIndex = i;
-            return true;
+            if (int.TryParse(postCollection[UniqueID], out i)) ActiveTabIndex = i;
+            return false;
         }
 
-        void IPostBackDataHandler.RaisePostDataChangedEvent()
-        {
-            var h = (EventHandler)Events[EventActiveTabChanged];
-            if (h != null) h(this, EventArgs.Empty);
-        }
+        void IPostBackDataHandler.RaisePostDataChangedEvent() { }
 
         protected override void Render(HtmlTextWriter w)
         {
@@ -150,8 +139,6 @@ namespace DevExpress.Web.ASPxTabControl
             var p = new Dictionary<string, object>();
             p["tabs"] = tabs;
             p["active"] = active;
-            p["autoPostBack"] = AutoPostBack;
-            p["postBack"] = Page.ClientScript.GetPostBackEventReference(this, "");
             RenderClientObject(w, "PageControl", p);
         }
 
@@ -162,10 +149,5 @@ namespace DevExpress.Web.ASPxTabControl
             base.OnPreRender(e);
             Page.RegisterRequiresPostBack(this);
         }
-    }
-
-    /// <summary>A tab strip without contents (same client API as the page control).</summary>
-    public class ASPxTabControl : ASPxPageControl
-    {
     }
 }

@@ -18,21 +18,6 @@ namespace DevExpress.Web.ASPxUploadControl
         public bool IsValid { get; private set; }
         public string ContentType { get { return posted == null ? "" : posted.ContentType; } }
         public int ContentLength { get { return posted == null ? 0 : posted.ContentLength; } }
-        public bool HasFile { get { return posted != null && posted.ContentLength > 0; } }
-        public Stream FileContent { get { return posted == null ? Stream.Null : posted.InputStream; } }
-        public byte[] FileBytes
-        {
-            get
-            {
-                if (posted == null) return new byte[0];
-                var buffer = new byte[posted.ContentLength];
-                posted.InputStream.Position = 0;
-                int read = 0;
-                while (read < buffer.Length) { int n = posted.InputStream.Read(buffer, read, buffer.Length - read); if (n <= 0) break; read += n; }
-                return buffer;
-            }
-        }
-        public HttpPostedFile PostedFile { get { return posted; } }
         public void SaveAs(string fileName) { posted.SaveAs(fileName); }
     }
 
@@ -49,14 +34,11 @@ namespace DevExpress.Web.ASPxUploadControl
 
     public class UploadControlValidationSettings
     {
-        public UploadControlValidationSettings() { MaxFileSize = 0; }
         public string AllowedFileExtensions { get; set; }
-        public string AllowedContentTypes { get; set; }
         public int MaxFileSize { get; set; }
         public string NotAllowedFileExtensionErrorText { get; set; }
         public string MaxFileSizeErrorText { get; set; }
         public string GeneralErrorText { get; set; }
-        public bool ShowErrors { get; set; }
     }
 
     /// <summary>Client: Upload(), GetText(); events FileUploadStart, FileUploadComplete(s, e) with e.callbackData, e.isValid, e.errorText.</summary>
@@ -71,10 +53,7 @@ namespace DevExpress.Web.ASPxUploadControl
         [PersistenceMode(PersistenceMode.InnerProperty)]
         public UploadControlValidationSettings ValidationSettings { get { return validationSettings; } }
         public bool ShowUploadButton { get; set; }
-        public bool ShowProgressPanel { get; set; }
         public string UploadButtonText { get; set; }
-        public string FileInputCount { get; set; }
-        public string Size { get; set; }
         public event FileUploadCompleteEventHandler FileUploadComplete { add { Events.AddHandler(EventFileUploadComplete, value); } remove { Events.RemoveHandler(EventFileUploadComplete, value); } }
 
         public UploadedFile UploadedFile

@@ -390,10 +390,9 @@ var dx = (function () {
             this.active = i;
             $(this.id + "_ATI").value = i;
             if (byUser) {
-                var e = { tab: this.tab(i), processOnServer: !!this.props.autoPostBack };
+                var e = { tab: this.tab(i) };
                 this.raise("TabClick", e);
                 this.raise("ActiveTabChanged", e);
-                if (e.processOnServer && this.props.autoPostBack) postBack(this.props.postBack, "");
             }
         }
     });
@@ -422,19 +421,17 @@ var dx = (function () {
         }
     });
 
-    // ---- grid
+    // ---- grid (its commands post back; selection travels in a hidden input)
     function GridView(id, name, props, events) {
         Control.call(this, id, name, props, events);
         var st = {};
         try { st = JSON.parse($(id + "_S").value); } catch (ex) { }
         this.sel = (st.sel || []).map(String);
-        this.focus = st.focus == null ? -1 : st.focus;
         this.paint();
     }
     GridView.prototype = extend(Object.create(Control.prototype), {
         row: function (vi) { var r = this.props.rows; for (var i = 0; i < r.length; i++) if (r[i].vi == vi) return r[i]; return null; },
         tr: function (vi) { return this.GetMainElement().querySelector("tr[data-vi='" + vi + "']"); },
-        save: function () { $(this.id + "_S").value = JSON.stringify({ sel: this.sel, focus: this.focus }); },
         paint: function () {
             var r = this.props.rows;
             for (var i = 0; i < r.length; i++) {
@@ -442,7 +439,7 @@ var dx = (function () {
                 if (!tr) continue;
                 var selected = this.sel.indexOf(String(r[i].k)) >= 0;
                 if (!tr.hasAttribute("data-bg")) tr.setAttribute("data-bg", tr.style.backgroundColor || "");
-                tr.style.backgroundColor = selected ? "#cfe3ff" : (r[i].vi == this.focus && this.props.allowFocusedRow ? "#e6f0ff" : tr.getAttribute("data-bg"));
+                tr.style.backgroundColor = selected ? "#cfe3ff" : tr.getAttribute("data-bg");
                 var box = tr.querySelector("input.dxgvSelect");
                 if (box) box.checked = selected;
             }
@@ -459,23 +456,20 @@ var dx = (function () {
             later(function () { onCallback(result); });
         },
         GetSelectedRowCount: function () { return this.sel.length; },
-        GetSelectedKeysOnPage: function () { var self = this; return this.props.rows.filter(function (r) { return self.sel.indexOf(String(r.k)) >= 0; }).map(function (r) { return r.k; }); },
         IsRowSelectedOnPage: function (vi) { var r = this.row(vi); return !!r && this.sel.indexOf(String(r.k)) >= 0; },
         setSelected: function (vi, on) {
             var r = this.row(vi);
             if (!r) return;
             var k = String(r.k), at = this.sel.indexOf(k);
-            if (on && at < 0) { if (this.props.singleSelect) this.sel = []; this.sel.push(k); }
+            if (on && at < 0) this.sel.push(k);
             if (!on && at >= 0) this.sel.splice(at, 1);
         },
         selectionChanged: function (vi, on) {
-            this.save(); this.paint();
-            var e = { visibleIndex: vi, isSelected: on, isAllRecordsOnPage: vi < 0, processOnServer: this.props.selectionOnServer };
-            this.raise("SelectionChanged", e);
-            if (e.processOnServer && this.props.selectionOnServer) this.post("");
+            $(this.id + "_S").value = JSON.stringify({ sel: this.sel });
+            this.paint();
+            this.raise("SelectionChanged", { visibleIndex: vi, isSelected: on, isAllRecordsOnPage: vi < 0 });
         },
         SelectRowOnPage: function (vi, on) { on = on !== false; this.setSelected(vi, on); this.selectionChanged(vi, on); },
-        UnselectRowOnPage: function (vi) { this.SelectRowOnPage(vi, false); },
         SelectRows: function (vis, on) {
             on = on !== false;
             if (vis == null) vis = this.props.rows.map(function (r) { return r.vi; });
@@ -484,35 +478,11 @@ var dx = (function () {
             this.selectionChanged(-1, on);
         },
         UnselectRows: function (vis) { if (vis == null) { this.sel = []; this.selectionChanged(-1, false); } else this.SelectRows(vis, false); },
-        SelectAllRowsOnPage: function () { this.SelectRows(null, true); },
-        UnselectAllRowsOnPage: function () { this.SelectRows(null, false); },
-        SelectRowsByKey: function (keys, on) { if (!(keys instanceof Array)) keys = [keys]; for (var i = 0; i < keys.length; i++) { var k = String(keys[i]), at = this.sel.indexOf(k); if (on !== false && at < 0) this.sel.push(k); if (on === false && at >= 0) this.sel.splice(at, 1); } this.selectionChanged(-1, on !== false); },
-        UnselectRowsByKey: function (keys) { this.SelectRowsByKey(keys, false); },
-        selectAllOnPage: function (on) { this.SelectRows(null, on); },
         selectClick: function (vi, on, ev) { if (ev) ev.stopPropagation(); this.setSelected(vi, on); this.selectionChanged(vi, on); },
-        rowClick: function (vi, ev) {
-            var tag = ev && ev.target ? ev.target.tagName : "";
-            var e = { visibleIndex: vi, htmlEvent: ev, cancel: false };
-            this.raise("RowClick", e);
-            if (e.cancel || tag == "A" || tag == "INPUT") return;
-            if (this.props.allowFocusedRow) this.SetFocusedRowIndex(vi);
-            if (this.props.selectByRowClick) {
-                if (!(ev && (ev.ctrlKey || ev.metaKey)) && !this.props.singleSelect) this.sel = [];
-                this.setSelected(vi, !this.IsRowSelectedOnPage(vi) || !(ev && (ev.ctrlKey || ev.metaKey)));
-                this.selectionChanged(vi, this.IsRowSelectedOnPage(vi));
-            }
-        },
-        rowDblClick: function (vi, ev) { this.raise("RowDblClick", { visibleIndex: vi, htmlEvent: ev, cancel: false }); },
+        rowClick: function (vi, ev) { this.raise("RowClick", { visibleIndex: vi, htmlEvent: ev }); },
+        rowDblClick: function (vi, ev) { this.raise("RowDblClick", { visibleIndex: vi, htmlEvent: ev }); },
         GetRowKey: function (vi) { var r = this.row(vi); return r ? r.k : null; },
         GetRowValues: function (vi, fields, onCallback) { var r = this.row(vi), self = this; later(function () { onCallback(r ? self.values(r, fields) : null); }); },
-        GetFocusedRowIndex: function () { return this.focus; },
-        SetFocusedRowIndex: function (vi) {
-            if (vi == this.focus) return;
-            this.focus = vi; this.save(); this.paint();
-            var e = { processOnServer: this.props.focusOnServer };
-            this.raise("FocusedRowChanged", e);
-            if (e.processOnServer && this.props.focusOnServer) this.post("");
-        },
         GetVisibleRowsOnPage: function () { return this.props.rows.length; },
         GetTopVisibleIndex: function () { return this.props.rows.length ? this.props.rows[0].vi : -1; },
         GetPageIndex: function () { return this.props.pageIndex; },
@@ -525,21 +495,17 @@ var dx = (function () {
         UpdateEdit: function () { this.post("UPDATE"); },
         CancelEdit: function () { this.post("CANCEL"); },
         DeleteRow: function (vi) { var r = this.row(vi); if (r) this.DeleteRowByKey(r.k); },
-        DeleteRowByKey: function (k) { if (this.props.confirmDelete && !confirm(this.props.confirmDelete)) return; this.post("DELETE|" + k); },
+        DeleteRowByKey: function (k) { this.post("DELETE|" + k); },
         GotoPage: function (i) { this.post("PAGE|" + i); },
         NextPage: function () { this.GotoPage(this.props.pageIndex + 1); },
         PrevPage: function () { this.GotoPage(this.props.pageIndex - 1); },
-        Refresh: function () { this.post("CALLBACK|"); },
-        PerformCallback: function (arg) { this.post("CALLBACK|" + (arg == null ? "" : arg)); },
+        Refresh: function () { this.post("REFRESH"); },
+        PerformCallback: function () { this.post("REFRESH"); },
         ApplyFilter: function () { this.post("FILTER"); },
-        ClearFilter: function () { this.post("CLEARFILTER"); },
         filterKey: function (ev) { if (ev.keyCode == 13) { this.ApplyFilter(); return false; } return true; },
-        GroupBy: function (field) { this.post("GROUP|" + (field && field.fieldName ? field.fieldName : (field || ""))); },
-        UnGroup: function () { this.post("GROUP|"); },
+        GroupBy: function (field) { this.post("GROUP|" + (field || "")); },
         SortBy: function (field) { this.post("SORT|" + field); },
-        toggleDetail: function (vi) { var r = this.row(vi); if (r) this.post("DETAIL|" + r.k); },
-        ExpandDetailRow: function (vi) { this.toggleDetail(vi); },
-        CollapseDetailRow: function (vi) { this.toggleDetail(vi); }
+        toggleDetail: function (vi) { var r = this.row(vi); if (r) this.post("DETAIL|" + r.k); }
     });
 
     // ---- report viewer
