@@ -580,6 +580,13 @@ namespace DevExpress.Web.ASPxGridView
 
         // ---------------------------------------------------------------- view state: rows bound from DataSource are kept
 
+        /// <summary>The edit form and detail rows follow the state just loaded, whatever was built before it.</summary>
+        protected override void LoadViewState(object savedState)
+        {
+            base.LoadViewState(savedState);
+            if (ChildControlsCreated) RebuildChildren(false);
+        }
+
         protected override object SaveViewState()
         {
             if (dataSourceSet && string.IsNullOrEmpty(DataSourceID)) { ViewState["Rows"] = Snapshot.Save(AllRows); ViewState["Cells"] = templateCells; }
