@@ -5,7 +5,11 @@ var dx = (function () {
     function $(id) { return document.getElementById(id); }
     function form() { return document.forms[0]; }
     function quote(s) { return String(s == null ? "" : s).replace(/\\/g, "\\\\").replace(/'/g, "\\'"); }
-    function postBack(template, arg) { new Function(template.replace("@@", quote(arg)))(); }
+    // a postback may answer with a file (an export), which leaves the page as it was: clear the event fields it set
+    function postBack(template, arg) {
+        new Function(template.replace("@@", quote(arg)))();
+        later(function () { var f = form(); if (f.__EVENTTARGET) f.__EVENTTARGET.value = ""; if (f.__EVENTARGUMENT) f.__EVENTARGUMENT.value = ""; });
+    }
     function later(f) { setTimeout(f, 0); }
     function extend(proto, methods) { for (var k in methods) proto[k] = methods[k]; return proto; }
 
