@@ -133,5 +133,77 @@ namespace Tests.SqlServer
             using (var db = Db())
                 Assert.Equal(0, db.T_Operator.Count(p => p.ID == tag));
         }
+
+        [Fact]
+        public void Procedures_GiveOutputParameterReturnValueAndRows()
+        {
+            string tag = Tag(), to = Tag();
+            using (var db = Db())
+            {
+                db.VIPDetial.InsertOnSubmit(new VIPDetial { rowID = Guid.NewGuid(), VIPNo = tag, customerNo = tag, customerName = "客户", salePerson = tag });
+                db.SubmitChanges();
+                string pID = "2012001";
+                Assert.Equal(0, db.pro_GetprojectDeatilID(ref pID));
+                Assert.Matches("^" + DateTime.Now.Year + @"\d{3}$", pID);                   // OUTPUT parameter
+                Assert.Equal(1, db.pro_businessChange(tag, to));                                // return value
+                using (var fresh = Db()) Assert.Equal(to, fresh.VIPDetial.Single(p => p.VIPNo == tag).salePerson);
+                Assert.Equal(tag + "0001", db.pro_createCustomerNo(tag).Single().customerNo);  // ISingleResult
+            }
+        }
+
+        [Fact]
+        public void RawSql_RunsThroughDbHelperSqlWithAndWithoutParameters()
+        {
+            string tag = Tag();
+            var op = Operator(tag, tag, "p", 0);
+            using (var db = Db())
+            {
+                db.T_Operator.InsertOnSubmit(op);
+                db.SubmitChanges();
+                db.projectDeatil.InsertAllOnSubmit(new[] { "1", "2" }.Select(n => new projectDeatil { rowID = Guid.NewGuid(), projectNo = tag + n, projectName = "项目" + n }));
+                db.OperatorProject.InsertOnSubmit(new OperatorProject { rowID = Guid.NewGuid(), empID = (int)op.EmpID, projectNo = tag + "2", projectName = "项目2" });
+                db.houseDetail.InsertOnSubmit(new houseDetail { rowID = Guid.NewGuid(), projectNo = tag + "2", houseNo = tag, houseName = "一号房" });
+                db.SubmitChanges();
+            }
+            DBUtility.DbHelperSQL.connectionString = TestDatabase.ConnectionString;
+            string empId = op.EmpID.ToString();
+
+            var all = DBUtility.DbHelperSQL.Query("select projectNo,projectName from projectDeatil where projectNo in (select projectNo from dbo.fn_projectNo("
+                                                  + empId + ")) union all select '%','全部' order by projectNo").Tables[0];
+            Assert.Equal(new[] { "%|全部", tag + "2|项目2" }, all.Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]));
+
+            var mine = DBUtility.DbHelperSQL.Query("select * from projectDeatil where projectNo in (select projectNo from dbo.fn_projectNo(@userEmpID)) order by projectNo",
+                                                   new SqlParameter("@userEmpID", empId)).Tables[0];
+            Assert.Equal(tag + "2", Assert.Single(mine.Rows.Cast<DataRow>())["projectNo"]);
+
+            var operators = DBUtility.DbHelperSQL.Query("exec pro_operatorList @empID", new SqlParameter("@empID", empId)).Tables[0];
+            Assert.Contains(operators.Rows.Cast<DataRow>(), r => r["empid"].ToString() == empId);
+
+            string businessNo = DBUtility.DbHelperSQL.Query("exec pro_createBusinessNo 'houseSale'").Tables[0].Rows[0]["businessNo"].ToString();
+            Assert.Matches("^" + DateTime.Now.ToString("yyyyMMdd") + @"\d{4}$", businessNo);
+
+            DBUtility.DbHelperSQL.ExecuteSql("exec pro_deleteProject @houseNo,'删除房屋'", new SqlParameter("@houseNo", tag));
+            using (var db = Db())
+                Assert.Equal(0, db.houseDetail.Count(p => p.houseNo == tag));
+        }
+
+        [Fact]
+        public void RawSql_ReadsTheColumnListsOfTheQueryPage()
+        {
+            using (var conn = new SqlConnection(TestDatabase.ConnectionString))
+            {
+                var fields = new DataTable();
+                new SqlDataAdapter("select  convert(bit,'False') as 选择,name as 字段名,convert(bit,'False') as 分组,convert(bit,'False') as 排序,"
+                                   + "convert(varchar(4),null) as 聚合类别 from syscolumns where id=object_id('vi_houseDetail') order by colID", conn).Fill(fields);
+                var view = new DataTable();
+                new SqlDataAdapter("select top 1 * from vi_houseDetail", conn).Fill(view);
+                Assert.Equal(view.Columns.Cast<DataColumn>().Select(c => c.ColumnName), fields.Rows.Cast<DataRow>().Select(r => (string)r["字段名"]));
+                Assert.Equal(typeof(bool), fields.Columns["选择"].DataType);
+
+                var values = new DataTable();
+                new SqlDataAdapter("select distinct top 100  houseStateName as value from vi_houseDetail order by houseStateName", conn).Fill(values);
+                Assert.Equal("value", values.Columns[0].ColumnName);
+            }
+        }
     }
 }
