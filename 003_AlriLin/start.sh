@@ -4,7 +4,7 @@
 # nginx + fastcgi-mono-server4 on 127.0.0.1 and prints the URL.   `003_AlriLin/start.sh stop` stops all of it.
 # Settings (environment): WEB_PORT (8080) the site, FCGI_PORT (9080) nginx -> mono, SQL_PORT (1433) the stand-in,
 # PG_PORT (5432) PostgreSQL, VF_PORT (8020) WSServer's verification host, WEB_RUN_DIR (/tmp/alrilin-web) logs and PIDs.
-# SQL_PORT and VF_PORT are written into src/Web.config when they differ from what it holds.
+# SQL_PORT and VF_PORT are written into src/Web.config while it runs; stop puts the file back.
 set -e
 here="$(cd "$(dirname "$0")" && pwd)"
 run="${WEB_RUN_DIR:-/tmp/alrilin-web}"
@@ -19,11 +19,13 @@ if [ "$1" = stop ]; then
     rm -f "$run/$name.pid"
   done
   "$here/../stubs/SqlServer/stop.sh"
+  [ -f "$run/Web.config.orig" ] && mv "$run/Web.config.orig" "$here/src/Web.config"
   echo "stopped"; exit 0
 fi
 
 mkdir -p "$run/tmp"
 dotnet build -v q "$here/AlriLin.csproj" >"$run/build.log" || { cat "$run/build.log"; exit 1; }
+[ -f "$run/Web.config.orig" ] || cp "$here/src/Web.config" "$run/Web.config.orig"
 sed -i -e "s/127\.0\.0\.1,[0-9]*;/127.0.0.1,$SQL_PORT;/g" -e "s|http://127\.0\.0\.1:[0-9]*/verification|http://127.0.0.1:$vfport/verification|" "$here/src/Web.config"
 SQL_FRESH=1 "$here/../stubs/SqlServer/start.sh"
 

@@ -7,7 +7,7 @@
     // TEST ONLY: lies among the tests and is copied by tests/Fixture/TestSite.cs into a temporary copy of the site.
     // It puts into Session and the forms cookie what Default.aspx puts there after its checks, for the operator whose
     // Number is ?user= (default: the first operator). projectReg/buildNoReg stand for the registration limits that
-    // Default.aspx reads from the verification service (?projectReg=, ?buildNoReg=).
+    // Default.aspx reads from the verification service (?projectReg=, ?buildNoReg=). ?next= redirects there afterwards.
     protected void Page_Load(object sender, EventArgs e)
     {
         using (RenbeZoDataClassesDataContext dc = new RenbeZoDataClassesDataContext())
@@ -23,6 +23,7 @@
             Session["UserEmpID"] = gh.EmpID.ToString();
             Session["UserYHLB"] = gh.yhlb.ToString();
             if (string.IsNullOrEmpty(gh.Setup)) { Session["Style"] = 1; } else { Session["Style"] = gh.Setup; }
+            if (Request.QueryString["next"] != null) Response.Redirect(Request.QueryString["next"]);  // for a browser try
             Response.Write("signed in: " + gh.Number);
         }
     }

@@ -77,7 +77,7 @@ namespace Tests.Fixture
             dir = Path.Combine(Path.GetTempPath(), "alrilin-site-" + Guid.NewGuid().ToString("N").Substring(0, 8));
             string site = Path.Combine(dir, "site");
             CopyDir(Path.Combine(root, "003_AlriLin/src"), site);
-            File.Copy(Path.Combine(root, "tests/Fixture/TestSignIn.aspx"), Path.Combine(site, "TestSignIn.aspx"));
+            File.Copy(Path.Combine(root, "tests/Fixture/TestSignIn.aspx"), Path.Combine(site, "TestSignIn.aspx"), true);
 
             int port = FreePort(), fcgi = FreePort();
             VerificationPort = FreePort();

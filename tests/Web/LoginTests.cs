@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.ServiceModel;
+using System.Threading;
 using Tests.Fixture;
 using WSServer.sysClass;
 using Xunit;
@@ -20,7 +21,7 @@ namespace Tests.Web
             Assert.Contains(message, page.Html);
 
             ServerManager.serverURL = "http://127.0.0.1:" + TestSite.VerificationPort + "/";
-            ServerManager.satrtServer("verification", typeof(WSServiceLibrary.DrateNorService), typeof(WSServiceLibrary.IDrateNorService), ref ServerManager.verificationHost);
+            OwnThread(() => ServerManager.satrtServer("verification", typeof(WSServiceLibrary.DrateNorService), typeof(WSServiceLibrary.IDrateNorService), ref ServerManager.verificationHost));
             try
             {
                 var service = new AlriLin.vfServiceReference.DrateNorServiceClient(new BasicHttpBinding(),
@@ -33,8 +34,17 @@ namespace Tests.Web
             }
             finally
             {
-                ServerManager.closeServer();
+                OwnThread(ServerManager.closeServer);
             }
+        }
+
+        // Mono's ServiceHost.Open leaves an ambient TransactionScope on its thread (completed by Close), which breaks every
+        // later SqlConnection.Open there; so the host is opened and closed on a thread of its own.
+        static void OwnThread(ThreadStart start)
+        {
+            var thread = new Thread(start);
+            thread.Start();
+            thread.Join();
         }
     }
 }
