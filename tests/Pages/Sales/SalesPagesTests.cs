@@ -12,15 +12,16 @@ namespace Tests.Pages
     {
         const string Dir = "housesale/reserHouse/";
 
-        /// <summary>A laid-out project whose rooms cost 10000 a square metre over 100 m², with two salespeople, a payment
+        /// <summary>A laid-out project whose rooms cost 10000 a square metre over 100 m², with two salespeople (1% commission), a payment
         /// mode "01" (1% off, 20000 deposit due 7 days after signing, 30% down, 70% commercial loan), a discount "01" (2%)
         /// and a 3% tax of that payment mode. Returns the projectNo; the session's current project is this one.</summary>
         internal static string SaleProject(SiteClient client, string name)
         {
             string p = BuildPagesTests.LaidOutProject(client, name);
             Exec("UPDATE houseDetail SET salePrice = 10000, saleArea = 100 WHERE projectNo = @p0", p);
-            Exec("INSERT INTO empManage (rowID, unitCode, empName, bonusFormula) VALUES (NEWID(), @p0, '张三', '总金额*0.01')", p);
-            Exec("INSERT INTO empManage (rowID, unitCode, empName, bonusFormula) VALUES (NEWID(), @p0, '李四', '总金额*0.01')", p);
+            Exec("INSERT INTO bonusFormula (rowID, projectNo, code, codeName, bonusFormula) VALUES (NEWID(), @p0, @p0, '百分之一', '总金额*0.01')", p);
+            Exec("INSERT INTO empManage (rowID, unitCode, empName, bonusFormula) VALUES (NEWID(), @p0, '张三', @p0)", p);
+            Exec("INSERT INTO empManage (rowID, unitCode, empName, bonusFormula) VALUES (NEWID(), @p0, '李四', @p0)", p);
             Exec("INSERT INTO payMode (rowID, projectNo, modeCode, modeName, modeCheap, depositMoney, depostDate, onePayMoney, onePayDate, " +
                  "twoPayMoney, threePayMoney, publicMoney, loansMoney) VALUES (NEWID(), @p0, '01', '按揭', '总价*0.01', '20000', '签约日期+7', " +
                  "'合计金额*0.3-20000', '签约日期+30', '0', '0', '0', '合计金额*0.7')", p);

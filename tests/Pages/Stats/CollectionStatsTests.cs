@@ -104,7 +104,7 @@ namespace Tests.Pages
 
             var detail = client.Get(stat + "houseSaleDetail.aspx");
             var day = client.PostBack(detail, Form(detail, "ASPxCB_projectNo", s[0], "ASPxDateEdit1", DateTime.Today.ToString("yyyyMMdd")));
-            Assert.Contains(s[1], day.Html);
+            Assert.Contains(s[2], day.Html);
 
             var report = client.Get(stat + "report.aspx?projectno=" + s[0] + "&buildno=001");
             Assert.Contains(s[1], report.Html);

@@ -34,6 +34,8 @@ function loadRoom(projectNo, buildingNo) {
     ASPxCallback_Session.PerformCallback('buildingNo:' + buildingNo);
     ASPxCallback_loadRoom.PerformCallback(projectNo + ':' + buildingNo);
 }
+var afterSession = null;
+function editBuilding(projectNo, buildingNo) { afterSession = 'houseCreateGuideAgain.aspx'; ASPxCallback_Session.PerformCallback('buildingNo:' + buildingNo); }
 function reloadRoom() { loadRoom(hv('hiddenProjectNo').value, hv('hiddenBuildingNo').value); }
 function open2(url) { location.href = url; }
 function menuClick(name) {
@@ -81,7 +83,7 @@ function loanChecked(r, itemNo) {
 <asp:HiddenField ID="hiddenbusinFlag" runat="server" />
 <dx:ASPxCallback ID="ASPxCallback1" runat="server" ClientInstanceName="ASPxCallback1" OnCallback="ASPxCallback1_Callback"><ClientSideEvents CallbackComplete="function(s,e){reloadRoom();}" /></dx:ASPxCallback>
 <dx:ASPxCallback ID="ASPxCallback_loadRoom" runat="server" ClientInstanceName="ASPxCallback_loadRoom" OnCallback="ASPxCallback_loadRoom_Callback"><ClientSideEvents CallbackComplete="function(s,e){hv('roomDiv').innerHTML = e.result; selected = null;}" /></dx:ASPxCallback>
-<dx:ASPxCallback ID="ASPxCallback_Session" runat="server" ClientInstanceName="ASPxCallback_Session" OnCallback="ASPxCallback_Session_Callback" />
+<dx:ASPxCallback ID="ASPxCallback_Session" runat="server" ClientInstanceName="ASPxCallback_Session" OnCallback="ASPxCallback_Session_Callback"><ClientSideEvents CallbackComplete="function(s,e){if (afterSession) location.href = afterSession;}" /></dx:ASPxCallback>
 <dx:ASPxCallback ID="ASPxCallback2" runat="server" ClientInstanceName="ASPxCallback2" OnCallback="ASPxCallback2_Callback1"><ClientSideEvents CallbackComplete="function(s,e){loanChecked(e.result, '0302');}" /></dx:ASPxCallback>
 <dx:ASPxCallback ID="ASPxCallback3" runat="server" ClientInstanceName="ASPxCallback3" OnCallback="ASPxCallback3_Callback"><ClientSideEvents CallbackComplete="function(s,e){loanChecked(e.result, '0301');}" /></dx:ASPxCallback>
 <asp:LinqDataSource ID="buildingTypeCode" runat="server" ContextTypeName="AlriLinDB.RenbeZoDataClassesDataContext" TableName="codeDictionary" />
@@ -118,8 +120,10 @@ function loanChecked(r, itemNo) {
 </dx:ASPxMenu></td>
 </tr></table>
 <dx:ASPxDataView ID="ASPxDV_buildingList" runat="server" ClientInstanceName="ASPxDV_buildingList" ColumnCount="8">
-<ItemTemplate><a href="javascript:loadRoom('<%# Eval("projectNo") %>','<%# Eval("buildingsNo") %>')"><%# Eval("buildingsName") %></a></ItemTemplate>
+<ItemTemplate><a href="javascript:loadRoom('<%# Eval("projectNo") %>','<%# Eval("buildingsNo") %>')"><%# Eval("buildingsName") %></a>
+<a href="javascript:editBuilding('<%# Eval("projectNo") %>','<%# Eval("buildingsNo") %>')">[修改]</a></ItemTemplate>
 </dx:ASPxDataView>
+<a href="houseCreateGuideBuilding.aspx">楼栋列表</a> <a href="houseCreateGuideUnit.aspx">单元列表</a> <a href="houseCreateGuideRoom.aspx">房屋属性</a> (先点单元或房屋)
 <span id="msg"></span>
 </form>
 <div id="roomDiv"><%= loadUnitDetail() %></div>

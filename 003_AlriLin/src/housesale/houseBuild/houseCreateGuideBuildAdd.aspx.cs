@@ -57,9 +57,9 @@ namespace AlriLin.housesale.houseBuild
                         ASPxTB_ProjectName.Text = pcu[0].projectName;
                         ASPxTB_buildingNo.Text = obj.buildingsNo;
                         ASPxTB_buildingName.Text = obj.buildingsName;
-                        ASPxCB_buildingType.Text = obj.buildingType;
+                        ASPxCB_buildingType.Value = obj.buildingType;
                         ASPxCB_layerCount.Text = obj.layerCount.ToString();
-                        ASPxCB_houseType.Text = obj.houseType;
+                        ASPxCB_houseType.Value = obj.houseType;
                         regPerson.Text = obj.regPerson;
                         ASPxMemo_Note.Text = obj.Note;
 
@@ -108,9 +108,9 @@ namespace AlriLin.housesale.houseBuild
                             ASPxTB_ProjectName.Text = pcu[0].projectName;
                             ASPxTB_buildingNo.Text = obj.buildingsNo;
                             ASPxTB_buildingName.Text = obj.buildingsName;
-                            ASPxCB_buildingType.Text = obj.buildingType;
+                            ASPxCB_buildingType.Value = obj.buildingType;
                             ASPxCB_layerCount.Text = obj.layerCount.ToString();
-                            ASPxCB_houseType.Text = obj.houseType;
+                            ASPxCB_houseType.Value = obj.houseType;
                             regPerson.Text = obj.regPerson;
                             ASPxMemo_Note.Text = obj.Note;
 
