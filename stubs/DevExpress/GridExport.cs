@@ -44,7 +44,7 @@ namespace DevExpress.Web.ASPxGridView.Export
         void Collect(out List<string> headers, out List<object[]> values, out List<string[]> texts)
         {
             var grid = Grid;
-            var cols = grid.VisibleColumns.OfType<GridViewDataColumn>().Where(c => !string.IsNullOrEmpty(c.FieldName)).ToList();
+            var cols = grid.ColumnsInOrder.OfType<GridViewDataColumn>().Where(c => !string.IsNullOrEmpty(c.FieldName)).ToList();
             headers = cols.Select(c => c.HeaderText).ToList();
             values = new List<object[]>();
             texts = new List<string[]>();

@@ -225,14 +225,19 @@ namespace DevExpress.Web.ASPxGridView
             }
         }
 
+        /// <summary>Shown columns in VisibleIndex order; the grouped-by column shows in the group rows instead.</summary>
         internal List<GridViewColumn> VisibleColumns
+        {
+            get { return ColumnsInOrder.Where(c => GroupField == null || !(c is GridViewDataColumn) || ((GridViewDataColumn)c).FieldName != GroupField).ToList(); }
+        }
+
+        internal List<GridViewColumn> ColumnsInOrder
         {
             get
             {
                 var all = columns.Count > 0 ? columns.ToList() : DataColumns.Cast<GridViewColumn>().ToList();
-                return all.Select((c, i) => new { c, i }).Where(x => x.c.Visible && x.c.VisibleIndex != -2)
-                    .OrderBy(x => x.c.VisibleIndex < 0 ? int.MaxValue : x.c.VisibleIndex).ThenBy(x => x.i)
-                    .Select(x => x.c).Where(c => GroupField == null || !(c is GridViewDataColumn) || ((GridViewDataColumn)c).FieldName != GroupField).ToList();
+                return all.Select((c, i) => new { c, i }).Where(x => x.c.Visible)
+                    .OrderBy(x => x.c.VisibleIndex < 0 ? int.MaxValue : x.c.VisibleIndex).ThenBy(x => x.i).Select(x => x.c).ToList();
             }
         }
 
