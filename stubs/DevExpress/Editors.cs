@@ -112,6 +112,9 @@ namespace DevExpress.Web.ASPxEditors
 
         void IPostBackDataHandler.RaisePostDataChangedEvent() { OnValueChanged(EventArgs.Empty); }
 
+        /// <summary>An empty color editor posts only once a color is picked.</summary>
+        internal virtual bool PostsName { get { return true; } }
+
         /// <summary>A checkbox posts nothing when cleared; such editors say so.</summary>
         internal virtual bool PostsWhenAbsent { get { return false; } }
 
@@ -135,7 +138,7 @@ namespace DevExpress.Web.ASPxEditors
         protected void AddInputAttributes(HtmlTextWriter w)
         {
             w.AddAttribute(HtmlTextWriterAttribute.Id, ClientID + "_I");
-            w.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
+            if (PostsName) w.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
             if (!IsEnabledOnClient) w.AddAttribute(HtmlTextWriterAttribute.Disabled, "disabled");
             if (ReadOnly) w.AddAttribute(HtmlTextWriterAttribute.ReadOnly, "readonly");
             if (!string.IsNullOrEmpty(NullText)) w.AddAttribute("placeholder", NullText);
@@ -291,18 +294,24 @@ namespace DevExpress.Web.ASPxEditors
             get { return Text.Length == 0 ? System.Drawing.Color.Empty : System.Drawing.ColorTranslator.FromHtml(Text); }
             set { Text = value.IsEmpty ? "" : "#" + value.R.ToString("X2") + value.G.ToString("X2") + value.B.ToString("X2"); }
         }
+        static bool IsHex(string s) { return System.Text.RegularExpressions.Regex.IsMatch(s, "^#[0-9A-Fa-f]{6}$"); }
+        internal override bool PostsName { get { return Text.Length > 0; } }
         protected override bool LoadPostValue(NameValueCollection post)
         {
-            string posted = (post[UniqueID] ?? "").ToUpperInvariant();
+            string posted = post[UniqueID] ?? "";
+            if (IsHex(posted)) posted = posted.ToUpperInvariant();
             if (posted == Text) return false;
             Text = posted;
             return true;
         }
+        /// <summary>A color picker while the text is #RRGGBB (or empty); other text stays a text box so it is not lost.</summary>
         protected override void RenderInput(HtmlTextWriter w)
         {
             AddInputAttributes(w);
-            w.AddAttribute(HtmlTextWriterAttribute.Type, "color");
-            w.AddAttribute(HtmlTextWriterAttribute.Value, Text.Length == 0 ? "#000000" : Text.ToLowerInvariant());
+            bool picker = Text.Length == 0 || IsHex(Text);
+            w.AddAttribute(HtmlTextWriterAttribute.Type, picker ? "color" : "text");
+            w.AddAttribute(HtmlTextWriterAttribute.Value, Text.Length == 0 ? "#000000" : picker ? Text.ToLowerInvariant() : Text);
+            if (Text.Length == 0) w.AddAttribute("onchange", "this.name='" + UniqueID + "'");
             w.RenderBeginTag(HtmlTextWriterTag.Input);
             w.RenderEndTag();
         }
