@@ -446,8 +446,8 @@ namespace DevExpress.Web.ASPxEditors
         protected override void RenderInput(HtmlTextWriter w)
         {
             AddInputAttributes(w);
-            bool dateOnly = Format == "yyyy-MM-dd";
-            w.AddAttribute(HtmlTextWriterAttribute.Type, dateOnly && !ReadOnly ? "date" : "text");
+            bool picker = Format == "yyyy-MM-dd" && !ReadOnly && (Text.Length == 0 || System.Text.RegularExpressions.Regex.IsMatch(Text, @"^\d{4}-\d{2}-\d{2}$"));
+            w.AddAttribute(HtmlTextWriterAttribute.Type, picker ? "date" : "text");
             w.AddAttribute(HtmlTextWriterAttribute.Value, Text);
             w.RenderBeginTag(HtmlTextWriterTag.Input);
             w.RenderEndTag();
@@ -582,6 +582,8 @@ namespace DevExpress.Web.ASPxEditors
             if (dataSource != null || !string.IsNullOrEmpty(DataSourceID))
                 list.Bind(dataSource, DataSourceID, TextField, ValueField, TextFormatString, ValueType);
             if (pendingIndex >= 0 && pendingIndex < Items.Count && ViewState["Value"] == null) SelectedIndex = pendingIndex;
+            var pendingText = ViewState["Value"] == null ? ViewState["Text"] as string : null;
+            if (pendingText != null && Items.FindByText(pendingText) != null) Text = pendingText;
             foreach (Control c in Controls) c.DataBind();
         }
 
