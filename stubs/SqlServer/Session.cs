@@ -41,6 +41,13 @@ namespace SqlServerStandIn
                 while ((type = tds.ReadMessage(out payload)) >= 0)
                 {
                     if ((tds.LastStatus & 0x08) != 0) Reset();
+                    if (pg != null && pg.State != System.Data.ConnectionState.Open)
+                    {
+                        pg.Dispose();                   // PostgreSQL ended the connection: the next request gets a new one
+                        pg = new NpgsqlConnection(pgConnectionString);
+                        pg.Open();
+                        tx = null;
+                    }
                     var w = new TokenWriter();
                     try
                     {
