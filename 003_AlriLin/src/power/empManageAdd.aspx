@@ -10,8 +10,8 @@
     <dx:ASPxHiddenField ID="ASPxHiddenField1" runat="server" />
     <table>
         <tr><td>姓名</td><td><dx:ASPxTextBox ID="empName" runat="server" /></td>
-            <td>所属项目</td><td><dx:ASPxComboBox ID="unitCode" runat="server" DataSourceID="SqlDataSourceeProjectNo" TextField="projectNo" ValueField="projectNo" /></td>
-            <td>性别</td><td><dx:ASPxRadioButtonList ID="sexName" runat="server" RepeatDirection="Horizontal" SelectedIndex="0">
+            <td>所属项目</td><td><dx:ASPxComboBox ID="unitCode" runat="server" DataSourceID="SqlDataSourceeProjectNo" TextField="projectNo" ValueField="projectNo" DropDownStyle="DropDown" /></td>
+            <td>性别</td><td><dx:ASPxRadioButtonList ID="sexName" runat="server" RepeatDirection="Horizontal" Value="男">
                 <Items><dx:ListEditItem Text="男" Value="男" /><dx:ListEditItem Text="女" Value="女" /></Items></dx:ASPxRadioButtonList></td></tr>
         <tr><td>出生日期</td><td><dx:ASPxDateEdit ID="birthday" runat="server" /></td>
             <td>家庭地址</td><td><dx:ASPxTextBox ID="familyAddress" runat="server" /></td>

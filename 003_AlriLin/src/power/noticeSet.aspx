@@ -66,7 +66,7 @@
         <ClientSideEvents CallbackComplete="function(s, e) { if (e.result == 'f') alert('删除失败！'); grid1.Refresh(); }" />
     </dx:ASPxCallback>
     <asp:SqlDataSource ID="LinqDataSource1" runat="server" ConnectionString="<%$ ConnectionStrings:WSPublicDBConnectionString %>"
-        SelectCommand="SELECT rowID, Title, Contents, StartDate, EndDate, OperatorName FROM notice WHERE Title LIKE '%' + @Title + '%' ORDER BY StartDate DESC">
+        SelectCommand="SELECT rowID, Title, Contents, StartDate, EndDate, OperatorName FROM notice WHERE (@Title = '' OR CHARINDEX(@Title, Title) > 0) ORDER BY StartDate DESC">
         <SelectParameters>
             <asp:ControlParameter Name="Title" ControlID="ASPxTextBox_Title" PropertyName="Text" Type="String" ConvertEmptyStringToNull="False" />
         </SelectParameters>

@@ -16,7 +16,7 @@
         <tr><td>贷款总额（元）</td><td><dx:ASPxTextBox ID="dkze" runat="server" /></td>
             <td>年利率（%）</td><td><dx:ASPxTextBox ID="dknll" runat="server" /></td>
             <td>贷款年限</td><td><dx:ASPxTextBox ID="dknx" runat="server" /></td>
-            <td>还款方式</td><td><dx:ASPxComboBox ID="dklb" runat="server" SelectedIndex="0">
+            <td>还款方式</td><td><dx:ASPxComboBox ID="dklb" runat="server" Value="1">
                 <Items><dx:ListEditItem Text="等额本息" Value="1" /><dx:ListEditItem Text="等额本金" Value="2" /></Items></dx:ASPxComboBox></td></tr>
     </table>
     <dx:ASPxGridView ID="grid1" ClientInstanceName="grid1" runat="server" DataSourceID="SqlDataSource1" KeyFieldName="period" AutoGenerateColumns="False">

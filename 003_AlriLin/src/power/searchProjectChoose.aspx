@@ -31,7 +31,7 @@
         <ClientSideEvents CallbackComplete="function(s, e) { window.parent.closefwin(1); }" />
     </dx:ASPxCallback>
     <asp:SqlDataSource ID="SqlDataSource1" runat="server" ConnectionString="<%$ ConnectionStrings:WSPublicDBConnectionString %>"
-        SelectCommand="SELECT projectNo, projectName FROM projectDeatil WHERE projectNo LIKE '%' + @projectNo + '%' AND projectName LIKE '%' + @projectName + '%' ORDER BY projectNo">
+        SelectCommand="SELECT projectNo, projectName FROM projectDeatil WHERE (@projectNo = '' OR CHARINDEX(@projectNo, projectNo) > 0) AND (@projectName = '' OR CHARINDEX(@projectName, projectName) > 0) ORDER BY projectNo">
         <SelectParameters>
             <asp:ControlParameter Name="projectNo" ControlID="projectNoTextbox" PropertyName="Text" Type="String" ConvertEmptyStringToNull="False" />
             <asp:ControlParameter Name="projectName" ControlID="projectNameTextbox" PropertyName="Text" Type="String" ConvertEmptyStringToNull="False" />

@@ -131,10 +131,11 @@ namespace Tests.Pages
             var page = client.Get(url);
             Assert.Equal("冯九", Field(page, "tx_customerName"));
             Assert.Equal("t", Call(client, page, "ASPxCallback2", "0", "cm_returnVisitPerson", "张三", "dt_returnVisitDate", "2026-12-02", "mm_returnVIsitNote", "第一次回访"));
-            // a visit without a date is kept without one
-            Assert.Equal("t", Call(client, page, "ASPxCallback2", "0", "cm_returnVisitPerson", "李四", "dt_returnVisitDate", "", "mm_returnVIsitNote", "第二次回访"));
-            var visits = Rows("SELECT rowID, returnVisitDate, returnVisitPerson FROM costumerReturn WHERE customerNo = @p0 ORDER BY returnVIsitNote", p + "01").Select();
-            Assert.Equal(new object[] { "2026-12-02", DBNull.Value }, visits.Select(r => r["returnVisitDate"]));
+            // a visit without a date is refused
+            Assert.Equal("f", Call(client, page, "ASPxCallback2", "0", "cm_returnVisitPerson", "李四", "dt_returnVisitDate", "", "mm_returnVIsitNote", "无日期"));
+            Assert.Equal("t", Call(client, page, "ASPxCallback2", "0", "cm_returnVisitPerson", "李四", "dt_returnVisitDate", "2026-12-09", "mm_returnVIsitNote", "第二次回访"));
+            var visits = Rows("SELECT rowID, returnVisitDate, returnVisitPerson FROM costumerReturn WHERE customerNo = @p0 ORDER BY returnVisitDate", p + "01").Select();
+            Assert.Equal(new[] { "2026-12-02", "2026-12-09" }, visits.Select(r => r["returnVisitDate"].ToString()));
 
             page = client.Get(url);
             Assert.Contains("第二次回访", page.Html);

@@ -14,7 +14,7 @@ namespace Tests.Pages
 
         /// <summary>A laid-out project whose rooms cost 10000 a square metre over 100 m², with two salespeople (1% commission), a payment
         /// mode "01" (1% off, 20000 deposit due 7 days after signing, 30% down, 70% commercial loan), a discount "01" (2%)
-        /// and a 3% tax of that payment mode. Returns the projectNo; the session's current project is this one.</summary>
+        /// a 3% tax of that payment mode and customers 王五 (customerNo projectNo+"W") and 赵六 (+"Z"). Returns the projectNo; the session's current project is this one.</summary>
         internal static string SaleProject(SiteClient client, string name)
         {
             string p = BuildPagesTests.LaidOutProject(client, name);
@@ -25,6 +25,8 @@ namespace Tests.Pages
             Exec("INSERT INTO payMode (rowID, projectNo, modeCode, modeName, modeCheap, depositMoney, depostDate, onePayMoney, onePayDate, " +
                  "twoPayMoney, threePayMoney, publicMoney, loansMoney) VALUES (NEWID(), @p0, '01', '按揭', '总价*0.01', '20000', '签约日期+7', " +
                  "'合计金额*0.3-20000', '签约日期+30', '0', '0', '0', '合计金额*0.7')", p);
+            Exec("INSERT INTO costumerDetail (rowID, projectNo, customerNo, customerName, cardID) VALUES (NEWID(), @p0, @p1, '王五', '110101199001011234')", p, p + "W");
+            Exec("INSERT INTO costumerDetail (rowID, projectNo, customerNo, customerName) VALUES (NEWID(), @p0, @p1, '赵六')", p, p + "Z");
             Exec("INSERT INTO cheapMode (rowID, projectNo, cheapCode, cheapName, cheapFormula) VALUES (NEWID(), @p0, '01', '开盘优惠', '总价*0.02')", p);
             Exec("INSERT INTO otherTaxDetail (rowID, projectNo, modeCode, modeName, feeCode, feeName, feeFormula) VALUES (NEWID(), @p0, '01', '按揭', '01', '契税', '总价*0.03')", p);
             return p;
@@ -41,13 +43,19 @@ namespace Tests.Pages
                 .GroupBy(r => r["itemNo"].ToString()).ToDictionary(g => g.Key, g => g.Sum(r => Convert.ToDouble(r["shouldMoney"])));
         }
 
+        static string Customer(string url)
+        {
+            string house = System.Text.RegularExpressions.Regex.Match(url, "houseNO=([^&]+)").Groups[1].Value;
+            return house.Substring(0, 7) + "W";
+        }
+
         static string State(string house) { return One("SELECT houseState FROM buildingUnitDetail WHERE houseNo = @p0", house); }
 
         /// <summary>The subscription/sale form filled as a user would: pay mode and discount chosen, totals computed, saved.</summary>
         internal static string Sell(SiteClient client, string url, string salePerson)
         {
             var page = client.Get(url);
-            string[] form = { "payMode1", "01", "motionCheap1", "01", "customerName", "王五", "cardID", "110101199001011234", "salePerson", salePerson,
+            string[] form = { "payMode1", "01", "motionCheap1", "01", "customerName", url.Contains("houseNO=") ? Customer(url) : "", "cardID", "110101199001011234", "salePerson", salePerson,
                               "saleTotal", Field(page, "saleTotal") };
             string a = client.Callback(page, "ASPxCallback1", "A:01", Form(page, form));
             Assert.Equal("10000.00", Prop(a, "cp_returnValue"));
@@ -76,7 +84,7 @@ namespace Tests.Pages
             string b = Field(reserve, "businessNo");
             Assert.False(string.IsNullOrEmpty(b));
             Assert.Equal("1000000", Field(reserve, "saleTotal"));
-            Assert.Equal("t", Call(client, reserve, "ASPxCallback2", "0", "customerName", "王五", "depositMoney", "5000", "salePerson", zhang));
+            Assert.Equal("t", Call(client, reserve, "ASPxCallback2", "0", "customerName", p + "W", "depositMoney", "5000", "salePerson", zhang));
             Assert.Equal("03", State(h));
             Assert.Equal(5000, Items(b)["0101"]);
             Assert.Contains("houseState='03'", Call(client, board, "ASPxCallback_loadRoom", p + ":001"));
@@ -168,7 +176,7 @@ namespace Tests.Pages
             string p = SaleProject(client, "移交项目");
             string h = One("SELECT MIN(houseNo) FROM buildingUnitDetail WHERE projectNo = @p0", p);
             string zhang = Emp(p, "张三"), li = Emp(p, "李四");
-            Assert.Equal("t", Call(client, client.Get(Dir + "reserHouseAdd.aspx?houseNO=" + h), "ASPxCallback2", "0", "customerName", "赵六", "salePerson", zhang));
+            Assert.Equal("t", Call(client, client.Get(Dir + "reserHouseAdd.aspx?houseNO=" + h), "ASPxCallback2", "0", "customerName", p + "Z", "salePerson", zhang));
 
             var page = client.Get("housesale/commPage/businessChange.aspx");
             Assert.Contains("李四", page.Html);

@@ -12,7 +12,7 @@
         <tr><td>名称</td><td><dx:ASPxTextBox ID="ASPxTextBox_codename" runat="server" Width="200px" /></td></tr>
         <tr><td>备注</td><td><dx:ASPxTextBox ID="ASPxTextBox_note" runat="server" Width="200px" /></td></tr>
         <tr><td>停用</td><td>
-            <dx:ASPxComboBox ID="ASPxComboBox_stopFlag" runat="server" SelectedIndex="0">
+            <dx:ASPxComboBox ID="ASPxComboBox_stopFlag" runat="server" Value="0">
                 <Items>
                     <dx:ListEditItem Text="否" Value="0" />
                     <dx:ListEditItem Text="是" Value="1" />

@@ -43,6 +43,7 @@
             </dx:GridViewDataTextColumn>
             <dx:GridViewDataTextColumn FieldName="num" Caption="代码数" />
         </Columns>
+        <SettingsPager PageSize="50" />
     </dx:ASPxGridView>
     </td><td valign="top">
     <dx:ASPxGridView ID="ASPxGridView2" ClientInstanceName="grid2" runat="server" DataSourceID="SqlDataSource2"

@@ -35,8 +35,8 @@
             <dx:GridViewDataTextColumn FieldName="publicArea" Caption="公摊面积" />
             <dx:GridViewDataTextColumn FieldName="toward" Caption="朝向" />
             <dx:GridViewDataTextColumn FieldName="updateType" Caption="户型类别" />
-            <dx:GridViewDataTextColumn FieldName="imageUrl" Caption="户型图">
-                <DataItemTemplate><img src='../..<%# Eval("imageUrl") %>' height="60" alt="" /></DataItemTemplate>
+            <dx:GridViewDataTextColumn FieldName="logoNewName" Caption="户型图">
+                <DataItemTemplate><img src='../..<%# Eval("logoRelativePath") %><%# Eval("logoNewName") %>' height="60" alt="" /></DataItemTemplate>
             </dx:GridViewDataTextColumn>
         </Columns>
     </dx:ASPxGridView>
@@ -57,7 +57,7 @@
     <asp:SqlDataSource ID="linqDataProjectNo" runat="server" ConnectionString="<%$ ConnectionStrings:WSPublicDBConnectionString %>"
         SelectCommand="SELECT projectNo, projectName FROM projectDeatil ORDER BY projectNo" />
     <asp:SqlDataSource ID="SqlDataSource1" runat="server" ConnectionString="<%$ ConnectionStrings:WSPublicDBConnectionString %>"
-        SelectCommand="SELECT h.rowID, h.projectNo, p.projectName, h.holdsNo, h.holdsName, h.buildArea, h.saleArea, h.setArea, h.publicArea, h.toward, h.updateType, (SELECT TOP 1 u.logoRelativePath + u.logoNewName FROM uploadFileImage u WHERE u.YWrowID = CONVERT(NVARCHAR(MAX), h.rowID)) AS imageUrl FROM houseType h LEFT JOIN projectDeatil p ON p.projectNo = h.projectNo ORDER BY h.projectNo, h.holdsNo" />
+        SelectCommand="SELECT h.rowID, h.projectNo, p.projectName, h.holdsNo, h.holdsName, h.buildArea, h.saleArea, h.setArea, h.publicArea, h.toward, h.updateType, u.logoRelativePath, u.logoNewName FROM houseType h LEFT JOIN projectDeatil p ON p.projectNo = h.projectNo LEFT JOIN uploadFileImage u ON u.YWrowID = CONVERT(NVARCHAR(MAX), h.rowID) ORDER BY h.projectNo, h.holdsNo" />
     </form>
 </body>
 </html>

@@ -19,7 +19,7 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dx:ASPxHiddenField ID="ASPxHiddenField1" ClientInstanceName="ASPxHiddenField1" runat="server" />
     <table>
-        <tr><td>项目</td><td><dx:ASPxComboBox ID="projectNoComo" runat="server" DataSourceID="linqDataProjectNo" TextField="projectNo" ValueField="projectNo" /></td>
+        <tr><td>项目</td><td><dx:ASPxComboBox ID="projectNoComo" runat="server" DataSourceID="linqDataProjectNo" TextField="projectNo" ValueField="projectNo" DropDownStyle="DropDown" /></td>
             <td>户型代码</td><td><dx:ASPxTextBox ID="holdsNo" runat="server" /></td>
             <td>户型名称</td><td><dx:ASPxTextBox ID="holdsName" runat="server" /></td></tr>
         <tr><td>建筑面积</td><td><dx:ASPxTextBox ID="buildArea" runat="server" /></td>
@@ -30,9 +30,9 @@
             <td>套内面积</td><td><dx:ASPxTextBox ID="setArea" runat="server" /></td></tr>
         <tr><td>公摊面积</td><td><dx:ASPxTextBox ID="publicArea" runat="server" /></td>
             <td>阳台面积</td><td><dx:ASPxTextBox ID="balconyArea" runat="server" /></td>
-            <td>朝向</td><td><dx:ASPxComboBox ID="toward" runat="server" DataSourceID="LinqDataToward" TextField="codename" ValueField="code" /></td></tr>
+            <td>朝向</td><td><dx:ASPxComboBox ID="toward" runat="server" DataSourceID="LinqDataToward" TextField="codename" ValueField="code" DropDownStyle="DropDown" /></td></tr>
         <tr><td>层高</td><td><dx:ASPxTextBox ID="layerHight" runat="server" /></td>
-            <td>户型类别</td><td><dx:ASPxComboBox ID="updateType" runat="server" DataSourceID="LinqDataUpdateType" TextField="codename" ValueField="code" /></td>
+            <td>户型类别</td><td><dx:ASPxComboBox ID="updateType" runat="server" DataSourceID="LinqDataUpdateType" TextField="codename" ValueField="code" DropDownStyle="DropDown" /></td>
             <td>登记人</td><td><dx:ASPxTextBox ID="regPerson" runat="server" ReadOnly="True" /></td></tr>
         <tr><td>登记日期</td><td><dx:ASPxDateEdit ID="regDate" runat="server" ReadOnly="True" /></td></tr>
         <tr><td>备注</td><td colspan="5"><dx:ASPxMemo ID="Note" runat="server" Width="100%" Rows="3" /></td></tr>

@@ -1,0 +1,223 @@
+// Jobs W14-W24 (administration, power/*, and the ad-hoc query pages) through the served site: what each page returns
+// and what reached the database.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Tests.Fixture;
+using Xunit;
+using static Tests.Pages.Steps;
+
+namespace Tests.Pages.Admin
+{
+    public class AdminPagesTests
+    {
+        static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8BQDwAEhQGAhKmMIQAAAABJRU5ErkJggg==");
+
+        static Dictionary<string, UploadFile> File(string field, string name, byte[] bytes)
+        {
+            return new Dictionary<string, UploadFile> { { field, new UploadFile { FileName = name, Bytes = bytes } } };
+        }
+
+        [Fact]
+        public void W14_DepartmentIsAddedAndADuplicateCodeIsRefused()
+        {
+            var c = TestSite.SignIn();
+            var list = Grid(c, Grid(c, Open(c, "power/deptSet1.aspx"), "grid1", "NEW"), "grid1", "UPDATE", Fields("grid1$EF$orgCode", "D141", "grid1$EF$orgName", "销售部"));
+            list = Grid(c, Grid(c, list, "grid1", "NEW"), "grid1", "UPDATE", Fields("grid1$EF$orgCode", "D142", "grid1$EF$orgName", "财务部"));
+            Assert.Contains("财务部", list.Html);
+            var dup = Grid(c, Grid(c, list, "grid1", "NEW"), "grid1", "UPDATE", Fields("grid1$EF$orgCode", "D141", "grid1$EF$orgName", "重复"));
+            Assert.Contains("数据保存失败，请检查机构代码是否重复！", dup.Html);
+            Assert.Equal("销售部", Scalar("SELECT orgName FROM dept WHERE orgCode = 'D141'"));
+        }
+
+        [Fact]
+        public void W15_EmployeeIsAddedListedUnderItsProjectAndDeleted()
+        {
+            Project("T150001", "员工测试项目");
+            var c = TestSite.SignIn();
+            var add = Open(c, "power/empManageAdd.aspx?opt=a");
+            Assert.Equal("t", Call(c, add, "ASPxCallback1", "0", Fields("empName", "张三", "unitCode", "T150001", "sexName", "男", "Mobile", "13900000001", "regDate", "2024-01-02")));
+            Assert.Equal("t", Call(c, add, "ASPxCallback1", "0", Fields("empName", "李四", "unitCode", "T150001", "sexName", "女", "regDate", "2024-01-02")));
+            var id = Scalar("SELECT rowID FROM empManage WHERE empName = @n", P("@n", "张三")).ToString();
+            var edit = Open(c, "power/empManageAdd.aspx?opt=e&rowID=" + id);
+            Assert.Equal(id, Call(c, edit, "ASPxCallback1", "0", Fields("Mobile", "13900000002")), StringComparer.OrdinalIgnoreCase);
+            Assert.Equal("13900000002", Scalar("SELECT Mobile FROM empManage WHERE rowID = @r", P("@r", Guid.Parse(id))));
+
+            var list = Open(c, "power/empManage1.aspx");
+            Assert.Contains("员工测试项目", list.Html);
+            Assert.Contains("李四", list.Html);
+            Call(c, list, "ASPxCallback1", id);
+            Assert.Null(Scalar("SELECT empName FROM empManage WHERE rowID = @r", P("@r", Guid.Parse(id))));
+        }
+
+        [Fact]
+        public void W16_BannerImageIsReplacedAndTheFrameShowsIt()
+        {
+            var c = TestSite.SignIn();
+            var page = Open(c, "power/logmanageAdd.aspx?indx=2");
+            Assert.Contains("TITLE.jpg", page.Html);
+            var jpg = System.Text.Encoding.ASCII.GetBytes("new banner W16");
+            var done = c.PostBack(page, Fields("__DXUPLOAD", "uploader"), null, "", File("uploader", "title.jpg", jpg));
+            Assert.Contains("\"isValid\":true", done.Html);
+            Assert.Contains("image/TITLE.jpg", Open(c, "main.aspx").Html);
+            Assert.Equal("new banner W16", c.Get("image/TITLE.jpg").Html);
+        }
+
+        [Fact]
+        public void W17_NoticeIsPublishedWithAnAttachmentToTheOperatorsProjects()
+        {
+            Project("T170001", "公告测试项目甲");
+            Project("T170002", "公告测试项目乙");
+            var c = TestSite.SignIn();
+            var add = Open(c, "power/noticeAdd1.aspx?opt=a");
+            string id = Call(c, add, "ASPxCallback1", "0", Fields("Title", "开盘通知", "Contents", "本周六开盘", "StartDate", "2024-05-01", "EndDate", "2024-05-31"));
+            Assert.True(Guid.TryParse(id, out _), "save answered " + id);
+            var upload = c.PostBack(add, Fields("__DXUPLOAD", "uplImage", "ASPxHiddenField1", "{\"rowID\":\"" + id + "\"}"), null, "", File("uplImage", "price.txt", new byte[] { 65, 66 }));
+            Assert.Contains("\"isValid\":true", upload.Html);
+            Assert.Equal("price.txt", Scalar("SELECT logoOldName FROM uploadFileImage WHERE YWrowID = @y", P("@y", id)));
+
+            var list = Open(c, "power/noticeSet.aspx");
+            Assert.Contains("开盘通知", list.Html);
+            var projects = Open(c, "power/noticeProjectAdd.aspx?YRowID=" + id);
+            Assert.Contains("公告测试项目甲", projects.Html);
+            Assert.Contains("公告测试项目乙", projects.Html);
+            var one = Scalar("SELECT rowID FROM noticeProject WHERE projectNo = 'T170002'");
+            Call(c, projects, "ASPxCallback1", "2", Select("grid1", one));
+            Assert.Null(Scalar("SELECT rowID FROM noticeProject WHERE projectNo = 'T170002'"));
+
+            Assert.Equal("t", Call(c, list, "ASPxCallback1", id));
+            Assert.Null(Scalar("SELECT Title FROM notice WHERE rowID = @r", P("@r", Guid.Parse(id))));
+            Assert.Null(Scalar("SELECT rowID FROM uploadFileImage WHERE YWrowID = @y", P("@y", id)));
+        }
+
+        [Fact]
+        public void W18_ArrearsReportListsOwedSalesAndExports()
+        {
+            Project("T180001", "欠款测试项目");
+            TestSite.Execute("INSERT INTO houseGatheringItems (rowID, businessNo, houseNo, houseName, itemNo, itemsName, shouldMoney, shouldDate) VALUES (@r, 'B180001', 'T1800010101101', '一号楼101', '0103', '首付', 50000, '2024-06-01')",
+                P("@r", Guid.NewGuid()));
+            var c = TestSite.SignIn();
+            var page = Open(c, "power/oweMoney.aspx");
+            Assert.Contains("B180001", page.Html);
+            var xls = c.PostBack(page, null, "ASPxPopupMenu1", "4");
+            Assert.Equal(200, xls.Status);
+            Assert.DoesNotContain("<form", xls.Html);
+        }
+
+        [Fact]
+        public void W19_OperatorIsCreatedWithARoleThatDecidesItsMenu()
+        {
+            var c = TestSite.SignIn();
+            TestSite.Execute("INSERT INTO PURVIEW (qxdm, qxmc, purview) VALUES ('T9', '测试角色', @p)", P("@p", "")); 
+            var add = Open(c, "power/operatorSetAdd.aspx?opt=a&dm=");
+            var saved = c.PostBack(add, Fields("ASPxTextBox_number", "op19", "ASPxTextBox_name", "测试员", "ASPxCB_role", "T9", "Button_save", "保存"));
+            Assert.Contains("closefwin(1)", saved.Html);
+            var dup = c.PostBack(Open(c, "power/operatorSetAdd.aspx?opt=a&dm="), Fields("ASPxTextBox_number", "op19", "ASPxTextBox_name", "又一个", "ASPxCB_role", "T9", "Button_save", "保存"));
+            Assert.Contains("用户名重复", dup.Html);
+            var empId = Scalar("SELECT EmpID FROM T_Operator WHERE Number = 'op19'").ToString();
+            Assert.Equal("000000", Scalar("SELECT Password FROM T_Operator WHERE Number = 'op19'"));
+
+            var list = Open(c, "power/operatorSet.aspx");
+            Assert.Contains("op19", list.Html);
+            TestSite.Execute("UPDATE T_Operator SET Password = 'secret' WHERE Number = 'op19'");
+            Call(c, list, "ASPxCallback1", "4", Select("grid1", empId));
+            Assert.Equal("000000", Scalar("SELECT Password FROM T_Operator WHERE Number = 'op19'"));
+
+            // a role without permissions shows no menu entry; with dictManager allowed, only that one
+            var dm = Scalar("SELECT dm FROM PURVIEW_LIST WHERE frmName LIKE '%dictManager.aspx%'").ToString();
+            TestSite.Execute("UPDATE PURVIEW SET purview = @p WHERE qxdm = 'T9'", P("@p", dm + "=0;"));
+            var menu = TestSite.SignIn("op19").Get("Left.aspx").Html;
+            Assert.Contains("dictManager.aspx", menu);
+            Assert.DoesNotContain("operatorSet.aspx", menu);
+
+            Call(c, list, "ASPxCallback1", "2", Select("grid1", empId));
+            Assert.Null(Scalar("SELECT Number FROM T_Operator WHERE Number = 'op19'"));
+        }
+
+        [Fact]
+        public void W20_OperatorIsGrantedProjectsAndOneIsTakenAway()
+        {
+            Project("T200001", "授权测试项目甲");
+            Project("T200002", "授权测试项目乙");
+            TestSite.Execute("INSERT INTO T_Operator (ID, Number, Name, Password, yhlb) VALUES ('123', 'op20', '授权员', '000000', '00')");
+            var empId = Scalar("SELECT EmpID FROM T_Operator WHERE Number = 'op20'").ToString();
+            var c = TestSite.SignIn();
+            var choose = Open(c, "power/searchProjectChoose.aspx?empID=" + empId);
+            Assert.Contains("授权测试项目乙", choose.Html);
+            Call(c, choose, "ASPxCallback1", "0", Select("grid1", "T200001", "T200002"));
+            var mine = Open(c, "power/personProjectAdd.aspx?empid=" + empId);
+            Assert.Contains("授权测试项目甲", mine.Html);
+            Assert.Contains("授权测试项目乙", mine.Html);
+            var row = Scalar("SELECT rowID FROM OperatorProject WHERE projectNo = 'T200001' AND empID = @e", P("@e", int.Parse(empId)));
+            Call(c, mine, "ASPxCallback1", "2", Select("grid1", row));
+            Assert.Equal(new[] { "T200002" }, TestSite.Query("SELECT projectNo FROM OperatorProject WHERE empID = @e", P("@e", int.Parse(empId)))
+                .Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()).ToArray());
+        }
+
+        [Fact]
+        public void W21_RolePermissionsAreSavedFromTheTreeAndShapeTheMenu()
+        {
+            TestSite.Execute("INSERT INTO PURVIEW (qxdm, qxmc, purview) VALUES ('T8', '权限角色', '')");
+            TestSite.Execute("INSERT INTO T_Operator (ID, Number, Name, Password, yhlb) VALUES ('123', 'op21', '权限员', '000000', 'T8')");
+            var items = TestSite.Query("SELECT dm, dmyy, frmName FROM PURVIEW_LIST WHERE frmName LIKE '%payMode.aspx%' OR frmName LIKE '%saleState.aspx%'");
+            var c = TestSite.SignIn();
+            var tree = Open(c, "power/purviewSetRoleConfig.aspx?dm=T8");
+            // the check box of the pay-mode item, found by its caption
+            string caption = items.Rows.Cast<System.Data.DataRow>().First(r => r["frmName"].ToString().Contains("payMode"))["dmyy"].ToString();
+            var box = Regex.Matches(tree.Html, @"<input[^>]*type=""checkbox""[^>]*name=""([^""]+)""[^>]*>.*?</a>", RegexOptions.Singleline)
+                .Cast<Match>().First(m => m.Value.Contains(">" + caption + "<")).Groups[1].Value;
+            c.PostBack(tree, Fields(box, "on", "ASPxBtb_save", "保存"));
+            var payDm = items.Rows.Cast<System.Data.DataRow>().First(r => r["frmName"].ToString().Contains("payMode"))["dm"].ToString();
+            Assert.Contains(payDm + "=0;", Scalar("SELECT purview FROM PURVIEW WHERE qxdm = 'T8'").ToString());
+            var menu = TestSite.SignIn("op21").Get("Left.aspx").Html;
+            Assert.Contains("payMode.aspx", menu);
+            Assert.DoesNotContain("saleState.aspx", menu);
+        }
+
+        [Fact]
+        public void W22_LoanCalculatorShowsTheMonthlySchedule()
+        {
+            var c = TestSite.SignIn();
+            var page = Open(c, "power/rateComputer.aspx");
+            var equal = Grid(c, page, "grid1", "CALLBACK|", Fields("dkze", "100000", "dknll", "6", "dknx", "1", "dklb", "1"));
+            Assert.Contains("8606.64", equal.Html);
+            var principal = Grid(c, page, "grid1", "CALLBACK|", Fields("dkze", "120000", "dknll", "6", "dknx", "1", "dklb", "2"));
+            Assert.Contains("10600.00", principal.Html);
+        }
+
+        [Fact]
+        public void W23_AdHocQueryIsBuiltRunAndSaved()
+        {
+            var c = TestSite.SignIn();
+            var page = Open(c, "HouseWebApplication/chooseQuery.aspx?viewName=vi_houseDetail");
+            Assert.Contains("houseName", page.Html);
+            var boxes = Regex.Matches(page.Html, @"name=""(fieldGridView\$ctl\d+\$selectCheckBox)""").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
+            var fields = Fields(boxes[0], "on", boxes[1], "on");
+            var built = c.PostBack(page, fields, "ASPxMenu1", "2");
+            var sql = built.Fields["sqlTextBox"];
+            Assert.StartsWith("select ", sql);
+            Assert.Contains("from vi_houseDetail", sql);
+            var run = c.PostBack(built, null, "ASPxMenu1", "3");
+            Assert.Contains("执行成功", run.Html);
+            var unnamed = c.PostBack(run, Fields("programNameTextBox", ""), "ASPxMenu1", "5");
+            Assert.Contains("请输入方案名称！", unnamed.Html);
+            c.PostBack(run, Fields("programNameTextBox", "房源方案"), "ASPxMenu1", "5");
+            Assert.Equal(sql.Replace("\r", ""), Scalar("SELECT sql FROM program WHERE program = @p", P("@p", "房源方案")).ToString().Replace("\r", ""));
+        }
+
+        [Fact]
+        public void W24_SavedSchemeIsListedForItsViewAndDeleted()
+        {
+            TestSite.Execute("INSERT INTO program (userID, systemName, viewName, program, sql) VALUES ('op24', '', 'vi_houseLoans', '贷款方案', 'select * from vi_houseLoans')");
+            TestSite.Execute("INSERT INTO program (userID, systemName, viewName, program, sql) VALUES ('op24', '', 'vi_houseLoans', '贷款方案二', 'select businessNo from vi_houseLoans')");
+            var id = Scalar("SELECT id FROM program WHERE program = @p", P("@p", "贷款方案"));
+            var c = TestSite.SignIn();
+            var page = Open(c, "housesale/reserHouse/chooseProgram.aspx?typeName=private&viewName=vi_houseLoans");
+            Assert.Contains("贷款方案二", page.Html);
+            Call(c, page, "ASPxCallback1", "0", Select("gridData1", id));
+            Assert.Null(Scalar("SELECT id FROM program WHERE program = @p", P("@p", "贷款方案")));
+            Assert.NotNull(Scalar("SELECT id FROM program WHERE program = @p", P("@p", "贷款方案二")));
+        }
+    }
+}
