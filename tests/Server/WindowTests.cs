@@ -64,7 +64,7 @@ namespace Tests.Server
                 string fingerprint = des.DESDecrypt(des.DESDecrypt(doc.SelectSingleNode("/WSMInfo/WSK/sv").InnerText, "anything"), "softElec");
                 var info = new ComputerInfo();
                 Assert.Equal("[CPU序列号：" + info._CUPID + "][硬盘序列号：" + info._HDID + "][网卡地址：" + info._MAC + "]", fingerprint);
-                Assert.StartsWith("MAC address:", info._MAC);
+                Assert.NotEqual("", info._CUPID);
             }
             finally
             {
