@@ -165,8 +165,7 @@ namespace Tests.Pages.Admin
             var tree = Open(c, "power/purviewSetRoleConfig.aspx?dm=T8");
             // the check box of the pay-mode item, found by its caption
             string caption = items.Rows.Cast<System.Data.DataRow>().First(r => r["frmName"].ToString().Contains("payMode"))["dmyy"].ToString();
-            var box = Regex.Matches(tree.Html, @"<input[^>]*type=""checkbox""[^>]*name=""([^""]+)""[^>]*>.*?</a>", RegexOptions.Singleline)
-                .Cast<Match>().First(m => m.Value.Contains(">" + caption + "<")).Groups[1].Value;
+            var box = Regex.Match(tree.Html, @"<input name=""([^""]+)"" type=""checkbox"" /><a[^>]*>" + caption + "</a>").Groups[1].Value;
             c.PostBack(tree, Fields(box, "on", "ASPxBtb_save", "保存"));
             var payDm = items.Rows.Cast<System.Data.DataRow>().First(r => r["frmName"].ToString().Contains("payMode"))["dm"].ToString();
             Assert.Contains(payDm + "=0;", Scalar("SELECT purview FROM PURVIEW WHERE qxdm = 'T8'").ToString());
