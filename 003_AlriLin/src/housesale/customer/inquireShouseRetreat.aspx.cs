@@ -38,7 +38,7 @@ namespace AlriLin.housesale.customer
                     }
                     if (Session["UserEmpID"] != null)
                     {
-                        DataSet dset = DBUtility.DbHelperSQL.Query("select empNo,empName from empManage where unitCode in (select projectNo from dbo.fn_projectNo(" + int.Parse(Session["UserEmpID"].ToString()) + ")) union all select '%','全部' order by empNo");
+                        DataSet dset = DBUtility.DbHelperSQL.Query("select cast(empNO as varchar(50)) as empNO,empName from empManage where unitCode in (select projectNo from dbo.fn_projectNo(" + int.Parse(Session["UserEmpID"].ToString()) + ")) union all select '%','全部' order by empNo");
 
                         salePersonComboBox.DataSource = dset;
                         salePersonComboBox.DataBind();
