@@ -304,6 +304,17 @@ namespace SqlServerStandIn
         {
             var rels = new HashSet<string>(st.Where(x => x.Kind == TokKind.Word || x.Kind == TokKind.Quoted)
                 .Select(x => x.Text.ToLowerInvariant()).Where(cat.Relations.ContainsKey));
+            var aliases = new Dictionary<string, string>();                 // T-SQL's ORDER BY may name a select alias in any case
+            for (int i = 1; i < st.Count; i++)
+                if (st[i - 1].Is("as") && (st[i].Kind == TokKind.Word || st[i].Kind == TokKind.Quoted)) aliases[st[i].Text.ToLowerInvariant()] = st[i].Text;
+            var orderBy = new bool[st.Count];
+            for (int i = 0; i + 1 < st.Count; i++)
+                if (st[i].Is("order") && st[i + 1].Is("by"))
+                    for (int j = i + 2, depth = 0; j < st.Count && depth >= 0; j++)
+                    {
+                        if (st[j].IsPunct("(")) depth++; else if (st[j].IsPunct(")")) depth--;
+                        orderBy[j] = depth == 0;
+                    }
             var t = new List<Tok>(st.Count);
             var inCast = new Stack<bool>();
             for (int i = 0; i < st.Count; i++)
@@ -318,7 +329,8 @@ namespace SqlServerStandIn
                 string lower = k.Text.ToLowerInvariant(), actual = null;
                 bool afterDot = prev != null && prev.IsPunct(".");
                 if (prev != null && prev.IsPunct("(") && i > 1 && (st[i - 2].Is("convert") || st[i - 2].Is("dateadd"))) { t.Add(k); continue; }
-                if (Next(st, i, "("))
+                if (orderBy[i] && !afterDot && !Next(st, i, ".") && aliases.ContainsKey(lower)) actual = aliases[lower];
+                else if (Next(st, i, "("))
                 {
                     Catalog.Proc p;
                     if (cat.Procs.TryGetValue(lower, out p)) actual = p.Name;

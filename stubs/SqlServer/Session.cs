@@ -265,14 +265,11 @@ namespace SqlServerStandIn
         List<object[]> Run(string sql, Dictionary<string, RpcParam> prms, TokenWriter w, bool inProc, int curCmd,
             Func<List<string>, List<TdsType>, List<object[]>, bool> rowsHandler)
         {
-            using (var cmd = new NpgsqlCommand(sql, pg, tx))
+            using (var cmd = new NpgsqlCommand())
             {
-                foreach (Match m in Regex.Matches(sql, @"@(\w+)"))
-                {
-                    RpcParam p;
-                    if (prms.TryGetValue("@" + m.Groups[1].Value, out p) && !cmd.Parameters.Contains(m.Groups[1].Value))
-                        cmd.Parameters.Add(ToNpgsql(m.Groups[1].Value, p));
-                }
+                cmd.Connection = pg;
+                cmd.Transaction = tx;
+                cmd.CommandText = BindParameters(sql, prms, cmd.Parameters);
                 using (var reader = cmd.ExecuteReader())
                 {
                     if (reader.FieldCount == 0)
@@ -306,6 +303,36 @@ namespace SqlServerStandIn
                     return rows;
                 }
             }
+        }
+
+        /// <summary>Each use of a parameter becomes a PostgreSQL parameter of its own, so that each use takes its type from
+        /// its own context, as SQL Server converts the value where it is used.</summary>
+        static string BindParameters(string sql, Dictionary<string, RpcParam> prms, NpgsqlParameterCollection target)
+        {
+            var sb = new StringBuilder();
+            char quote = '\0';
+            for (int i = 0; i < sql.Length; i++)
+            {
+                char c = sql[i];
+                if (quote != '\0') { if (c == quote) quote = '\0'; }
+                else if (c == '\'' || c == '"') quote = c;
+                else if (c == '@')
+                {
+                    int e = i + 1;
+                    while (e < sql.Length && (char.IsLetterOrDigit(sql[e]) || sql[e] == '_')) e++;
+                    RpcParam p;
+                    if (e > i + 1 && prms.TryGetValue(sql.Substring(i, e - i), out p))
+                    {
+                        string name = "b" + target.Count;
+                        target.Add(ToNpgsql(name, p));
+                        sb.Append('@').Append(name);
+                        i = e - 1;
+                        continue;
+                    }
+                }
+                sb.Append(c);
+            }
+            return sb.ToString();
         }
 
         static void WriteRows(TokenWriter w, List<string> names, List<TdsType> types, List<object[]> rows, bool inProc)
