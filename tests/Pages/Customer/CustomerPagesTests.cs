@@ -79,7 +79,7 @@ namespace Tests.Pages
             string add = Dir + "customerAdd.aspx?opt=a&rowID=";
             var page = client.Get(add);
             Assert.Equal("t", Call(client, page, "ASPxCallback2", "0", Survey.Concat(new[] { "projectNoComo", p, "ASPxTxtB_customerName", "周五",
-                "ASPxTxtB_cardID", "110101199001010055", "ASPxTextBox_Age", "35", "ASPxChkB_marriageFlag", "true", "dt_callDate", "2026-12-01" }).ToArray()));
+                "ASPxTxtB_cardID", "110101199001010055", "ASPxTextBox_Age", "35", "ASPxChkB_marriageFlag", "C", "dt_callDate", "2026-12-01" }).ToArray()));
             // the age left empty is saved as no age
             Assert.Equal("t", Call(client, client.Get(add), "ASPxCallback2", "0", Survey.Concat(new[] { "projectNoComo", p, "ASPxTxtB_customerName", "吴六", "ASPxTextBox_Age", "" }).ToArray()));
             Assert.Equal("110101199001010055X".Substring(0, 18), Call(client, page, "ASPxCallback3", "110101199001010055"));
@@ -88,6 +88,7 @@ namespace Tests.Pages
             Assert.Equal(new[] { "周五", "吴六" }, rows.Select(r => r["customerName"].ToString()));
             Assert.NotEqual(rows[0]["customerNo"].ToString(), rows[1]["customerNo"].ToString());
             Assert.Equal(35, Convert.ToInt32(rows[0]["Age"]));
+            Assert.Equal(1, Convert.ToInt32(rows[0]["marriageFlag"]));
             Assert.Equal(DBNull.Value, rows[1]["Age"]);
             Assert.Equal("2026-12-01", rows[0]["callDate"]);
             string id = rows[0]["rowID"].ToString();
@@ -105,6 +106,7 @@ namespace Tests.Pages
             Assert.Equal("周五", Field(view, "ASPxTxtB_customerName"));
             Assert.Equal("13900000005", Field(view, "ASPxTxtB_mobileTel"));
             Assert.Contains("2026-12-01", Field(view, "dt_callDate"));
+            Assert.Equal(new[] { "C", "U", "C" }, new[] { "ck_holdDemand2", "ck_holdDemand3", "ck_resisAnal2" }.Select(c => Field(view, c)));
         }
 
         [Fact]
