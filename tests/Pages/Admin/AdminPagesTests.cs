@@ -194,15 +194,19 @@ namespace Tests.Pages.Admin
             var boxes = Regex.Matches(page.Html, @"name=""(fieldGridView\$ctl\d+\$selectCheckBox)""").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
             var fields = Fields(boxes[0], "on", boxes[1], "on");
             var built = c.PostBack(page, fields, "ASPxMenu1", "2");
-            var sql = built.Fields["sqlTextBox"];
+            var sql = built.Fields["sqlTextBox"].Trim();
             Assert.StartsWith("select ", sql);
             Assert.Contains("from vi_houseDetail", sql);
             var run = c.PostBack(built, null, "ASPxMenu1", "3");
             Assert.Contains("执行成功", run.Html);
+            // a statement with a refused keyword stops at the code's server-side message box: an error page, nothing run
+            var before = Scalar("SELECT COUNT(*) FROM program");
+            Assert.Equal(500, c.PostBack(run, Fields("sqlTextBox", "delete from program"), "ASPxMenu1", "3").Status);
+            Assert.Equal(before, Scalar("SELECT COUNT(*) FROM program"));
             var unnamed = c.PostBack(run, Fields("programNameTextBox", ""), "ASPxMenu1", "5");
             Assert.Contains("请输入方案名称！", unnamed.Html);
             c.PostBack(run, Fields("programNameTextBox", "房源方案"), "ASPxMenu1", "5");
-            Assert.Equal(sql.Replace("\r", ""), Scalar("SELECT sql FROM program WHERE program = @p", P("@p", "房源方案")).ToString().Replace("\r", ""));
+            Assert.Equal(sql, Scalar("SELECT sql FROM program WHERE program = @p", P("@p", "房源方案")).ToString().Trim());
         }
 
         [Fact]
