@@ -31,8 +31,8 @@ LEFT JOIN dbo."houseSale" s ON s."businessNo" = i."businessNo";
 -- each payment item of a business: what it should bring and what came in
 CREATE VIEW dbo."vi_houseLoans" AS
 SELECT i."businessNo", i."itemNo", i."itemsName", sum(i."shouldMoney") AS "totleshouldMoney",
-       (SELECT sum(g."acceptMoney") FROM dbo."houseGatheringDetail" g
-        WHERE g."businessNo" = i."businessNo" AND g."itemNo" = i."itemNo") AS "totleacceptMoney"
+       COALESCE((SELECT sum(g."acceptMoney") FROM dbo."houseGatheringDetail" g
+        WHERE g."businessNo" = i."businessNo" AND g."itemNo" = i."itemNo"), 0) AS "totleacceptMoney"
 FROM dbo."houseGatheringItems" i
 GROUP BY i."businessNo", i."itemNo", i."itemsName";
 

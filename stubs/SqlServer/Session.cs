@@ -365,7 +365,7 @@ namespace SqlServerStandIn
         /// <summary>The SQL Server type of a result column, from PostgreSQL's type name (with its modifiers).</summary>
         static TdsType ColumnType(string pgType, List<object[]> rows, int i)
         {
-            var m = Regex.Match(pgType, @"^([a-z ]+?)(?:\((\d+)(?:,(\d+))?\))?(\[\])?$");
+            var m = Regex.Match(pgType, @"^([a-z ]+?)(?:\((\d+)(?:,\s*(\d+))?\))?(\[\])?$");
             string name = m.Groups[1].Value;
             int size = m.Groups[2].Success ? int.Parse(m.Groups[2].Value) : -1;
             switch (name)
