@@ -365,9 +365,9 @@ namespace SqlServerStandIn
         /// <summary>The SQL Server type of a result column, from PostgreSQL's type name (with its modifiers).</summary>
         static TdsType ColumnType(string pgType, List<object[]> rows, int i)
         {
-            var m = Regex.Match(pgType, @"^([a-z ]+?)(?:\((\d+)(?:,\s*(\d+))?\))?(\[\])?$");
-            string name = m.Groups[1].Value;
-            int size = m.Groups[2].Success ? int.Parse(m.Groups[2].Value) : -1;
+            var m = Regex.Match(pgType, @"\((\d+)(?:,\s*(\d+))?\)");        // numeric(19, 2), character varying(50), timestamp(3) without time zone
+            string name = Regex.Replace(pgType, @"\(.*?\)", "").Trim();
+            int size = m.Success ? int.Parse(m.Groups[1].Value) : -1;
             switch (name)
             {
                 case "integer": return new TdsType(TdsKind.Int, 4);
@@ -382,7 +382,7 @@ namespace SqlServerStandIn
                     return new TdsType(TdsKind.DateTime);
                 case "bytea": return new TdsType(TdsKind.VarBinary, -1);
                 case "numeric":
-                    if (size > 0) return new TdsType(TdsKind.Decimal, 17, (byte)Math.Min(size, 38), (byte)(m.Groups[3].Success ? int.Parse(m.Groups[3].Value) : 0));
+                    if (size > 0) return new TdsType(TdsKind.Decimal, 17, (byte)Math.Min(size, 38), (byte)(m.Groups[2].Success ? int.Parse(m.Groups[2].Value) : 0));
                     int scale = rows.Where(r => r[i] is decimal).Select(r => (decimal.GetBits((decimal)r[i])[3] >> 16) & 0xFF).DefaultIfEmpty(0).Max();
                     return new TdsType(TdsKind.Decimal, 17, 38, (byte)scale);
                 case "character varying": case "character":

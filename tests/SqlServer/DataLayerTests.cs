@@ -43,6 +43,7 @@ namespace Tests.SqlServer
                 Assert.Equal(new[] { "c", "b", null }, mine.OrderByDescending(p => p.Password).Select(p => p.Password).ToList());
                 Assert.Equal(12.5, (double?)db.houseGatheringItems.Where(m => m.businessNo == tag).Sum(m => m.shouldMoney));
                 Assert.Null((double?)db.houseGatheringItems.Where(m => m.businessNo == tag + "x").Sum(m => m.shouldMoney));
+                Assert.Equal(12.5m, db.vi_houseGathering.First(p => p.businessNo == tag).owed);      // Decimal(19,2)
             }
         }
 
