@@ -5,6 +5,9 @@
 # Settings (environment): WEB_PORT (8080) the site, FCGI_PORT (9080) nginx -> mono, SQL_PORT (1433) the stand-in,
 # PG_PORT (5432) PostgreSQL, VF_PORT (8020) WSServer's verification host, WEB_RUN_DIR (/tmp/alrilin-web) logs and PIDs.
 # SQL_PORT and VF_PORT are written into src/Web.config while it runs; stop puts the file back.
+# Mail (W57): the code sends through "smtp." + the sender's domain; MAIL_DOMAIN (mail.example) gets a hosts entry for
+# this machine, where a local SMTP server on port 25 writes what it receives to $run/mail.log (use a sender address of
+# that domain in 邮件参数).
 set -e
 here="$(cd "$(dirname "$0")" && pwd)"
 run="${WEB_RUN_DIR:-/tmp/alrilin-web}"
@@ -12,7 +15,7 @@ export SQL_RUN_DIR="$run/sql" SQL_PORT="${SQL_PORT:-1433}" PG_PORT="${PG_PORT:-5
 port="${WEB_PORT:-8080}"; fport="${FCGI_PORT:-9080}"; vfport="${VF_PORT:-8020}"
 
 if [ "$1" = stop ]; then
-  for name in nginx fcgi; do
+  for name in nginx fcgi mail; do
     [ -f "$run/$name.pid" ] || continue
     pid=$(cat "$run/$name.pid"); kill "$pid" 2>/dev/null || true
     for i in $(seq 1 50); do kill -0 "$pid" 2>/dev/null || break; sleep 0.1; done
@@ -28,6 +31,11 @@ dotnet build -v q "$here/AlriLin.csproj" >"$run/build.log" || { cat "$run/build.
 [ -f "$run/Web.config.orig" ] || cp "$here/src/Web.config" "$run/Web.config.orig"
 sed -i -e "s/127\.0\.0\.1,[0-9]*;/127.0.0.1,$SQL_PORT;/g" -e "s|http://127\.0\.0\.1:[0-9]*/verification|http://127.0.0.1:$vfport/verification|" "$here/src/Web.config"
 SQL_FRESH=1 "$here/../stubs/SqlServer/start.sh"
+grep -q " smtp.${MAIL_DOMAIN:-mail.example}$" /etc/hosts || echo "127.0.0.1 smtp.${MAIL_DOMAIN:-mail.example}" >>/etc/hosts
+if ! (exec 3<>/dev/tcp/127.0.0.1/25) 2>/dev/null; then
+  /usr/bin/python3 -u -W ignore -m smtpd -n -c DebuggingServer 127.0.0.1:25 >"$run/mail.log" 2>&1 &
+  echo $! >"$run/mail.pid"
+fi
 
 cat >"$run/nginx.conf" <<CONF
 daemon off; worker_processes 1; pid $run/nginx.pidfile; error_log $run/nginx-error.log;

@@ -135,7 +135,7 @@ namespace Tests.Pages
             Assert.Equal("0", One("SELECT COUNT(*) FROM invoiceDetail WHERE rowID = @p0", Guid.Parse(a3)));
         }
 
-        /// <summary>An SMTP server on 127.0.0.1:25 that takes one message and answers every command.</summary>
+        /// <summary>An SMTP server that takes one message and answers every command.</summary>
         static Task<string> SmtpSink(TcpListener listener)
         {
             return Task.Run(() =>
@@ -168,17 +168,18 @@ namespace Tests.Pages
         [Fact]
         public void W57_a_mail_with_two_attachments_reaches_the_senders_smtp_host()
         {
-            // the code sends to "smtp." + the sender's domain: that name points at this machine
-            if (!File.ReadAllText("/etc/hosts").Contains(" smtp.mail.example"))
-                File.AppendAllText("/etc/hosts", "127.0.0.1 smtp.mail.example\n");
-            if (Exec("UPDATE emailArg SET putEmail = 'sales@mail.example', Password = 'pw'") == 0)
-                Exec("INSERT INTO emailArg (rowID, serverName, useName, Password, putEmail) VALUES (NEWID(), 'smtp.mail.example', 'sales', 'pw', 'sales@mail.example')");
+            // the code sends to "smtp." + the sender's domain: that name points at this machine (a loopback address of its
+            // own, so that a mail server the start script runs on 127.0.0.1:25 is left alone)
+            if (!File.ReadAllText("/etc/hosts").Contains(" smtp.mailtest.example"))
+                File.AppendAllText("/etc/hosts", "127.0.0.2 smtp.mailtest.example\n");
+            if (Exec("UPDATE emailArg SET putEmail = 'sales@mailtest.example', Password = 'pw'") == 0)
+                Exec("INSERT INTO emailArg (rowID, serverName, useName, Password, putEmail) VALUES (NEWID(), 'smtp.mailtest.example', 'sales', 'pw', 'sales@mailtest.example')");
             string dir = Path.Combine(Path.GetTempPath(), "mail-" + Guid.NewGuid().ToString("N").Substring(0, 8));
             Directory.CreateDirectory(dir);
             File.WriteAllText(Path.Combine(dir, "price.txt"), "价目表 1000000");
             File.WriteAllBytes(Path.Combine(dir, "plan.jpg"), new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3 });
 
-            var listener = new TcpListener(IPAddress.Loopback, 25);
+            var listener = new TcpListener(IPAddress.Parse("127.0.0.2"), 25);
             listener.Start();
             try
             {
@@ -189,7 +190,7 @@ namespace Tests.Pages
                      "FilesHidden", Path.Combine(dir, "price.txt") + "," + Path.Combine(dir, "plan.jpg"));
                 Assert.True(sink.Wait(60000), "no mail arrived");
                 string mail = sink.Result;
-                Assert.Contains("MAIL FROM:<sales@mail.example>", mail);
+                Assert.Contains("MAIL FROM:<sales@mailtest.example>", mail);
                 Assert.Contains("RCPT TO:<a@mail.example>", mail);
                 Assert.Contains("RCPT TO:<b@mail.example>", mail);
                 Assert.Contains("price.txt", mail);
