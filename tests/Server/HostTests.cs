@@ -25,9 +25,16 @@ namespace Tests.Server
             port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
             ServerManager.serverURL = "http://127.0.0.1:" + port + "/";
-            ServerManager.satrtServer("crossDomain", typeof(PolicyRetriever), typeof(IPolicyRetriever), ref ServerManager.crossDomainHost);
-            ServerManager.satrtServer("public", typeof(WSPublicService), typeof(IWSPublicService), ref ServerManager.publicHost);
-            ServerManager.satrtServer("verification", typeof(DrateNorService), typeof(IDrateNorService), ref ServerManager.verificationHost);
+            // on a thread of its own: Mono's ServiceHost.Open leaves an ambient TransactionScope on its thread, which breaks
+            // every later SqlConnection.Open there (in whatever test runs next on it)
+            var open = new System.Threading.Thread(() =>
+            {
+                ServerManager.satrtServer("crossDomain", typeof(PolicyRetriever), typeof(IPolicyRetriever), ref ServerManager.crossDomainHost);
+                ServerManager.satrtServer("public", typeof(WSPublicService), typeof(IWSPublicService), ref ServerManager.publicHost);
+                ServerManager.satrtServer("verification", typeof(DrateNorService), typeof(IDrateNorService), ref ServerManager.verificationHost);
+            });
+            open.Start();
+            open.Join();
         }
 
         public void Dispose()

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using System.ServiceModel;
+using WSServiceLibrary;
 using System.Threading;
 using Tests.Fixture;
 using WSServer.sysClass;
@@ -21,14 +21,11 @@ namespace Tests.Web
             Assert.Contains(message, page.Html);
 
             ServerManager.serverURL = "http://127.0.0.1:" + TestSite.VerificationPort + "/";
-            OwnThread(() => ServerManager.satrtServer("verification", typeof(WSServiceLibrary.DrateNorService), typeof(WSServiceLibrary.IDrateNorService), ref ServerManager.verificationHost));
+            OwnThread(() => ServerManager.satrtServer("verification", typeof(CountedService), typeof(IDrateNorService), ref ServerManager.verificationHost));
             try
             {
-                var service = new AlriLin.vfServiceReference.DrateNorServiceClient(new BasicHttpBinding(),
-                    new EndpointAddress(ServerManager.serverURL + "verification"));
-                Assert.NotEmpty(service.returnVerificationInfo("1234", "5678", "42"));
-
                 page = client.PostBack(client.Get("Default.aspx"), login);
+                Assert.Equal(1, CountedService.Calls);
                 Assert.Contains(message, page.Html);
                 Assert.Contains("您没有权限进入本页", client.Get("main.aspx").Html);
             }
@@ -36,6 +33,14 @@ namespace Tests.Web
             {
                 OwnThread(ServerManager.closeServer);
             }
+        }
+
+        /// <summary>WSServer's verification service, counting the site's calls.</summary>
+        public class CountedService : IDrateNorService
+        {
+            public static int Calls;
+            public VerificationInfo checkVerificationInfo(string v1, string v2, string v3) { Calls++; return new DrateNorService().checkVerificationInfo(v1, v2, v3); }
+            public string returnVerificationInfo(string v1, string v2, string v3) { return new DrateNorService().returnVerificationInfo(v1, v2, v3); }
         }
 
         // Mono's ServiceHost.Open leaves an ambient TransactionScope on its thread (completed by Close), which breaks every
