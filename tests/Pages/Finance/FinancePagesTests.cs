@@ -74,6 +74,11 @@ namespace Tests.Pages
             Assert.Equal(id, Call(client, edit, "ASPxCallback1", "0", "acceptMoney", "45000"));
             Assert.Equal("45000", One("SELECT acceptMoney FROM houseGatheringDetail WHERE rowID = @p0", Guid.Parse(id)));
 
+            // a receipt entered above keeps its type when edited here
+            string first = One("SELECT rowID FROM houseGatheringDetail WHERE businessNo = @p0 AND acceptMoney = 30000", b1);
+            Assert.Equal(first, Call(client, client.Get(Dir + "incomeDetailAdd.aspx?opt=e&rowID=" + first), "ASPxCallback1", "0", "Note", "已核对"));
+            Assert.Equal("房款 现金 已核对", string.Join(" ", Rows("SELECT acceptType, payType, Note FROM houseGatheringDetail WHERE rowID = @p0", Guid.Parse(first)).Rows[0].ItemArray));
+
             // W54 the list of the project, by room; delete one
             var list = client.Get(Dir + "incomeDetail.aspx");
             var found = client.PostBack(list, Form(list, "projectNoComo", p, "beginDateEdit", "2000-01-01", "endDateEdit", "2099-12-31"));

@@ -17,9 +17,9 @@
             <td>房号</td><td><dx:ASPxTextBox ID="roomNo" runat="server" /></td></tr>
         <tr><td>收款日期</td><td><dx:ASPxDateEdit ID="acceptDate" runat="server" /></td>
             <td>收款金额</td><td><dx:ASPxTextBox ID="acceptMoney" runat="server" /></td></tr>
-        <tr><td>收款类型</td><td><dx:ASPxComboBox ID="acceptType" runat="server" DataSourceID="LinqDataAcceptType" TextField="codename" ValueField="code" ValueType="System.String" /></td>
-            <td>支付方式</td><td><dx:ASPxComboBox ID="payType" runat="server" DataSourceID="LinqDataPayType" TextField="codename" ValueField="code" ValueType="System.String" /></td></tr>
-        <tr><td>款项名称</td><td><dx:ASPxComboBox ID="itemsName" runat="server" DataSourceID="LinqDataItemsName" TextField="codename" ValueField="code" ValueType="System.String" /></td>
+        <tr><td>收款类型</td><td><dx:ASPxComboBox ID="acceptType" runat="server" DataSourceID="LinqDataAcceptType" TextField="codename" ValueField="code" ValueType="System.String" DropDownStyle="DropDown" /></td>
+            <td>支付方式</td><td><dx:ASPxComboBox ID="payType" runat="server" DataSourceID="LinqDataPayType" TextField="codename" ValueField="code" ValueType="System.String" DropDownStyle="DropDown" /></td></tr>
+        <tr><td>款项名称</td><td><dx:ASPxComboBox ID="itemsName" runat="server" DataSourceID="LinqDataItemsName" TextField="codename" ValueField="code" ValueType="System.String" DropDownStyle="DropDown" /></td>
             <td>收款人</td><td><dx:ASPxTextBox ID="acceptPerson" runat="server" /></td></tr>
         <tr><td>票据号</td><td><dx:ASPxTextBox ID="invoiceNo" runat="server" /></td>
             <td>票据类型</td><td><dx:ASPxTextBox ID="invoiceType" runat="server" /></td></tr>
