@@ -95,8 +95,9 @@ namespace Tests.Pages
 
             var edit = client.Get(Dir + "customerAdd.aspx?opt=e&rowID=" + id);
             Assert.Equal("周五", Field(edit, "ASPxTxtB_customerName"));
-            Assert.Equal("t", Call(client, edit, "ASPxCallback2", "0", Survey.Concat(new[] { "ASPxTxtB_mobileTel", "13900000005" }).ToArray()));
-            var saved = Rows("SELECT projectNo, mobileTel, customerNo FROM costumerDetail WHERE rowID = @p0", Guid.Parse(id)).Rows[0];
+            Assert.Equal("t", Call(client, edit, "ASPxCallback2", "0", "ASPxTxtB_mobileTel", "13900000005"));
+            var saved = Rows("SELECT projectNo, mobileTel, customerNo, sexName, degreeName, salePerson, holdDemand, saleReason FROM costumerDetail WHERE rowID = @p0", Guid.Parse(id)).Rows[0];
+            Assert.Equal("男 本科 张三 二室一厅 自住", string.Join(" ", new[] { "sexName", "degreeName", "salePerson", "holdDemand", "saleReason" }.Select(c => saved[c])));
             Assert.Equal("13900000005", saved["mobileTel"]);
             Assert.Equal(p, saved["projectNo"]);
             Assert.Equal(rows[0]["customerNo"], saved["customerNo"]);
