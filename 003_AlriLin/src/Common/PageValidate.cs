@@ -10,7 +10,7 @@ namespace AlriLin.Common
     /// <summary>
     /// 页面输入校验、转换及公式计算
     /// 公式（付款方式、优惠方式、其它费用）里可写的变量：
-    /// 总价 单价 面积 升值金额 感性降价 降价 一次性优惠 VIP优惠 其他优惠1 其他优惠2 其他优惠3 返租金额 其他费用 尾款调整 合计金额；
+    /// 总价（或 总金额，同提成公式） 单价 面积 升值金额 感性降价 降价 一次性优惠 VIP优惠 其他优惠1 其他优惠2 其他优惠3 返租金额 其他费用 尾款调整 合计金额；
     /// 日期公式写 签约日期+天数（只写天数亦同，空则为签约日期）。
     /// </summary>
     public class PageValidate
@@ -193,7 +193,7 @@ namespace AlriLin.Common
                 v[i] = convertStrToDouble(formulaParams[i]);
             }
             double total = v[0] - v[4] - (v[3] + v[5] + v[6] + v[12] + v[7] + v[8] + v[9]) - v[14] - v[16] + v[15];
-            string expr = formula.Replace("合计金额", "(" + total.ToString("R", CultureInfo.InvariantCulture) + ")");
+            string expr = formula.Replace("合计金额", "(" + total.ToString("R", CultureInfo.InvariantCulture) + ")").Replace("总金额", "总价");
             // 长名先换，免得“降价”换掉“感性降价”的一部分
             foreach (int i in Enumerable.Range(0, moneyNames.Length).Where(i => moneyNames[i] != null).OrderByDescending(i => moneyNames[i].Length))
             {
