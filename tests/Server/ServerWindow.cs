@@ -1,19 +1,20 @@
 /*
  * ServerWindow: WSServer run as its user runs it, on a display of its own (Xvfb :N, stopped by PID at the end).
  * Start() calls the program's entry point on a UI thread and answers the message box shown at load; Click(name)
- * presses a button of the window; Answer() reads and closes the message box it shows (Mono draws it as a form) and
- * waits until its modal loop is over (the window is enabled again);
- * ChooseFile(path) types a path into the file dialog it opens and presses Save/Open.
- * Mono's message loop notices a closed main form only at its next message, which on a desktop comes soon; Close
- * posts empty messages to the UI thread (through a control of its own); a loop that still misses its quit message
- * (seen now and then with Mono 6.8 when the form is closed from another thread) is left behind as a background thread.
+ * presses a button of the window; Answer() reads the message box it shows (Mono draws it as a form) and presses OK;
+ * ChooseFile(path) types a path into the file dialog it opens and presses Save/Open; Ended() tells whether the
+ * program's message loop (Application.Run in Main) has returned.
+ * Buttons are pressed with the mouse, through the X server's XTEST extension, as a user does: Mono's loop can miss
+ * its quit message when a window closes inside a call marshalled with Control.Invoke.
  * Xlib ends a process whose X server goes away, so a watcher stops this Xvfb by its PID once the test process is gone.
  */
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using WSServer;
@@ -25,7 +26,6 @@ namespace Tests.Server
         const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
         Thread ui;
         public ServerMainForm Form;
-        Control waker;
 
         public ServerWindow()
         {
@@ -43,14 +43,12 @@ namespace Tests.Server
             ui.Start();
             string message = Answer();
             Form = (ServerMainForm)Wait(f => f is ServerMainForm && f.Visible);
-            Form.Invoke((Action)(() => { waker = new Control(); waker.Handle.ToString(); }));
             return message;
         }
 
         public void Click(string button)
         {
-            var b = (Button)Form.Controls.Find(button, true).Single();
-            Form.BeginInvoke((Action)b.PerformClick);
+            Press(Form.Controls.Find(button, true).Single());
         }
 
         public string Answer()
@@ -58,8 +56,11 @@ namespace Tests.Server
             var box = Wait(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
             string text = (string)box.GetType().GetField("msgbox_text", Private).GetValue(box);
             var ok = ((Button[])box.GetType().GetField("buttons", Private).GetValue(box))[0];
-            box.Invoke((Action)ok.PerformClick);
-            Wait(f => true, () => !box.Visible && (Form == null || Form.Enabled));
+            for (int i = 0; i < 5 && box.Visible; i++)
+            {
+                Press(ok);
+                Wait(f => true, () => !box.Visible, 1);
+            }
             return text;
         }
 
@@ -69,12 +70,13 @@ namespace Tests.Server
             var dialog = form.GetType().GetField("owner", Private).GetValue(form);
             var name = (ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog);
             var button = (Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(dialog);
-            form.Invoke((Action)(() => { name.Text = path; button.PerformClick(); }));
+            form.Invoke((Action)(() => name.Text = path));
+            Press(button);
         }
 
-        static Form Wait(Func<Form, bool> match, Func<bool> until = null)
+        static Form Wait(Func<Form, bool> match, Func<bool> until = null, int seconds = 30)
         {
-            for (var sw = Stopwatch.StartNew(); sw.Elapsed < TimeSpan.FromSeconds(30); Thread.Sleep(100))
+            for (var sw = Stopwatch.StartNew(); sw.Elapsed < TimeSpan.FromSeconds(seconds); Thread.Sleep(100))
             {
                 try
                 {
@@ -84,22 +86,36 @@ namespace Tests.Server
                 }
                 catch (InvalidOperationException) { }
             }
+            if (until != null) return null;
             throw new TimeoutException("no such window");
         }
 
-        public bool Closed()
+        public bool Ended()
         {
-            Wait(f => true, () => Form.IsDisposed);
-            return true;
+            return ui.Join(TimeSpan.FromSeconds(10));
         }
 
         public void Close()
         {
             if (ui == null || !ui.IsAlive) return;
-            if (!Form.IsDisposed) Form.Invoke((Action)Form.Close);
-            for (int i = 0; i < 20 && !ui.Join(100); i++)
-                waker.BeginInvoke((Action)delegate { });
+            Click("btn_exit");
+            Ended();
         }
+
+        static void Press(Control c)
+        {
+            var p = (Point)c.Invoke((Func<Point>)(() => c.PointToScreen(new Point(c.Width / 2, c.Height / 2))));
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            XTestFakeMotionEvent(display, -1, p.X, p.Y, UIntPtr.Zero);
+            XTestFakeButtonEvent(display, 1, 1, UIntPtr.Zero);
+            XTestFakeButtonEvent(display, 1, 0, UIntPtr.Zero);
+            XCloseDisplay(display);
+        }
+
+        [DllImport("libX11.so.6")] static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11.so.6")] static extern int XCloseDisplay(IntPtr display);
+        [DllImport("libXtst.so.6")] static extern int XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, UIntPtr delay);
+        [DllImport("libXtst.so.6")] static extern int XTestFakeButtonEvent(IntPtr display, uint button, int press, UIntPtr delay);
 
         public void Dispose()
         {

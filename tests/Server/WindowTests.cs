@@ -105,11 +105,12 @@ namespace Tests.Server
         }
 
         [Fact]
-        public void S8_exit_closes_window()
+        public void S8_exit_closes_window_and_ends_program()
         {
             window.Start();
             window.Click("btn_exit");
-            Assert.True(window.Closed());
+            Assert.True(window.Ended());
+            Assert.True(window.Form.IsDisposed);
         }
     }
 }
