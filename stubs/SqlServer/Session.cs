@@ -40,7 +40,7 @@ namespace SqlServerStandIn
                 int type;
                 while ((type = tds.ReadMessage(out payload)) >= 0)
                 {
-                    if ((tds.LastStatus & 0x08) != 0) Reset();
+                    if ((tds.LastStatus & 0x18) != 0) Reset((tds.LastStatus & 0x10) != 0);
                     if (pg != null && pg.State != System.Data.ConnectionState.Open)
                     {
                         pg.Dispose();                   // PostgreSQL ended the connection: the next request gets a new one
@@ -81,10 +81,10 @@ namespace SqlServerStandIn
             }
         }
 
-        /// <summary>The reset-connection flag: a pooled connection is handed to a new user.</summary>
-        void Reset()
+        /// <summary>The reset-connection flag: a pooled connection is handed to a new user (keeping its transaction when asked).</summary>
+        void Reset(bool keepTransaction)
         {
-            if (tx != null) { tx.Rollback(); tx = null; }
+            if (tx != null && !keepTransaction) { tx.Rollback(); tx = null; }
             rowCount = 0;
         }
 
