@@ -425,15 +425,16 @@ namespace SqlServerStandIn
             bool scalar = !proc.IsProcedure && !proc.ReturnsSet && !modes.Any(x => x == "o" || x == "b" || x == "t") && proc.ReturnType != "record";
             string sql = proc.IsProcedure ? "CALL " + target : scalar ? "SELECT " + target + " AS \"" + proc.Name + "\"" : "SELECT * FROM " + target;
             int status = 0;
-            bool silent = false;
+            bool wroteRows = false, ran = false;   // a call whose columns all went into parameters still ends with a DONE
             Run(sql, prms, w, inProc, CmdSelect, (names, types, rows) =>
             {
-                silent = true;
+                ran = true;
                 if (scalar)
                 {
                     if (proc.ReturnType == "void") return false;
-                    if (types[0].Kind == TdsKind.Int) { status = rows.Count > 0 && !(rows[0][0] is DBNull) ? Convert.ToInt32(rows[0][0]) : 0; return false; }
-                    return !(silent = false);
+                    if (types[0].Kind != TdsKind.Int) return wroteRows = true;
+                    status = rows.Count > 0 && !(rows[0][0] is DBNull) ? Convert.ToInt32(rows[0][0]) : 0;
+                    return false;
                 }
                 var keep = new List<int>();
                 for (int c = 0; c < names.Count; c++)
@@ -450,13 +451,15 @@ namespace SqlServerStandIn
                     }
                     else keep.Add(c);
                 }
-                silent = keep.Count == 0;
                 if (keep.Count > 0)
+                {
                     WriteRows(w, keep.Select(c => names[c]).ToList(), keep.Select(c => types[c]).ToList(),
                         rows.Select(r => keep.Select(c => r[c]).ToArray()).ToList(), inProc);
+                    wroteRows = true;
+                }
                 return false;
             });
-            if (silent) w.Done(inProc ? 0xFF : 0xFD, TokenWriter.DoneMore, CmdExec, 0);
+            if (ran && !wroteRows) w.Done(inProc ? 0xFF : 0xFD, TokenWriter.DoneMore, CmdExec, 0);
             RpcParam ret;
             if (call.ReturnVariable != null && prms.TryGetValue(call.ReturnVariable, out ret)) ret.Value = status;
             return status;
