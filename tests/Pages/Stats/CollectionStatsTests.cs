@@ -21,7 +21,7 @@ namespace Tests.Pages
             return new[] { p, h, One("SELECT businessNo FROM buildingUnitDetail WHERE houseNo = @p0", h) };
         }
 
-        /// <summary>The posted name of a button (buttons are not among a page's fields).</summary>
+        /// <summary>The posted name of a submit button (buttons are not among a page's fields).</summary>
         static string Button(SitePage page, string id)
         {
             var m = Regex.Match(page.Html, "name=\"([^\"]*\\$)?" + id + "\"");
@@ -80,7 +80,8 @@ namespace Tests.Pages
             var page = client.Get(Dir + "scaleDetail.aspx");
             Assert.Contains(s[2], page.Html);
             string grid = Name(page, "ASPxGridView1$S").Replace("$S", "");
-            client.PostBack(page, new System.Collections.Generic.Dictionary<string, string> { { grid + "$S", "{\"sel\":[\"" + s[2] + "\"]}" }, { Button(page, "ASPxButton2"), "计算并发放所选提成" } });
+            string button = Regex.Match(page.Html, "\"uniqueID\":\"([^\"]*ASPxButton2)\"").Groups[1].Value;
+            client.PostBack(page, new System.Collections.Generic.Dictionary<string, string> { { grid + "$S", "{\"sel\":[\"" + s[2] + "\"]}" } }, button);
             var paid = Rows("SELECT rewardMoney, shouldMoney, releasFlag FROM scaleDetail WHERE businessNo = @p0", s[2]);
             Assert.Equal(1, paid.Rows.Count);
             Assert.Equal(Convert.ToDouble(paid.Rows[0]["shouldMoney"]) * 0.01, Convert.ToDouble(paid.Rows[0]["rewardMoney"]), 2);
