@@ -100,6 +100,7 @@ namespace Tests.Pages
             var list = client.Get(Dir + "houseCreateGuideBuild.aspx");
             Assert.Contains("一号楼", list.Html);
             Assert.Contains("2号楼", list.Html);
+            Assert.StartsWith("%PDF", client.PostBack(list, null, "ASPxPopupMenu1", "5").Html);
             string id2 = One("SELECT rowID FROM buildingBase WHERE projectNo = @p0 AND buildingsNo = '002'", projectNo);
             Assert.Equal("1", One("SELECT COUNT(*) FROM uploadFileImage WHERE YWrowID = @p0", id2));
             Call(client, list, "ASPxCallback1", "2", "grid1$S", "{\"sel\":[\"" + id2 + "\"]}");

@@ -52,9 +52,8 @@ namespace Tests.Pages
             Customer(other, other + "01", "孙三", "110101199001010033", "13800000003");
 
             var list = client.Get(Dir + "customerManage.aspx");
-            Assert.Contains("赵一", list.Html);
-            Assert.Contains("孙三", list.Html);
             var found = client.PostBack(list, Form(list, "projectNoComo", p, "tx_mobileTel", "1380000000"));
+            Assert.Contains("赵一", found.Html);
             Assert.Contains("钱二", found.Html);
             Assert.DoesNotContain("孙三", found.Html);
             found = client.PostBack(list, Form(list, "projectNoComo", "%", "tx_customerName", "赵"));
@@ -118,8 +117,8 @@ namespace Tests.Pages
             Customer(p, p + "01", "郑七", "220101199001010077", "13700000007", "zheng@mail.example");
             Customer(p, p + "02", "王八", "220101199001010088", "13700000008");
             var page = client.Get(Dir + "searchCustomer.aspx");
-            Assert.Contains("郑七", page.Html);
-            var found = client.PostBack(page, Form(page, "tx_cardID", "0077"));
+            Assert.Contains("王八", client.PostBack(page, Form(page, "projectNoComo", p)).Html);
+            var found = client.PostBack(page, Form(page, "projectNoComo", p, "tx_cardID", "0077"));
             Assert.Contains("zheng@mail.example", found.Html);
             Assert.DoesNotContain("王八", found.Html);
         }
@@ -185,7 +184,7 @@ namespace Tests.Pages
 
             // W49 the list: filter by VIP number, delete the selected one
             var manage = client.Get(Dir + "VIPManage.aspx");
-            Assert.Contains("褚二", manage.Html);
+            Assert.Contains("褚二", client.PostBack(manage, Form(manage, "projectNoComo", p)).Html);
             var found = client.PostBack(manage, Form(manage, "tx_VIPNo", p + "V1"));
             Assert.Contains("陈一", found.Html);
             Assert.DoesNotContain("褚二", found.Html);
@@ -202,6 +201,7 @@ namespace Tests.Pages
             FinancePagesTests.Sale(p, 2, "沈退", 1);
             FinancePagesTests.Sale(p, 3, "韩留", null);
             var page = client.Get(Dir + "inquireShouseRetreat.aspx");
+            page = client.PostBack(page, Form(page, "itemsNameComboBox", p));
             Assert.Contains("蒋退", page.Html);
             Assert.Contains("沈退", page.Html);
             Assert.DoesNotContain("韩留", page.Html);

@@ -40,8 +40,8 @@ namespace Tests.Pages
             Sale(p, 2, "朱二", null);
             Sale(other, 1, "秦三", null);
             var page = client.Get(Dir + "inquireShousesource.aspx");
-            Assert.Contains("杨一", page.Html);
             var found = client.PostBack(page, Form(page, "itemsNameComboBox", p));
+            Assert.Contains("杨一", found.Html);
             Assert.Contains("朱二", found.Html);
             Assert.Contains("10000", found.Html);
             Assert.DoesNotContain("秦三", found.Html);

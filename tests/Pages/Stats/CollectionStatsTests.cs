@@ -53,7 +53,9 @@ namespace Tests.Pages
         {
             var client = TestSite.SignIn();
             var s = SoldRoom(client, "收款项目");
-            Assert.Contains(s[2], client.Get(Dir + "houseGatheringList.aspx").Html);
+            var list = client.Get(Dir + "houseGatheringList.aspx");
+            Assert.Contains(s[2], list.Html);
+            Assert.Contains("grid1$F$businessNo", client.PostBack(list, null, "ASPxPopupMenu1", "2").Html);
 
             var page = client.Get(Dir + "houseGatheringOperation.aspx?businessNo=" + s[2]);
             Assert.Equal(s[1], Field(page, "houseNo"));
@@ -102,6 +104,7 @@ namespace Tests.Pages
             var shown = client.PostBack(control, Form(control, "ASPxCB_projectNo", s[0], "buildNoText", "001"));
             Assert.Contains("统计项目1号楼", shown.Html);
             Assert.DoesNotContain("对照项目1号楼", shown.Html);
+            Assert.StartsWith("%PDF", client.PostBack(shown, null, "ASPxPopupMenu1", "5").Html);
 
             var detail = client.Get(stat + "houseSaleDetail.aspx");
             var day = client.PostBack(detail, Form(detail, "ASPxCB_projectNo", s[0], "ASPxDateEdit1", DateTime.Today.ToString("yyyyMMdd")));
