@@ -75,6 +75,8 @@ namespace Tests.Fixture
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "AlriLin.sln"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
             dir = Path.Combine(Path.GetTempPath(), "alrilin-site-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => Stop();
+            AppDomain.CurrentDomain.DomainUnload += (s, e) => Stop();
             string site = Path.Combine(dir, "site");
             CopyDir(Path.Combine(root, "003_AlriLin/src"), site);
             File.Copy(Path.Combine(root, "tests/Fixture/TestSignIn.aspx"), Path.Combine(site, "TestSignIn.aspx"), true);
@@ -103,8 +105,6 @@ http {{
     }}
   }}
 }}", dir, port, site, fcgi));
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => Stop();
-            AppDomain.CurrentDomain.DomainUnload += (s, e) => Stop();
             Run("MONO_IOMAP=all exec fastcgi-mono-server4 --applications=/:" + site + " --socket=tcp:127.0.0.1:" + fcgi + " >" + dir + "/fcgi.log 2>&1");
             Run("exec nginx -c " + dir + "/nginx.conf >" + dir + "/nginx.log 2>&1");
 
