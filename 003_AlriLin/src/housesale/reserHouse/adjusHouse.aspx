@@ -28,13 +28,13 @@ function done(r) { show(r == 't' ? '保存成功' : (r == 'f' ? '保存失败' :
 <tr><td>成交总价</td><td><dx:ASPxTextBox ID="totalMoney" runat="server" ClientInstanceName="totalMoney" /></td></tr>
 <tr><td>客户</td><td><dx:ASPxTextBox ID="customerName" runat="server" ClientInstanceName="customerName" /></td></tr>
 <tr><td>证件号</td><td><dx:ASPxTextBox ID="cardID" runat="server" ClientInstanceName="cardID" /></td></tr>
-<tr><td>oldSaleArea</td><td><dx:ASPxTextBox ID="oldSaleArea" runat="server" ClientInstanceName="oldSaleArea" /></td></tr>
-<tr><td>newSaleArea</td><td><dx:ASPxTextBox ID="newSaleArea" runat="server" ClientInstanceName="newSaleArea"><ClientSideEvents ValueChanged="function(s,e){ASPxCallback2.PerformCallback('1');}" /></dx:ASPxTextBox></td></tr>
-<tr><td>oldSaleTotal</td><td><dx:ASPxTextBox ID="oldSaleTotal" runat="server" ClientInstanceName="oldSaleTotal" /></td></tr>
-<tr><td>newSaleTotal</td><td><dx:ASPxTextBox ID="newSaleTotal" runat="server" ClientInstanceName="newSaleTotal" /></td></tr>
-<tr><td>adjusArea</td><td><dx:ASPxTextBox ID="adjusArea" runat="server" ClientInstanceName="adjusArea" /></td></tr>
-<tr><td>adjusMoney</td><td><dx:ASPxTextBox ID="adjusMoney" runat="server" ClientInstanceName="adjusMoney" /></td></tr>
-<tr><td>shouldDate</td><td><dx:ASPxDateEdit ID="shouldDate" runat="server" ClientInstanceName="shouldDate" /></td></tr>
+<tr><td>原面积</td><td><dx:ASPxTextBox ID="oldSaleArea" runat="server" ClientInstanceName="oldSaleArea" /></td></tr>
+<tr><td>实测面积</td><td><dx:ASPxTextBox ID="newSaleArea" runat="server" ClientInstanceName="newSaleArea"><ClientSideEvents ValueChanged="function(s,e){ASPxCallback2.PerformCallback('1');}" /></dx:ASPxTextBox></td></tr>
+<tr><td>原总价</td><td><dx:ASPxTextBox ID="oldSaleTotal" runat="server" ClientInstanceName="oldSaleTotal" /></td></tr>
+<tr><td>新总价</td><td><dx:ASPxTextBox ID="newSaleTotal" runat="server" ClientInstanceName="newSaleTotal" /></td></tr>
+<tr><td>补差面积</td><td><dx:ASPxTextBox ID="adjusArea" runat="server" ClientInstanceName="adjusArea" /></td></tr>
+<tr><td>补差金额</td><td><dx:ASPxTextBox ID="adjusMoney" runat="server" ClientInstanceName="adjusMoney" /></td></tr>
+<tr><td>应收日期</td><td><dx:ASPxDateEdit ID="shouldDate" runat="server" ClientInstanceName="shouldDate" /></td></tr>
 <tr><td>备注</td><td><dx:ASPxTextBox ID="Note" runat="server" ClientInstanceName="Note" /></td></tr>
 </table>
 <input type="button" value="计算" onclick="ASPxCallback2.PerformCallback('1')" /> <input type="button" value="保存" onclick="ASPxCallback2.PerformCallback('0')" /> <a href="javascript:history.back()">返回</a>

@@ -61,23 +61,23 @@ function totals(s) { cheapTotal.SetText(s.cp_cheapTotal); returnMoney.SetText(s.
 <tr><td>付款方式</td><td><dx:ASPxComboBox ID="payMode1" runat="server" ClientInstanceName="payMode1" ValueType="System.String" ValueField="modeCode" TextField="modeName">
 <ClientSideEvents SelectedIndexChanged="function(s,e){ASPxCallback1.PerformCallback('A:' + s.GetValue());}" /></dx:ASPxComboBox></td></tr>
 <tr><td>付款优惠</td><td><dx:ASPxTextBox ID="payCheap" runat="server" ClientInstanceName="payCheap"><ClientSideEvents ValueChanged="function(s,e){ASPxCallback2.PerformCallback('0');}" /></dx:ASPxTextBox></td></tr>
-<tr><td>motionCheap1</td><td><dx:ASPxComboBox ID="motionCheap1" runat="server" ClientInstanceName="motionCheap1" ValueType="System.String" ValueField="cheapCode" TextField="cheapName">
+<tr><td>活动优惠方式</td><td><dx:ASPxComboBox ID="motionCheap1" runat="server" ClientInstanceName="motionCheap1" ValueType="System.String" ValueField="cheapCode" TextField="cheapName">
 <ClientSideEvents SelectedIndexChanged="function(s,e){ASPxCallback1.PerformCallback('B:' + s.GetValue());}" /></dx:ASPxComboBox></td></tr>
 <tr><td>活动</td><td><dx:ASPxTextBox ID="motion" runat="server" ClientInstanceName="motion"><ClientSideEvents ValueChanged="function(s,e){ASPxCallback2.PerformCallback('0');}" /></dx:ASPxTextBox></td></tr>
 <tr><td>活动优惠</td><td><dx:ASPxTextBox ID="motionCheap" runat="server" ClientInstanceName="motionCheap"><ClientSideEvents ValueChanged="function(s,e){ASPxCallback2.PerformCallback('0');}" /></dx:ASPxTextBox></td></tr>
-<tr><td>VIPCheap1</td><td><dx:ASPxComboBox ID="VIPCheap1" runat="server" ClientInstanceName="VIPCheap1" ValueType="System.String" ValueField="cheapCode" TextField="cheapName">
+<tr><td>VIP优惠方式</td><td><dx:ASPxComboBox ID="VIPCheap1" runat="server" ClientInstanceName="VIPCheap1" ValueType="System.String" ValueField="cheapCode" TextField="cheapName">
 <ClientSideEvents SelectedIndexChanged="function(s,e){ASPxCallback1.PerformCallback('C:' + s.GetValue());}" /></dx:ASPxComboBox></td></tr>
 <tr><td>VIP优惠</td><td><dx:ASPxTextBox ID="VIPCheap" runat="server" ClientInstanceName="VIPCheap"><ClientSideEvents ValueChanged="function(s,e){ASPxCallback2.PerformCallback('0');}" /></dx:ASPxTextBox></td></tr>
 <tr><td>返租</td><td><dx:ASPxTextBox ID="returnRent" runat="server" ClientInstanceName="returnRent"><ClientSideEvents ValueChanged="function(s,e){ASPxCallback2.PerformCallback('0');}" /></dx:ASPxTextBox></td></tr>
-<tr><td>otherCheap11</td><td><dx:ASPxComboBox ID="otherCheap11" runat="server" ClientInstanceName="otherCheap11" ValueType="System.String" ValueField="cheapCode" TextField="cheapName">
+<tr><td>其他优惠方式1</td><td><dx:ASPxComboBox ID="otherCheap11" runat="server" ClientInstanceName="otherCheap11" ValueType="System.String" ValueField="cheapCode" TextField="cheapName">
 <ClientSideEvents SelectedIndexChanged="function(s,e){ASPxCallback1.PerformCallback('D:' + s.GetValue());}" /></dx:ASPxComboBox></td></tr>
 <tr><td>其他优惠1</td><td><dx:ASPxTextBox ID="otherCheap1" runat="server" ClientInstanceName="otherCheap1"><ClientSideEvents ValueChanged="function(s,e){ASPxCallback2.PerformCallback('0');}" /></dx:ASPxTextBox></td></tr>
 <tr><td>返租月数</td><td><dx:ASPxTextBox ID="returnMonth" runat="server" ClientInstanceName="returnMonth"><ClientSideEvents ValueChanged="function(s,e){ASPxCallback2.PerformCallback('0');}" /></dx:ASPxTextBox></td></tr>
-<tr><td>otherCheap21</td><td><dx:ASPxComboBox ID="otherCheap21" runat="server" ClientInstanceName="otherCheap21" ValueType="System.String" ValueField="cheapCode" TextField="cheapName">
+<tr><td>其他优惠方式2</td><td><dx:ASPxComboBox ID="otherCheap21" runat="server" ClientInstanceName="otherCheap21" ValueType="System.String" ValueField="cheapCode" TextField="cheapName">
 <ClientSideEvents SelectedIndexChanged="function(s,e){ASPxCallback1.PerformCallback('E:' + s.GetValue());}" /></dx:ASPxComboBox></td></tr>
 <tr><td>其他优惠2</td><td><dx:ASPxTextBox ID="otherCheap2" runat="server" ClientInstanceName="otherCheap2"><ClientSideEvents ValueChanged="function(s,e){ASPxCallback2.PerformCallback('0');}" /></dx:ASPxTextBox></td></tr>
 <tr><td>返租金额</td><td><dx:ASPxTextBox ID="returnMoney" runat="server" ClientInstanceName="returnMoney" ReadOnly="true" /></td></tr>
-<tr><td>otherCheap31</td><td><dx:ASPxComboBox ID="otherCheap31" runat="server" ClientInstanceName="otherCheap31" ValueType="System.String" ValueField="cheapCode" TextField="cheapName">
+<tr><td>其他优惠方式3</td><td><dx:ASPxComboBox ID="otherCheap31" runat="server" ClientInstanceName="otherCheap31" ValueType="System.String" ValueField="cheapCode" TextField="cheapName">
 <ClientSideEvents SelectedIndexChanged="function(s,e){ASPxCallback1.PerformCallback('F:' + s.GetValue());}" /></dx:ASPxComboBox></td></tr>
 <tr><td>其他优惠3</td><td><dx:ASPxTextBox ID="otherCheap3" runat="server" ClientInstanceName="otherCheap3"><ClientSideEvents ValueChanged="function(s,e){ASPxCallback2.PerformCallback('0');}" /></dx:ASPxTextBox></td></tr>
 <tr><td>优惠合计</td><td><dx:ASPxTextBox ID="cheapTotal" runat="server" ClientInstanceName="cheapTotal" ReadOnly="true" /></td></tr>

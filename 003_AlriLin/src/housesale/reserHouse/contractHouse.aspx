@@ -72,12 +72,12 @@ function done(r) { show(r == 't' ? '保存成功' : (r == 'f' ? '保存失败' :
 <tr><td>三期</td><td><dx:ASPxTextBox ID="threeMoney" runat="server" ClientInstanceName="threeMoney" /></td></tr>
 <tr><td>公积金贷款</td><td><dx:ASPxTextBox ID="publicMoney" runat="server" ClientInstanceName="publicMoney" /></td></tr>
 <tr><td>商业贷款</td><td><dx:ASPxTextBox ID="loansMoney" runat="server" ClientInstanceName="loansMoney" /></td></tr>
-<tr><td>PushMoneyFlag</td><td><dx:ASPxCheckBox ID="PushMoneyFlag" runat="server" ClientInstanceName="PushMoneyFlag" Text="已发提成" /></td></tr>
-<tr><td>infoFlag</td><td><dx:ASPxCheckBox ID="infoFlag" runat="server" ClientInstanceName="infoFlag" Text="资料齐全" /></td></tr>
-<tr><td>infoLack</td><td><dx:ASPxDropDownEdit ID="infoLack" runat="server" ClientInstanceName="infoLack" /></td></tr>
-<tr><td>lendingFlag</td><td><dx:ASPxCheckBox ID="lendingFlag" runat="server" ClientInstanceName="lendingFlag" Text="放贷完毕" /></td></tr>
-<tr><td>contractState</td><td><dx:ASPxComboBox ID="contractState" runat="server" ClientInstanceName="contractState" ValueType="System.String" ValueField="code" TextField="codename" /></td></tr>
-<tr><td>executeNote</td><td><dx:ASPxTextBox ID="executeNote" runat="server" ClientInstanceName="executeNote" /></td></tr>
+<tr><td>已发提成</td><td><dx:ASPxCheckBox ID="PushMoneyFlag" runat="server" ClientInstanceName="PushMoneyFlag" Text="已发提成" /></td></tr>
+<tr><td>资料齐全</td><td><dx:ASPxCheckBox ID="infoFlag" runat="server" ClientInstanceName="infoFlag" Text="资料齐全" /></td></tr>
+<tr><td>缺少资料</td><td><dx:ASPxDropDownEdit ID="infoLack" runat="server" ClientInstanceName="infoLack" /></td></tr>
+<tr><td>放贷</td><td><dx:ASPxCheckBox ID="lendingFlag" runat="server" ClientInstanceName="lendingFlag" Text="放贷完毕" /></td></tr>
+<tr><td>合同状态</td><td><dx:ASPxComboBox ID="contractState" runat="server" ClientInstanceName="contractState" ValueType="System.String" ValueField="code" TextField="codename" /></td></tr>
+<tr><td>执行情况</td><td><dx:ASPxTextBox ID="executeNote" runat="server" ClientInstanceName="executeNote" /></td></tr>
 <tr><td>置业顾问</td><td><dx:ASPxTextBox ID="salePerson" runat="server" ClientInstanceName="salePerson" /></td></tr>
 <tr><td>欠款</td><td><dx:ASPxTextBox ID="TOOWEMoney" runat="server" ClientInstanceName="TOOWEMoney" /></td></tr>
 </table>

@@ -30,12 +30,12 @@ function done(r) { show(r == 't' ? '保存成功' : (r == 'f' ? '保存失败' :
 <tr><td>证件号</td><td><dx:ASPxTextBox ID="cardID" runat="server" ClientInstanceName="cardID" /></td></tr>
 <tr><td>退订原因</td><td><dx:ASPxDropDownEdit ID="backReason" runat="server" ClientInstanceName="backReason" /></td></tr>
 <tr><td>付款方式</td><td><dx:ASPxTextBox ID="payMode1" runat="server" ClientInstanceName="payMode1" /></td></tr>
-<tr><td>otherDuteMoney</td><td><dx:ASPxTextBox ID="otherDuteMoney" runat="server" ClientInstanceName="otherDuteMoney" /></td></tr>
+<tr><td>已收金额</td><td><dx:ASPxTextBox ID="otherDuteMoney" runat="server" ClientInstanceName="otherDuteMoney" /></td></tr>
 <tr><td>扣款</td><td><dx:ASPxTextBox ID="deductMoney" runat="server" ClientInstanceName="deductMoney"><ClientSideEvents ValueChanged="function(s,e){ASPxCallback2.PerformCallback('1');}" /></dx:ASPxTextBox></td></tr>
-<tr><td>invoiceNo</td><td><dx:ASPxTextBox ID="invoiceNo" runat="server" ClientInstanceName="invoiceNo" /></td></tr>
-<tr><td>invoiceType</td><td><dx:ASPxTextBox ID="invoiceType" runat="server" ClientInstanceName="invoiceType" /></td></tr>
-<tr><td>payMode</td><td><dx:ASPxComboBox ID="payMode" runat="server" ClientInstanceName="payMode" ValueType="System.String" ValueField="code" TextField="codename" /></td></tr>
-<tr><td>shouldDate</td><td><dx:ASPxDateEdit ID="shouldDate" runat="server" ClientInstanceName="shouldDate" /></td></tr>
+<tr><td>发票号</td><td><dx:ASPxTextBox ID="invoiceNo" runat="server" ClientInstanceName="invoiceNo" /></td></tr>
+<tr><td>发票类型</td><td><dx:ASPxTextBox ID="invoiceType" runat="server" ClientInstanceName="invoiceType" /></td></tr>
+<tr><td>付款方式</td><td><dx:ASPxComboBox ID="payMode" runat="server" ClientInstanceName="payMode" ValueType="System.String" ValueField="code" TextField="codename" /></td></tr>
+<tr><td>应收日期</td><td><dx:ASPxDateEdit ID="shouldDate" runat="server" ClientInstanceName="shouldDate" /></td></tr>
 <tr><td>备注</td><td><dx:ASPxTextBox ID="Note" runat="server" ClientInstanceName="Note" /></td></tr>
 </table>
 <input type="button" value="退房" onclick="ASPxCallback2.PerformCallback('0')" /> <a href="javascript:history.back()">返回</a>
