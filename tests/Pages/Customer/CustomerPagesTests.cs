@@ -12,10 +12,11 @@ namespace Tests.Pages
     {
         const string Dir = "housesale/customer/";
 
-        /// <summary>A project the signed-in (first) operator may see, with houses H1..Hn. Returns its projectNo.</summary>
+        /// <summary>A project the signed-in (first) operator may see, with houses H1..Hn. Returns its projectNo, which sorts
+        /// after those of the other tests (their lists stay on the first page).</summary>
         internal static string Project(string name, int houses = 0)
         {
-            string p = "9" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string p = "z" + Guid.NewGuid().ToString("N").Substring(0, 6);
             Exec("INSERT INTO projectDeatil (rowID, projectNo, projectName) VALUES (NEWID(), @p0, @p1)", p, name);
             Exec("INSERT INTO OperatorProject (rowID, empID, projectNo, projectName) SELECT NEWID(), MIN(EmpID), @p0, @p1 FROM T_Operator", p, name);
             for (int i = 1; i <= houses; i++)
