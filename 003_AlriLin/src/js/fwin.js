@@ -1,5 +1,5 @@
 // Popup frame for the "...Add" pages: a list page opens one with openfwin(url); the page inside closes it with
-// window.parent.closefwin(1) after saving (the list then reloads) or closefwin(0).
+// window.parent.closefwin(1) after saving (the list then reloads, or runs the page's own fwinSaved()) or closefwin(0).
 function openfwin(url, w, h) {
     var d = document.getElementById("fwin");
     if (!d) {
@@ -19,7 +19,8 @@ function openfwin(url, w, h) {
 function closefwin(n) {
     var d = document.getElementById("fwin");
     if (d) d.style.display = "none";
-    if (n == 1) location.href = location.href.split("#")[0];
+    if (n == 1 && window.fwinSaved) fwinSaved();
+    else if (n == 1) location.href = location.href.split("#")[0];
 }
 // last selected value of a grid field, or a message when no row is selected
 function withSelected(grid, field, fn) {

@@ -4,11 +4,17 @@
 <head runat="server">
     <title>标志图片</title>
     <script type="text/javascript">
-        // the banner frame of main.htm shows the new picture
+        // the new picture shows at once in the banner frame of main.htm and here (past the browser's cached copy)
+        function fresh(doc) {
+            var t = "?" + new Date().getTime(), cells = doc.getElementsByTagName("td");
+            for (var i = 0; i < doc.images.length; i++) doc.images[i].src = doc.images[i].src.split("?")[0] + t;
+            for (var j = 0; j < cells.length; j++)
+                if (cells[j].style.backgroundImage) cells[j].style.backgroundImage = cells[j].style.backgroundImage.replace(/\.jpg(\?\d+)?/, ".jpg" + t);
+        }
         function replaced() {
-            var top = window.top, f = top.frames["topFrame"];
-            if (f) f.location.reload();
-            window.location.href = window.location.href;
+            var f = window.top.frames["topFrame"];
+            if (f) fresh(f.document);
+            fresh(document);
         }
     </script>
 </head>
@@ -19,7 +25,7 @@
     <dx:ASPxUploadControl ID="uploader" ClientInstanceName="uploader" runat="server" OnFileUploadComplete="uploader_FileUploadComplete">
         <ClientSideEvents FileUploadComplete="function(s, e) { replaced(); }" />
     </dx:ASPxUploadControl>
-    <input type="button" value="上传" onclick="uploader.Upload()" />
+    <input type="button" value="上传" onclick="window.uploader.Upload()" />
     </form>
 </body>
 </html>

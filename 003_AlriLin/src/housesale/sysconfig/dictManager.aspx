@@ -9,6 +9,7 @@
             document.getElementById("myhidden").value = typeName;
             grid2.Refresh();
         }
+        function fwinSaved() { grid2.Refresh(); }
         function menuClick(name) {
             if (name == "add" || name == "edit")
                 withSelected(grid2, "rowID", function (id) { openfwin("dictAdd.aspx?opt=" + (name == "add" ? "a" : "e") + "&rowID=" + id); });
