@@ -26,7 +26,6 @@ function menuClick(name) {
 <body onload="ASPxHiddenField1.Set('buildingNo', ASPxTB_buildingNo.GetText())">
 <form id="form1" runat="server">
 <asp:ScriptManager ID="ScriptManager1" runat="server" />
-<asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
 <asp:HiddenField ID="myhidden" runat="server" />
 <dx:ASPxHiddenField ID="ASPxHiddenField1" runat="server" ClientInstanceName="ASPxHiddenField1" />
 <dx:ASPxHiddenField ID="ASPxHiddenField2" runat="server" ClientInstanceName="ASPxHiddenField2" />
@@ -66,6 +65,7 @@ function menuClick(name) {
 <input type="button" value="保存并修改单元" onclick="ASPxCallback1.PerformCallback('0')" />
 </dx:ContentControl></ContentCollection></dx:TabPage>
 <dx:TabPage Text="单元信息"><ContentCollection><dx:ContentControl ID="ContentControl2" runat="server">
+<asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate>
 <dx:ASPxMenu ID="ASPxMenu2" runat="server" ClientInstanceName="ASPxMenu2">
 <Items>
 <dx:MenuItem Name="add" Text="新增单元" />
@@ -88,6 +88,7 @@ function menuClick(name) {
 <dx:GridViewDataTextColumn FieldName="buildingsNo" Visible="False" />
 </Columns>
 </dx:ASPxGridView>
+</ContentTemplate></asp:UpdatePanel>
 </dx:ContentControl></ContentCollection></dx:TabPage>
 </TabPages>
 </dx:ASPxPageControl>
