@@ -19,7 +19,7 @@ INSERT INTO dbo."PURVIEW_LIST" ("ID", "dm", "dmyy", "frmName", "class", "sort") 
   (1, '0101', '项目管理', 'housesale/project/projectList.aspx', '01', 1),
   (2, '0102', '楼栋管理', 'housesale/houseBuild/houseCreateGuideBuild.aspx', '01', 2),
   (3, '0103', '户型设置', 'housesale/sysconfig/houseType.aspx', '01', 3),
-  (4, '0104', '房屋信息', 'housesale/sysconfig/houseDetail.aspx', '01', 4),
+  (4, '0104', '房屋信息', 'housesale/sysconfig/houseDetail.aspx?menuType=yldj', '01', 4),
   (5, '0201', '预留登记', 'housesale/houseBuild/houseBuildList1.aspx?menuType=yldj', '02', 1),
   (6, '0202', '预定登记', 'housesale/houseBuild/houseBuildList1.aspx?menuType=yddj', '02', 2),
   (7, '0203', '认购登记', 'housesale/houseBuild/houseBuildList1.aspx?menuType=rgdj', '02', 3),
