@@ -5,8 +5,10 @@
     <title>选择客户</title>
     <script type="text/javascript" src="../../js/fwin.js"></script>
     <script type="text/javascript">
-        // hands the chosen customer (number, name, e-mail) to the page that opened this picker
+        // hands the chosen customer (number, name, e-mail) to the page that opened this picker (opened from the menu,
+        // it is a plain customer query)
         function choose() {
+            if (!window.parent.pickCustomer) return;
             withSelected(grid1, "customerNo", function (no) {
                 document.getElementById("myhidden").value = no;
                 grid1.GetSelectedFieldValues("customerName", function (n) {
@@ -21,7 +23,7 @@
         function menuClick(name) {
             if (name == "query") document.forms[0].submit();
             if (name == "ok") choose();
-            if (name == "close") window.parent.closefwin(0);
+            if (name == "close" && window.parent.closefwin) window.parent.closefwin(0);
         }
     </script>
 </head>
