@@ -69,6 +69,11 @@ namespace Tests.Pages
             Assert.Equal("东湖花园", Field(edit, "ASPxTextBox_projectName"));
             Assert.Equal(id1, Call(client, edit, "ASPxCallback1", "0", "ASPxTextBox_saleTel", "0202"));
             Assert.Equal("0202", One("SELECT saleTel FROM projectDeatil WHERE rowID = @p0", Guid.Parse(id1)));
+            string logo = client.PostBack(edit, Form(edit, "ASPxHiddenField1", "{\"rowID\":\"" + id1 + "\"}", "__DXUPLOAD", "uplImage"), null, "",
+                new System.Collections.Generic.Dictionary<string, UploadFile> { { "uplImage", new UploadFile { FileName = "logo.png", ContentType = "image/png", Bytes = new byte[] { 0x89, 0x50, 0x4E, 0x47, 13, 10, 26, 10 } } } }).Html;
+            string logoName = One("SELECT logoNewName FROM projectDeatil WHERE rowID = @p0", Guid.Parse(id1));
+            Assert.EndsWith(".png", logoName);
+            Assert.Contains("/UploadControl/UploadImages/" + logoName, logo);
 
             var list = client.Get("housesale/project/projectList.aspx");
             Assert.Contains("东湖花园", list.Html);
