@@ -190,11 +190,13 @@ namespace Tests.Pages.Config
             var c = TestSite.SignIn();
             var id = Scalar("SELECT rowID FROM houseState WHERE code = '04'").ToString();
             var edit = Open(c, Dir + "saleStateAdd.aspx?opt=e&rowID=" + id);
+            string before = edit.Fields["txColor1"];
             var saved = c.PostBack(edit, Fields("txColor1", "#12AB34", "Button_save", "保存"));
             Assert.Contains("closefwin(1)", saved.Html);
             Assert.Equal("#12AB34", Scalar("SELECT Color FROM houseState WHERE code = '04'"));
-            var list = Open(c, Dir + "saleState.aspx");
-            Assert.Contains("#12AB34", list.Html, StringComparison.OrdinalIgnoreCase);
+            Assert.Contains("background-color:#12AB34", Open(c, Dir + "saleState.aspx").Html, StringComparison.OrdinalIgnoreCase);
+            c.PostBack(Open(c, Dir + "saleStateAdd.aspx?opt=e&rowID=" + id), Fields("txColor1", before, "Button_save", "保存"));
+            Assert.Equal(before, Scalar("SELECT Color FROM houseState WHERE code = '04'").ToString(), StringComparer.OrdinalIgnoreCase);
         }
     }
 }
