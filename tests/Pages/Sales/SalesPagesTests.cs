@@ -97,6 +97,11 @@ namespace Tests.Pages
             Assert.Equal("03", State(h));
             Assert.Equal("t", Call(client, review, "ASPxCallback2", "1"));
             Assert.Equal("04", State(h));
+            Assert.Equal("t", Call(client, client.Get(Dir + "reserHouseAdd.aspx?houseNO=" + houses[2]), "ASPxCallback2", "0", "customerName", p + "Z", "depositMoney", "2000", "salePerson", zhang));
+            string b3 = One("SELECT businessNo FROM buildingUnitDetail WHERE houseNo = @p0", houses[2]);
+            Assert.Equal("t", Call(client, client.Get(Dir + "reserHouse.aspx?houseNO=" + houses[2] + "&bussionNo=" + b3), "ASPxCallback2", "0", "deductMoney", "2000", "backReason", "改买别处"));
+            Assert.Equal("01", State(houses[2]));
+            Assert.Equal(-2000, Items(b3)["0107"]);
 
             // W32 sale contract on the subscription: pay mode, discount, totals, receivable schedule; room 05 awaiting review
             Assert.Equal("t", Sell(client, Dir + "apprHouseAdd.aspx?houseNO=" + h + "&bussionNo=" + b + "&bussionType=xsdj", zhang));
