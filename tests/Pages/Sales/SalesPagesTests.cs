@@ -172,6 +172,13 @@ namespace Tests.Pages
             Assert.Equal("01", State(h));
             Assert.Null(One("SELECT businessNo FROM buildingUnitDetail WHERE houseNo = @p0 AND businessNo IS NOT NULL", h));
             Assert.Contains("houseState='01' businessFlag='' businessNo=''", Call(client, board, "ASPxCallback_loadRoom", p + ":001"));
+
+            // W34 again on the room sold anew: the change goes to the new contract, not the returned one
+            Assert.Equal("t", Sell(client, Dir + "apprHouseAdd.aspx?houseNO=" + h + "&bussionNo=null&bussionType=xsdj", zhang));
+            string b4 = One("SELECT businessNo FROM buildingUnitDetail WHERE houseNo = @p0", h);
+            Assert.Equal("t", Call(client, client.Get(Dir + "changeHouse.aspx?houseNO=" + h + "&bussionNo=" + b4), "ASPxCallback3", "0", "totalMoney", "960000"));
+            Assert.Equal(960000, Convert.ToDouble(One("SELECT totalMoney FROM houseSale WHERE businessNo = @p0", b4)));
+            Assert.Equal(950000, Convert.ToDouble(One("SELECT totalMoney FROM houseSale WHERE businessNo = @p0", b)));
         }
 
         [Fact]

@@ -87,7 +87,7 @@ namespace AlriLin.housesale.reserHouse
         {
             using (RenbeZoDataClassesDataContext pwdb = new RenbeZoDataClassesDataContext())
             {
-                List<houseSale> houseList = pwdb.houseSale.Where(p => p.houseNo == sHouseNo).ToList<houseSale>();
+                List<houseSale> houseList = pwdb.houseSale.Where(p => p.businessNo == sBussionNo).ToList<houseSale>();
                 houseList[0].businessNo = businessNo.Text;
                 houseList[0].contractNo = contractNo.Text;
                 houseList[0].houseNo = houseNo.Text;
