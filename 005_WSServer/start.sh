@@ -5,6 +5,8 @@ cd "$(dirname "$0")" || exit 1
 dotnet build -v q -nologo WSServer.csproj >/dev/null || exit 1
 cd bin/Debug/net48 || exit 1
 export MONO_IOMAP=all
+# the file dialogs start in the Windows desktop folder the code names; Mono falls back to ~/Desktop and needs it to exist
+mkdir -p "$HOME/Desktop"
 if [ -n "${DISPLAY:-}" ]; then
   exec mono WSServer.exe
 else

@@ -34,6 +34,8 @@ namespace Tests.Server
             Process.Start(new ProcessStartInfo("sh", "-c '" + watch + "'") { UseShellExecute = false });
             for (int i = 0; i < 100 && !File.Exists("/tmp/.X11-unix/X" + n); i++) Thread.Sleep(100);
             Environment.SetEnvironmentVariable("DISPLAY", ":" + n);
+            // Mono's file dialogs fall back to the desktop folder (the code names a Windows one) and refuse to close without it
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
         }
 
         public string Start()
