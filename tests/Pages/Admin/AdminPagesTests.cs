@@ -44,7 +44,7 @@ namespace Tests.Pages.Admin
             Assert.Equal(id, Call(c, edit, "ASPxCallback1", "0", Fields("Mobile", "13900000002")), StringComparer.OrdinalIgnoreCase);
             Assert.Equal("13900000002", Scalar("SELECT Mobile FROM empManage WHERE rowID = @r", P("@r", Guid.Parse(id))));
 
-            var list = Open(c, "power/empManage1.aspx");
+            var list = Grid(c, Open(c, "power/empManage1.aspx"), "grid1", "CALLBACK|", Fields("empName1", "李四"));
             Assert.Contains("员工测试项目", list.Html);
             Assert.Contains("李四", list.Html);
             Call(c, list, "ASPxCallback1", id);
@@ -67,9 +67,14 @@ namespace Tests.Pages.Admin
         [Fact]
         public void W17_NoticeIsPublishedWithAnAttachmentToTheOperatorsProjects()
         {
-            Project("T170001", "公告测试项目甲");
-            Project("T170002", "公告测试项目乙");
-            var c = TestSite.SignIn();
+            TestSite.Execute("INSERT INTO T_Operator (ID, Number, Name, Password, yhlb) VALUES ('123', 'op17', '发布员', '000000', '00')");
+            foreach (var no in new[] { "T170001", "T170002" })
+            {
+                TestSite.Execute("INSERT INTO projectDeatil (rowID, projectNo, projectName) VALUES (@r, @no, @name)", P("@r", Guid.NewGuid()), P("@no", no), P("@name", "公告测试项目" + no));
+                TestSite.Execute("INSERT INTO OperatorProject (rowID, empID, projectNo, projectName) SELECT @r, EmpID, @no, @name FROM T_Operator WHERE Number = 'op17'",
+                    P("@r", Guid.NewGuid()), P("@no", no), P("@name", "公告测试项目" + no));
+            }
+            var c = TestSite.SignIn("op17");
             var add = Open(c, "power/noticeAdd1.aspx?opt=a");
             string id = Call(c, add, "ASPxCallback1", "0", Fields("Title", "开盘通知", "Contents", "本周六开盘", "StartDate", "2024-05-01", "EndDate", "2024-05-31"));
             Assert.True(Guid.TryParse(id, out _), "save answered " + id);
@@ -77,11 +82,11 @@ namespace Tests.Pages.Admin
             Assert.Contains("\"isValid\":true", upload.Html);
             Assert.Equal("price.txt", Scalar("SELECT logoOldName FROM uploadFileImage WHERE YWrowID = @y", P("@y", id)));
 
-            var list = Open(c, "power/noticeSet.aspx");
+            var list = Grid(c, Open(c, "power/noticeSet.aspx"), "grid1", "CALLBACK|", Fields("ASPxTextBox_Title", "开盘通知"));
             Assert.Contains("开盘通知", list.Html);
             var projects = Open(c, "power/noticeProjectAdd.aspx?YRowID=" + id);
-            Assert.Contains("公告测试项目甲", projects.Html);
-            Assert.Contains("公告测试项目乙", projects.Html);
+            Assert.Contains("公告测试项目T170001", projects.Html);
+            Assert.Contains("公告测试项目T170002", projects.Html);
             var one = Scalar("SELECT rowID FROM noticeProject WHERE projectNo = 'T170002'");
             Call(c, projects, "ASPxCallback1", "2", Select("grid1", one));
             Assert.Null(Scalar("SELECT rowID FROM noticeProject WHERE projectNo = 'T170002'"));
@@ -98,7 +103,7 @@ namespace Tests.Pages.Admin
             TestSite.Execute("INSERT INTO houseGatheringItems (rowID, businessNo, houseNo, houseName, itemNo, itemsName, shouldMoney, shouldDate) VALUES (@r, 'B180001', 'T1800010101101', '一号楼101', '0103', '首付', 50000, '2024-06-01')",
                 P("@r", Guid.NewGuid()));
             var c = TestSite.SignIn();
-            var page = Open(c, "power/oweMoney.aspx");
+            var page = Filter(c, Open(c, "power/oweMoney.aspx"), "grid1", "businessNo", "B180001");
             Assert.Contains("B180001", page.Html);
             var xls = c.PostBack(page, null, "ASPxPopupMenu1", "4");
             Assert.Equal(200, xls.Status);
@@ -118,7 +123,7 @@ namespace Tests.Pages.Admin
             var empId = Scalar("SELECT EmpID FROM T_Operator WHERE Number = 'op19'").ToString();
             Assert.Equal("000000", Scalar("SELECT Password FROM T_Operator WHERE Number = 'op19'"));
 
-            var list = Open(c, "power/operatorSet.aspx");
+            var list = Filter(c, Open(c, "power/operatorSet.aspx"), "grid1", "Number", "op19");
             Assert.Contains("op19", list.Html);
             TestSite.Execute("UPDATE T_Operator SET Password = 'secret' WHERE Number = 'op19'");
             Call(c, list, "ASPxCallback1", "4", Select("grid1", empId));
@@ -143,7 +148,7 @@ namespace Tests.Pages.Admin
             TestSite.Execute("INSERT INTO T_Operator (ID, Number, Name, Password, yhlb) VALUES ('123', 'op20', '授权员', '000000', '00')");
             var empId = Scalar("SELECT EmpID FROM T_Operator WHERE Number = 'op20'").ToString();
             var c = TestSite.SignIn();
-            var choose = Open(c, "power/searchProjectChoose.aspx?empID=" + empId);
+            var choose = Grid(c, Open(c, "power/searchProjectChoose.aspx?empID=" + empId), "grid1", "CALLBACK|", Fields("projectNoTextbox", "T20000"));
             Assert.Contains("授权测试项目乙", choose.Html);
             Call(c, choose, "ASPxCallback1", "0", Select("grid1", "T200001", "T200002"));
             var mine = Open(c, "power/personProjectAdd.aspx?empid=" + empId);

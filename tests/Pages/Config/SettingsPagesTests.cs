@@ -43,7 +43,7 @@ namespace Tests.Pages.Config
             var form = Grid(c, Open(c, Dir + "bonusFormula.aspx"), "grid", "NEW");
             var list = Grid(c, form, "grid", "UPDATE", Fields("grid$EF$Code", "B51", "grid$EF$codeName", "普通提成", "grid$EF$ruleCondition", "总金额>0",
                 "grid$EF$bonusFormula", "总金额*0.01", "grid$EF$Note", ""));
-            Assert.Contains("总金额*0.01", list.Html);
+            Assert.Contains("总金额*0.01", Filter(c, list, "grid", "code", "B51").Html);
             var id = Scalar("SELECT rowID FROM bonusFormula WHERE code = 'B51'");
             Assert.Equal("普通提成", Scalar("SELECT codeName FROM bonusFormula WHERE code = 'B51'"));
 
@@ -68,7 +68,7 @@ namespace Tests.Pages.Config
 
             var edit = Open(c, Dir + "cheapModeAdd.aspx?opt=e&rowID=" + id);
             Assert.Equal("九五折", edit.Fields["cheapName"]);
-            var list = Open(c, Dir + "cheapMode.aspx");
+            var list = Filter(c, Open(c, Dir + "cheapMode.aspx"), "grid1", "projectName", "优惠测试项目");
             Assert.Contains("九五折", list.Html);
             Assert.Contains("九折", list.Html);
             Call(c, list, "ASPxCallback1", "2", Select("grid1", id));
@@ -105,7 +105,7 @@ namespace Tests.Pages.Config
             var name = Scalar("SELECT logoNewName FROM uploadFileImage WHERE YWrowID = @y", P("@y", id)).ToString();
             Assert.EndsWith(".png", name);
 
-            var list = Open(c, Dir + "houseType.aspx");
+            var list = Filter(c, Open(c, Dir + "houseType.aspx"), "grid1", "projectName", "户型测试项目");
             Assert.Contains("两室一厅", list.Html);
             Assert.Contains("/UploadControl/UploadImages/" + name, list.Html);
             Assert.Equal(200, c.Get("UploadControl/UploadImages/" + name).Status);
@@ -127,6 +127,7 @@ namespace Tests.Pages.Config
             var c = TestSite.SignIn();
             var page = Open(c, Dir + "houseDetail.aspx?menuType=yldj");
             Assert.Contains("预售许可证", page.Html);
+            page = Grid(c, page, "grid1", "CALLBACK|", Fields("cmprojectName", "T090001"));
             Assert.Contains("一号楼101", page.Html);
             Assert.Contains("一号楼102", page.Html);
             Call(c, page, "ASPxCallback1", "2", Select("grid1", "T0900010101102"));
@@ -147,7 +148,7 @@ namespace Tests.Pages.Config
             Assert.Equal("t", Call(c, add, "ASPxCallback3", "0", Fields("projectNoComo", "T100001", "modeName1", "02", "modeName1$T", "按揭",
                 "feeCode", "F1", "feeName", "契税", "feeFormula", "总金额*0.03", "feeUnit", "元")));
             Assert.Equal("按揭", Scalar("SELECT modeName FROM otherTaxDetail WHERE feeCode = 'F1' AND projectNo = 'T100001'"));
-            var list = Open(c, Dir + "otherTaxDetail.aspx");
+            var list = Filter(c, Open(c, Dir + "otherTaxDetail.aspx"), "grid1", "projectName", "税费测试项目");
             Assert.Contains("契税", list.Html);
         }
 
@@ -164,7 +165,7 @@ namespace Tests.Pages.Config
             Assert.Equal("20000", edit.Fields["depositMoney"]);
             Assert.Equal("t", Call(c, edit, "ASPxCallback3", "0", Fields("depositMoney", "30000")));
             Assert.Equal("30000", Scalar("SELECT depositMoney FROM payMode WHERE projectNo = 'T110001'"));
-            var list = Open(c, Dir + "payMode.aspx");
+            var list = Filter(c, Open(c, Dir + "payMode.aspx"), "grid1", "projectName", "付款测试项目");
             Assert.Contains("分期付款", list.Html);
             Call(c, list, "ASPxCallback1", "2", Select("grid1", id));
             Assert.Null(Scalar("SELECT rowID FROM payMode WHERE projectNo = 'T110001'"));

@@ -59,6 +59,13 @@ namespace Tests.Pages
             return m.Groups[2].Success ? Regex.Unescape(m.Groups[2].Value) : null;
         }
 
+        /// <summary>The list narrowed as a user does it: the grid menu's filter row shown, a value typed into a column's cell.</summary>
+        public static SitePage Filter(SiteClient c, SitePage page, string grid, string field, string value)
+        {
+            var shown = c.PostBack(page, null, "ASPxPopupMenu1", "2");
+            return Grid(c, shown, grid, "CALLBACK|", Fields(grid + "$F$" + field, value));
+        }
+
         public static Dictionary<string, string> Fields(params string[] nameValues)
         {
             var d = new Dictionary<string, string>();

@@ -20,8 +20,8 @@ namespace Tests.Pages
             string p = BuildPagesTests.LaidOutProject(client, name);
             Exec("UPDATE houseDetail SET salePrice = 10000, saleArea = 100 WHERE projectNo = @p0", p);
             Exec("INSERT INTO bonusFormula (rowID, projectNo, code, codeName, bonusFormula) VALUES (NEWID(), @p0, @p0, '百分之一', '总金额*0.01')", p);
-            Exec("INSERT INTO empManage (rowID, unitCode, empName, bonusFormula) VALUES (NEWID(), @p0, '张三', @p0)", p);
-            Exec("INSERT INTO empManage (rowID, unitCode, empName, bonusFormula) VALUES (NEWID(), @p0, '李四', @p0)", p);
+            Exec("INSERT INTO empManage (rowID, unitCode, empName, bonusFormula) VALUES (NEWID(), @p0, '置业甲', @p0)", p);
+            Exec("INSERT INTO empManage (rowID, unitCode, empName, bonusFormula) VALUES (NEWID(), @p0, '置业乙', @p0)", p);
             Exec("INSERT INTO payMode (rowID, projectNo, modeCode, modeName, modeCheap, depositMoney, depostDate, onePayMoney, onePayDate, " +
                  "twoPayMoney, threePayMoney, publicMoney, loansMoney) VALUES (NEWID(), @p0, '01', '按揭', '总价*0.01', '20000', '签约日期+7', " +
                  "'合计金额*0.3-20000', '签约日期+30', '0', '0', '0', '合计金额*0.7')", p);
@@ -30,6 +30,21 @@ namespace Tests.Pages
             Exec("INSERT INTO cheapMode (rowID, projectNo, cheapCode, cheapName, cheapFormula) VALUES (NEWID(), @p0, '01', '开盘优惠', '总价*0.02')", p);
             Exec("INSERT INTO otherTaxDetail (rowID, projectNo, modeCode, modeName, feeCode, feeName, feeFormula) VALUES (NEWID(), @p0, '01', '按揭', '01', '契税', '总价*0.03')", p);
             return p;
+        }
+
+        static readonly Lazy<string> shared = new Lazy<string>(() => SaleProject(TestSite.SignIn(), "销售项目"));
+
+        /// <summary>The sale project the sales tests share (each takes rooms of its own), made the client's current project.</summary>
+        internal static string Project(SiteClient client)
+        {
+            string p = shared.Value;
+            Call(client, client.Get("housesale/houseBuild/houseBuildList1.aspx"), "ASPxCallback_Session", "projectNo:" + p);
+            return p;
+        }
+
+        internal static string Room(string project, int i)
+        {
+            return Rows("SELECT houseNo FROM buildingUnitDetail WHERE projectNo = @p0 ORDER BY houseNo", project).Rows[i][0].ToString();
         }
 
         internal static string Emp(string project, string name)
@@ -74,9 +89,9 @@ namespace Tests.Pages
         public void W30_to_W38_a_room_is_reserved_subscribed_sold_changed_tracked_adjusted_and_returned()
         {
             var client = TestSite.SignIn();
-            string p = SaleProject(client, "销售项目");
-            var houses = Rows("SELECT houseNo FROM buildingUnitDetail WHERE projectNo = @p0 ORDER BY houseNo", p).Select().Select(r => r[0].ToString()).ToList();
-            string h = houses[0], zhang = Emp(p, "张三");
+            string p = Project(client);
+            var houses = Enumerable.Range(0, 3).Select(i => Room(p, i)).ToList();
+            string h = houses[0], zhang = Emp(p, "置业甲");
             var board = client.Get("housesale/houseBuild/houseBuildList1.aspx?menuType=yddj");
 
             // W30 reservation with deposit: room 03, the deposit item 0101
@@ -185,13 +200,12 @@ namespace Tests.Pages
         public void W39_one_salespersons_business_is_handed_to_another()
         {
             var client = TestSite.SignIn();
-            string p = SaleProject(client, "移交项目");
-            string h = One("SELECT MIN(houseNo) FROM buildingUnitDetail WHERE projectNo = @p0", p);
-            string zhang = Emp(p, "张三"), li = Emp(p, "李四");
+            string p = Project(client), h = Room(p, 3);
+            string zhang = Emp(p, "置业甲"), li = Emp(p, "置业乙");
             Assert.Equal("t", Call(client, client.Get(Dir + "reserHouseAdd.aspx?houseNO=" + h), "ASPxCallback2", "0", "customerName", p + "Z", "salePerson", zhang));
 
             var page = client.Get("housesale/commPage/businessChange.aspx");
-            Assert.Contains("李四", page.Html);
+            Assert.Contains("置业乙", page.Html);
             Assert.Throws<InvalidOperationException>(() => Call(client, page, "ASPxCallback1", "0", "EmpName2", li));
             Call(client, page, "ASPxCallback1", "0", "EmpName1", zhang, "EmpName2", li);
             Assert.Equal(li, One("SELECT salePerson FROM houseSale WHERE houseNo = @p0", h));

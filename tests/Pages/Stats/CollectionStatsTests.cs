@@ -12,12 +12,12 @@ namespace Tests.Pages
     {
         const string Dir = "housesale/houseGathering/";
 
-        /// <summary>A project with one room sold outright (total 970000: 20000 deposit, 280000 down, 700000 commercial loan).</summary>
-        static string[] SoldRoom(SiteClient client, string name)
+        /// <summary>Room `room` of the shared sale project sold outright (total 970000: 20000 deposit, 280000 down, 700000
+        /// commercial loan); returns the projectNo, houseNo and businessNo.</summary>
+        static string[] SoldRoom(SiteClient client, int room)
         {
-            string p = SalesPagesTests.SaleProject(client, name);
-            string h = One("SELECT MIN(houseNo) FROM buildingUnitDetail WHERE projectNo = @p0", p);
-            Assert.Equal("t", SalesPagesTests.Sell(client, "housesale/reserHouse/apprHouseAdd.aspx?houseNO=" + h + "&bussionNo=null&bussionType=xsdj", SalesPagesTests.Emp(p, "张三")));
+            string p = SalesPagesTests.Project(client), h = SalesPagesTests.Room(p, room);
+            Assert.Equal("t", SalesPagesTests.Sell(client, "housesale/reserHouse/apprHouseAdd.aspx?houseNO=" + h + "&bussionNo=null&bussionType=xsdj", SalesPagesTests.Emp(p, "置业甲")));
             return new[] { p, h, One("SELECT businessNo FROM buildingUnitDetail WHERE houseNo = @p0", h) };
         }
 
@@ -32,7 +32,7 @@ namespace Tests.Pages
         public void W40_loan_money_received_is_recorded_and_the_board_sees_the_loan_paid()
         {
             var client = TestSite.SignIn();
-            var s = SoldRoom(client, "贷款项目");
+            var s = SoldRoom(client, 4);
             var board = client.Get("housesale/houseBuild/houseBuildList1.aspx?menuType=sydkdj");
             Assert.Equal("1", Call(client, board, "ASPxCallback3", s[2]));
             Assert.Equal("2", Call(client, board, "ASPxCallback2", s[2]));
@@ -52,7 +52,7 @@ namespace Tests.Pages
         public void W41_receivables_are_listed_and_a_payment_and_an_owe_note_recorded()
         {
             var client = TestSite.SignIn();
-            var s = SoldRoom(client, "收款项目");
+            var s = SoldRoom(client, 5);
             var list = client.Get(Dir + "houseGatheringList.aspx");
             Assert.Contains(s[2], list.Html);
             Assert.Contains("grid1$F$businessNo", client.PostBack(list, null, "ASPxPopupMenu1", "2").Html);
@@ -78,7 +78,7 @@ namespace Tests.Pages
         public void W42_commission_is_computed_from_the_salespersons_formula_and_released()
         {
             var client = TestSite.SignIn();
-            var s = SoldRoom(client, "提成项目");
+            var s = SoldRoom(client, 6);
             var page = client.Get(Dir + "scaleDetail.aspx");
             Assert.Contains(s[2], page.Html);
             string grid = Name(page, "ASPxGridView1$S").Replace("$S", "");
@@ -95,14 +95,14 @@ namespace Tests.Pages
         public void W43_sales_control_statistics_sales_detail_and_the_report_follow_the_chosen_project()
         {
             var client = TestSite.SignIn();
-            var s = SoldRoom(client, "统计项目");
+            var s = SoldRoom(client, 7);
             string other = BuildPagesTests.LaidOutProject(client, "对照项目");
             const string stat = "housesale/StatReport/";
 
             var control = client.Get(stat + "houseSaleControl.aspx");
             Assert.Contains("全部", control.Html);
             var shown = client.PostBack(control, Form(control, "ASPxCB_projectNo", s[0], "buildNoText", "001"));
-            Assert.Contains("统计项目1号楼", shown.Html);
+            Assert.Contains(One("SELECT buildingsName FROM buildingBase WHERE projectNo = @p0", s[0]), shown.Html);
             Assert.DoesNotContain("对照项目1号楼", shown.Html);
             Assert.StartsWith("%PDF", client.PostBack(shown, null, "ASPxPopupMenu1", "5").Html);
 
