@@ -204,6 +204,9 @@ namespace Tests.Pages.Admin
             Assert.Contains("from vi_houseDetail", sql);
             var run = c.PostBack(built, null, "ASPxMenu1", "3");
             Assert.Contains("执行成功", run.Html);
+            var xls = c.PostBack(run, null, "ASPxMenu1", "4");
+            Assert.Equal(200, xls.Status);
+            Assert.DoesNotContain("<form", xls.Html);
             // a statement with a refused keyword stops at the code's server-side message box: an error page, nothing run
             var before = Scalar("SELECT COUNT(*) FROM program");
             Assert.Equal(500, c.PostBack(run, Fields("sqlTextBox", "delete from program"), "ASPxMenu1", "3").Status);
