@@ -135,6 +135,16 @@ namespace Tests.Pages
             Assert.All(rooms.Select(), r => Assert.Equal("01", r["houseState"]));
             Assert.All(rooms.Select(), r => Assert.StartsWith(projectNo + "001", r["houseNo"].ToString()));
             Assert.Equal("10", One("SELECT COUNT(*) FROM houseDetail WHERE projectNo = @p0", projectNo));
+
+            // houseCreateGuideAgain: the building renamed, a third unit added in its grid, the layout made again
+            var again = client.Get(Dir + "houseCreateGuideAgain.aspx");
+            Assert.Equal("1号楼", Field(again, "ASPxTB_buildingName"));
+            Assert.Equal("001", Call(client, again, "ASPxCallback1", "0", "ASPxTB_buildingName", "一号楼"));
+            Assert.Equal("一号楼", One("SELECT buildingsName FROM buildingBase WHERE projectNo = @p0", projectNo));
+            form = client.PostBack(again, null, grid, "NEW");
+            client.PostBack(form, Form(form, "ASPxHiddenField1", "{\"buildingNo\":\"001\"}", "E_unitNo", "03", "E_unitName", "三单元", "E_roomNum", "1", "E_lineCount", "1", "E_columnCount", "1"), grid, "UPDATE");
+            Assert.Equal("0", Call(client, again, "ASPxCallback2", "0", "ASPxHiddenField1", "{\"buildingNo\":\"001\"}"));
+            Assert.Equal("11", One("SELECT COUNT(*) FROM buildingUnitDetail WHERE projectNo = @p0", projectNo));
         }
 
         [Fact]
