@@ -41,10 +41,11 @@ namespace Tests.Pages
             Assert.Equal("700000", Field(page, "totleShouldMoney"));
             Assert.Throws<InvalidOperationException>(() => Call(client, page, "ASPxCallback2", "0", "acceptMoney", ""));
             Assert.Equal("t", Call(client, page, "ASPxCallback2", "0", "acceptMoney", "700000", "acceptVouchers", "V-001"));
-            var row = Rows("SELECT acceptMoney, acceptType, Note FROM houseGatheringDetail WHERE businessNo = @p0", s[2]);
+            var row = Rows("SELECT acceptMoney, acceptType, itemsName FROM houseGatheringDetail WHERE businessNo = @p0", s[2]);
             Assert.Equal(1, row.Rows.Count);
             Assert.Equal(700000, Convert.ToDouble(row.Rows[0]["acceptMoney"]));
             Assert.Equal("05", row.Rows[0]["acceptType"]);
+            Assert.Equal("商业贷款", row.Rows[0]["itemsName"]);
             Assert.Equal("0", Call(client, board, "ASPxCallback3", s[2]));
         }
 

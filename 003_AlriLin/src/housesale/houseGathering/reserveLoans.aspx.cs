@@ -63,9 +63,9 @@ namespace AlriLin.housesale.houseGathering
                 njLayout.roomNo = houseD.roomCode;
                 njLayout.acceptType = "05";
                 njLayout.payType = "01";
+                this.sitemName = dataContext.vi_houseLoans.Where(p => p.businessNo == this.sBussionNo && p.itemNo == this.sitemNo).ToList()[0].itemsName;
                 njLayout.itemsName = this.sitemName;
                 njLayout.itemNo= this.sitemNo;
-                njLayout.itemsName = "公积金贷款";
                 njLayout.Note=acceptVouchers.Text.ToString();
 
                 dataContext.houseGatheringDetail.InsertOnSubmit(njLayout);
