@@ -100,6 +100,7 @@ namespace AlriLin
                         List<AlriLinDB.T_Operator> isExt = dc.T_Operator.Where(p => (p.Number == userName) && (p.Password == Password)).ToList();
                         if (isExt.Count==0)
                         {
+                            Session["PassErrorCountAdmin"] = Convert.ToInt32(Session["PassErrorCountAdmin"]) + 1;
                             this.lblMsg.Text = "对不起，用户名或密码错误！";
                             return;
                         }

@@ -34,7 +34,7 @@ namespace DrateNor
                 throw new Exception("密钥必须为8位");
             }
 
-            byte[] rgbIV = { 0x12, 0x34, 0x56, 0x78, 0x90, 0xAB, 0xCD, 0xEF };
+            byte[] rgbIV = { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
 
             string sResult = "";
             DESCryptoServiceProvider DCSP = new DESCryptoServiceProvider();
@@ -97,7 +97,7 @@ namespace DrateNor
                 throw new Exception("密钥必须为8位");
             }
 
-            byte[] rgbIV = { 0x12, 0x34, 0x56, 0x78, 0x90, 0xAB, 0xCD, 0xEF };
+            byte[] rgbIV = { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
 
             string sResult = "";
             DESCryptoServiceProvider DCSP = new DESCryptoServiceProvider();

@@ -24,7 +24,13 @@ namespace Tests.Server
             l.Start();
             port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
-            ServerManager.serverURL = "http://127.0.0.1:" + port + "/";
+            Start();
+        }
+
+        // as the start button does: the licence's port appended to serverURL, then the three hosts
+        void Start()
+        {
+            ServerManager.serverURL = ServerManager.serverURL + port + "/";
             // on a thread of its own: Mono's ServiceHost.Open leaves an ambient TransactionScope on its thread, which breaks
             // every later SqlConnection.Open there (in whatever test runs next on it)
             var open = new System.Threading.Thread(() =>
@@ -56,7 +62,7 @@ namespace Tests.Server
         }
 
         [Fact]
-        public void S3_closeServer_stops_every_host()
+        public void S3_closeServer_stops_every_host_and_a_start_comes_up_again()
         {
             var host = ServerManager.verificationHost;
             ServerManager.closeServer();
@@ -65,6 +71,9 @@ namespace Tests.Server
             Assert.Null(ServerManager.verificationHost);
             Assert.Equal(CommunicationState.Closed, host.State);
             Assert.Throws<SocketException>(() => new TcpClient("127.0.0.1", port));
+
+            Start();
+            Assert.Equal("http://127.0.0.1:" + port + "/verification", ServerManager.verificationHost.BaseAddresses[0].ToString());
         }
 
         [Fact]
@@ -112,8 +121,8 @@ namespace Tests.Server
         public void S11_handshake_answers_but_check_refuses_without_licence()
         {
             var client = Client<IDrateNorService>("verification");
-            // the key is built from the two numbers: v2[0] @ v1[1] K v2[2] g v1[3] W
-            Assert.Equal(new WSEncryptionLibrary.DES().DESEncrypt("31415", "5@2K7g4W"), client.returnVerificationInfo("1234", "5678", "31415"));
+            // the key is built from the two numbers: v2[0] @ v1[1] K v2[2] g v1[3] W; the web side's value must match
+            Assert.Equal(new DrateNor.DES().DESEncrypt("31415", "5@2K7g4W"), client.returnVerificationInfo("1234", "5678", "31415"));
             Assert.ThrowsAny<FaultException>(() => client.checkVerificationInfo("1234", "5678", "31415"));
         }
     }

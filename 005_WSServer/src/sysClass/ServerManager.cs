@@ -37,13 +37,14 @@ namespace WSServer.sysClass
         }
 
         /// <summary>
-        /// 关闭全部服务
+        /// 关闭全部服务，基地址恢复为 App.config 中的 serverURL（再次启动时重新追加端口）
         /// </summary>
         public static void closeServer()
         {
             closeHost("crossDomain", ref crossDomainHost);
             closeHost("public", ref publicHost);
             closeHost("verification", ref verificationHost);
+            serverURL = ConfigurationManager.AppSettings["serverURL"];
         }
 
         private static void closeHost(string name, ref ServiceHost host)
