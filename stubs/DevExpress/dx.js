@@ -275,7 +275,10 @@ var dx = (function () {
         SendCallback: function (parameter) { this.PerformCallback(parameter); },
         InCallback: function () { return false; }
     });
-    function callbackDone(text, ctx) {
+    // Mono's WebForm.js runs a finished callback's handler before it clears that callback from its pending list, and a
+    // callback started from the handler makes it run the handler again: so the handlers run once the script is done
+    function callbackDone(text, ctx) { later(function () { completed(text, ctx); }); }
+    function completed(text, ctx) {
         var s = ctx.control, o;
         try { o = JSON.parse(text); } catch (ex) { o = { error: text }; }
         if (o.error != null) { callbackError(o.error, ctx); return; }

@@ -185,6 +185,12 @@ http {{
         public SiteClient() : this(TestSite.Url) { }
         internal SiteClient(string baseUrl) { this.baseUrl = baseUrl; }
 
+        /// <summary>A cookie as the page's script sets it (document.cookie, path /).</summary>
+        public void SetCookie(string name, string value)
+        {
+            cookies.Add(new Uri(baseUrl), new Cookie(name, Uri.EscapeDataString(value), "/"));
+        }
+
         public SitePage Get(string path)
         {
             return Send("GET", new Uri(new Uri(baseUrl), path).ToString(), null, null);

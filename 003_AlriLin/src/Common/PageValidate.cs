@@ -133,6 +133,8 @@ namespace AlriLin.Common
                     return result;
                 }
                 result[0] = computeMoney(mode.modeCheap, formulaParams);
+                // 付款方式优惠即页面的一次性优惠，计入其余各项的合计金额
+                formulaParams[6] = result[0];
                 result[1] = computeMoney(mode.depositMoney, formulaParams);
                 result[2] = computeDate(mode.depostDate, formulaParams[10]);
                 result[3] = computeMoney(mode.onePayMoney, formulaParams);

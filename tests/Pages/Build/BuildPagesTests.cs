@@ -166,6 +166,22 @@ namespace Tests.Pages
             Assert.Equal(90.0, Convert.ToDouble(saved["saleArea"]));
             Assert.Equal(8000.0, Convert.ToDouble(saved["salePrice"]));
 
+            // houseCreateGuideRoom, the board's 房屋属性 with the room its script put in cookies: the project's house types listed,
+            // the chosen type's areas taken into the room and saved with it
+            client.SetCookie("projectNo", projectNo); client.SetCookie("buildingNo", "001");
+            client.SetCookie("unitNo", "01"); client.SetCookie("roomNo", houses[3]);
+            var room = client.Get(Dir + "houseCreateGuideRoom.aspx");
+            Assert.Contains("两室一厅", room.Html);
+            room = client.PostBack(room, Form(room, "ASPxCB_holdsName", "A1"), Name(room, "ASPxCB_holdsName"));
+            Assert.Equal("95.5", Field(room, "ASPxTB_buildArea"));
+            Assert.Equal("88", Field(room, "ASPxTB_saleArea"));
+            room = client.PostBack(room, Form(room, "myASPxHiddenField", "{\"houseNo\":\"" + houses[3] + "\",\"holdsName\":\"两室一厅\"}", "ASPxBtn_save", "保存"));
+            saved = Rows("SELECT holdsNo, holdsName, buildArea FROM houseDetail WHERE houseNo = @p0", houses[3]).Rows[0];
+            Assert.Equal("A1", saved["holdsNo"]);
+            Assert.Equal("两室一厅", saved["holdsName"]);
+            Assert.Equal(95.5, Convert.ToDouble(saved["buildArea"]));
+            Assert.Equal("A1", Field(client.Get(Dir + "houseCreateGuideRoom.aspx"), "ASPxCB_holdsName"));
+
             Exec("UPDATE buildingUnitDetail SET houseState = '05' WHERE houseNo = @p0", houses[2]);
             Assert.Equal("e", Call(client, client.Get(Dir + "houseCreatGuideroom.aspx?houseNo=" + houses[2] + "&projectNo=" + projectNo), "ASPxCallback3", "0"));
             Assert.Equal("d", Call(client, client.Get(Dir + "houseCreatGuideroom.aspx?houseNo=" + houses[1] + "&projectNo=" + projectNo), "ASPxCallback3", "0"));

@@ -66,7 +66,8 @@ namespace Tests.Pages
 
         static string State(string house) { return One("SELECT houseState FROM buildingUnitDetail WHERE houseNo = @p0", house); }
 
-        /// <summary>The subscription/sale form filled as a user would: pay mode and discount chosen, totals computed, saved.</summary>
+        /// <summary>The subscription/sale form filled as a user would: pay mode and discount chosen (the page's script then works
+        /// the pay mode's plan out again), totals computed, saved.</summary>
         internal static string Sell(SiteClient client, string url, string salePerson)
         {
             var page = client.Get(url);
@@ -74,11 +75,15 @@ namespace Tests.Pages
                               "saleTotal", Field(page, "saleTotal") };
             string a = client.Callback(page, "ASPxCallback1", "A:01", Form(page, form));
             Assert.Equal("10000.00", Prop(a, "cp_returnValue"));
-            Assert.Equal("700000.00", Prop(a, "cp_loansMoney"));
+            Assert.Equal("693000.00", Prop(a, "cp_loansMoney"));
             string b = client.Callback(page, "ASPxCallback1", "B:01", Form(page, form));
             Assert.Equal("20000.00", Prop(b, "cp_returnValue"));
-            var all = form.Concat(new[] { "payCheap", "10000.00", "motionCheap", "20000.00", "depositMoney", Prop(a, "cp_depositMoney"),
-                "oneMoney", Prop(a, "cp_oneMoney"), "loansMoney", "700000.00" }).ToArray();
+            form = form.Concat(new[] { "payCheap", "10000.00", "motionCheap", "20000.00" }).ToArray();
+            a = client.Callback(page, "ASPxCallback1", "A:01", Form(page, form));
+            // 合计金额 = 1000000 - 10000 (pay mode) - 20000 (discount): loan 0.7 of it, down payment 0.3 of it less 20000
+            Assert.Equal("679000.00", Prop(a, "cp_loansMoney"));
+            Assert.Equal("271000.00", Prop(a, "cp_oneMoney"));
+            var all = form.Concat(new[] { "depositMoney", Prop(a, "cp_depositMoney"), "oneMoney", Prop(a, "cp_oneMoney"), "loansMoney", "679000.00" }).ToArray();
             string t = client.Callback(page, "ASPxCallback2", "0", Form(page, all));
             Assert.Equal("30000.00", Prop(t, "cp_cheapTotal"));
             Assert.Equal("970000.00", Prop(t, "cp_totalMoney"));
@@ -125,8 +130,9 @@ namespace Tests.Pages
             var items = Items(b);
             Assert.Equal(5000, items["0101"]);
             Assert.Equal(15000, items["0102"]);
-            Assert.Equal(280000, items["0103"]);
-            Assert.Equal(700000, items["0301"]);
+            Assert.Equal(271000, items["0103"]);
+            Assert.Equal(679000, items["0301"]);
+            Assert.Equal(970000, items.Where(i => i.Key.StartsWith("01") || i.Key.StartsWith("03")).Sum(i => i.Value));
             Assert.Equal(30000, items["0201"]);
             Assert.Equal(DateTime.Today.AddDays(7).ToString("yyyy-MM-dd"), One("SELECT shouldDate FROM houseGatheringItems WHERE businessNo = @p0 AND itemNo = '0102'", b));
             Assert.Equal("05", State(h));
@@ -145,11 +151,19 @@ namespace Tests.Pages
             Assert.Equal(-1000, Items(b2)["0106"]);
             Assert.Equal("1", One("SELECT returnFlag FROM houseSale WHERE businessNo = @p0", b2));
 
-            // W34 contract change: new total and regenerated receivables, the reservation deposit kept
+            // W34 contract change: the stored discounts loaded; 感性降价 20000 more, new total 950000 and its plan, regenerated
+            // receivables, the reservation deposit kept
             var change = client.Get(Dir + "changeHouse.aspx?houseNO=" + h + "&bussionNo=" + b);
             Assert.Equal("01", Field(change, "payMode1"));
-            Assert.Equal("t", Call(client, change, "ASPxCallback3", "0", "totalMoney", "950000", "depositMoney", "15000", "oneMoney", "265000", "loansMoney", "665000"));
+            Assert.Equal("20000", Field(change, "motionCheap"));
+            Assert.Equal("970000.00", Prop(client.Callback(change, "ASPxCallback2", "0"), "cp_totalMoney"));
+            string plan = client.Callback(change, "ASPxCallback1", "A:01", Form(change, "motion", "20000"));
+            Assert.Equal("265000.00", Prop(plan, "cp_oneMoney"));
+            Assert.Equal("665000.00", Prop(plan, "cp_loansMoney"));
+            Assert.Equal("950000.00", Prop(client.Callback(change, "ASPxCallback2", "0", Form(change, "motion", "20000")), "cp_totalMoney"));
+            Assert.Equal("t", Call(client, change, "ASPxCallback3", "0", "motion", "20000", "totalMoney", "950000", "depositMoney", "15000", "oneMoney", "265000", "loansMoney", "665000"));
             Assert.Equal(950000, Convert.ToDouble(One("SELECT totalMoney FROM houseSale WHERE businessNo = @p0", b)));
+            Assert.Equal("20000", Field(client.Get(Dir + "changeHouse.aspx?houseNO=" + h + "&bussionNo=" + b), "motion"));
             items = Items(b);
             Assert.Equal(5000, items["0101"]);
             Assert.Equal(265000, items["0103"]);

@@ -12,7 +12,7 @@ namespace Tests.Pages
     {
         const string Dir = "housesale/houseGathering/";
 
-        /// <summary>Room `room` of the shared sale project sold outright (total 970000: 20000 deposit, 280000 down, 700000
+        /// <summary>Room `room` of the shared sale project sold outright (total 970000: 20000 deposit, 271000 down, 679000
         /// commercial loan); returns the projectNo, houseNo and businessNo.</summary>
         static string[] SoldRoom(SiteClient client, int room)
         {
@@ -38,12 +38,12 @@ namespace Tests.Pages
             Assert.Equal("2", Call(client, board, "ASPxCallback2", s[2]));
 
             var page = client.Get(Dir + "reserveLoans.aspx?itemNo=0301&bussionNo=" + s[2] + "&houseNO=" + s[1]);
-            Assert.Equal("700000", Field(page, "totleShouldMoney"));
+            Assert.Equal("679000", Field(page, "totleShouldMoney"));
             Assert.Throws<InvalidOperationException>(() => Call(client, page, "ASPxCallback2", "0", "acceptMoney", ""));
-            Assert.Equal("t", Call(client, page, "ASPxCallback2", "0", "acceptMoney", "700000", "acceptVouchers", "V-001"));
+            Assert.Equal("t", Call(client, page, "ASPxCallback2", "0", "acceptMoney", "679000", "acceptVouchers", "V-001"));
             var row = Rows("SELECT acceptMoney, acceptType, itemsName FROM houseGatheringDetail WHERE businessNo = @p0", s[2]);
             Assert.Equal(1, row.Rows.Count);
-            Assert.Equal(700000, Convert.ToDouble(row.Rows[0]["acceptMoney"]));
+            Assert.Equal(679000, Convert.ToDouble(row.Rows[0]["acceptMoney"]));
             Assert.Equal("05", row.Rows[0]["acceptType"]);
             Assert.Equal("商业贷款", row.Rows[0]["itemsName"]);
             Assert.Equal("0", Call(client, board, "ASPxCallback3", s[2]));
@@ -63,15 +63,15 @@ namespace Tests.Pages
             Assert.Contains("首付", page.Html);
             string item = One("SELECT rowID FROM houseGatheringItems WHERE businessNo = @p0 AND itemNo = '0103'", s[2]);
             string[] picked = Call(client, page, "ASPxCallback1", item).Split(',');
-            Assert.Equal(new[] { "280000", "首付" }, picked.Take(2).ToArray());
+            Assert.Equal(new[] { "271000", "首付" }, picked.Take(2).ToArray());
             Assert.Equal("0103", picked[3]);
 
-            Assert.Equal("t", Call(client, page, "ASPxCallback3", "0", "acceptMoney", "280000", "itemsName", "首付", "itemNo", "0103",
+            Assert.Equal("t", Call(client, page, "ASPxCallback3", "0", "acceptMoney", "271000", "itemsName", "首付", "itemNo", "0103",
                 "roomNo", picked[4], "acceptType", "01", "payType", "01"));
             Assert.Equal("t", Call(client, page, "ASPxCallback3", "0", "oweFlag", "C", "acceptMoney", "20000", "refundDate", DateTime.Today.AddDays(10).ToString("yyyy-MM-dd")));
             var rows = Rows("SELECT itemNo, acceptMoney, oweNote FROM houseGatheringDetail WHERE businessNo = @p0 ORDER BY itemNo", s[2]).Select();
             Assert.Equal(2, rows.Length);
-            Assert.Contains(rows, r => r["itemNo"].ToString() == "0103" && Convert.ToDouble(r["acceptMoney"]) == 280000);
+            Assert.Contains(rows, r => r["itemNo"].ToString() == "0103" && Convert.ToDouble(r["acceptMoney"]) == 271000);
             Assert.Contains(rows, r => r["oweNote"].ToString().Contains("前付欠款:20000"));
         }
 

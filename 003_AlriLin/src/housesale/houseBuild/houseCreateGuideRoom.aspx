@@ -14,8 +14,7 @@
 <tr><td><dx:ASPxLabel ID="ASPxLabel1" runat="server" Text="房屋名称" /></td><td><dx:ASPxTextBox ID="ASPxTB_houseName" runat="server" ClientInstanceName="ASPxTB_houseName" /></td></tr>
 <tr><td><dx:ASPxLabel ID="ASPxLabel2" runat="server" Text="房间号" /></td><td><dx:ASPxTextBox ID="ASPxTB_roomCode" runat="server" ClientInstanceName="ASPxTB_roomCode" /></td></tr>
 <tr><td><dx:ASPxLabel ID="ASPxLabel3" runat="server" Text="层数" /></td><td><dx:ASPxTextBox ID="ASPxTB_layerNum" runat="server" ClientInstanceName="ASPxTB_layerNum" /></td></tr>
-<tr><td><dx:ASPxLabel ID="ASPxLabel4" runat="server" Text="户型" /></td><td><dx:ASPxComboBox ID="ASPxCB_holdsName" runat="server" ClientInstanceName="ASPxCB_holdsName" ValueType="System.String" SelectedIndex="0" OnSelectedIndexChanged="ASPxCB_holdsName_SelectedIndexChanged">
-<Items><dx:ListEditItem Text="未选" Value="0" /></Items>
+<tr><td><dx:ASPxLabel ID="ASPxLabel4" runat="server" Text="户型" /></td><td><dx:ASPxComboBox ID="ASPxCB_holdsName" runat="server" ClientInstanceName="ASPxCB_holdsName" ValueType="System.String" ValueField="holdsNo" TextField="holdsName" AutoPostBack="true" OnSelectedIndexChanged="ASPxCB_holdsName_SelectedIndexChanged">
 <ClientSideEvents SelectedIndexChanged="function(s,e){myASPxHiddenField.Set('holdsName', s.GetText());}" />
 </dx:ASPxComboBox></td></tr>
 <tr><td><dx:ASPxLabel ID="ASPxLabel6" runat="server" Text="建筑面积" /></td><td><dx:ASPxTextBox ID="ASPxTB_buildArea" runat="server" ClientInstanceName="ASPxTB_buildArea" /></td></tr>

@@ -72,7 +72,8 @@ namespace AlriLin.housesale.houseBuild
         {
             using (RenbeZoDataClassesDataContext db = new RenbeZoDataClassesDataContext())
             { 
-            
+                ASPxCB_holdsName.DataSource = db.houseType.Where(p => p.projectNo == projectNo).ToList().OrderBy(p => p.holdsNo);
+                ASPxCB_holdsName.DataBind();
             }
         }
 
@@ -158,7 +159,7 @@ namespace AlriLin.housesale.houseBuild
                     //holdsNo
                     if (!(string.IsNullOrEmpty(houseDetailList[0].holdsNo)))
                     {
-                        ASPxCB_holdsName.SelectedItem.Value = houseDetailList[0].holdsNo;
+                        ASPxCB_holdsName.Value = houseDetailList[0].holdsNo;
                     }
                     //buildArea
                     if (houseDetailList[0].buildArea.HasValue)
@@ -241,7 +242,18 @@ namespace AlriLin.housesale.houseBuild
 
                 using (RenbeZoDataClassesDataContext db = new RenbeZoDataClassesDataContext())
                 { 
-                    
+                    houseType type = db.houseType.Where(p => p.projectNo == projectNo && p.holdsNo == holdsNo).ToList().FirstOrDefault();
+                    if (type != null)
+                    {
+                        ASPxTB_buildArea.Text = type.buildArea.ToString();
+                        ASPxTB_estBuildArea.Text = type.estBuildArea.ToString();
+                        ASPxTB_estSetArea.Text = type.estSetArea.ToString();
+                        ASPxTB_estSaleArea.Text = type.estSaleArea.ToString();
+                        ASPxTB_saleArea.Text = type.saleArea.ToString();
+                        ASPxTB_setArea.Text = type.setArea.ToString();
+                        ASPxTB_publicArea.Text = type.publicArea.ToString();
+                        ASPxTB_balconyArea.Text = type.balconyArea.ToString();
+                    }
                 }
             }
         }

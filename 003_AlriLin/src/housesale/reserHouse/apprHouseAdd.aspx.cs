@@ -151,6 +151,8 @@ namespace AlriLin.housesale.reserHouse
                         this.moneyRoll.Text = obj.moneyRoll.ToString();
                         this.payMode1.Value = obj.payMode;
                         this.payCheap.Text = obj.payCheap.ToString();
+                        this.motion.Text = obj.motion.ToString();
+                        this.motionCheap.Text = obj.motionCheap.ToString();
                         this.VIPCheap.Text = obj.VIPCheap.ToString();
                         this.returnRent.Text = obj.returnRent.ToString();
                         this.returnMonth.Text = obj.returnMonth.ToString();
@@ -218,6 +220,7 @@ namespace AlriLin.housesale.reserHouse
                     obj.newsAddress = this.newsAddress.Text;
                     obj.VIPCardNo = this.VIPCardNo.Text;
                     obj.moneyRoll = PageValidate.convertStrToDouble(this.moneyRoll.Text);
+                    obj.motion = PageValidate.convertStrToDouble(this.motion.Text);
                     obj.motionCheap = PageValidate.convertStrToDouble(this.motionCheap.Text);
                     obj.payMode = this.payMode1.Value.ToString();
                     obj.payCheap = PageValidate.convertStrToDouble(this.payCheap.Text);
@@ -282,6 +285,7 @@ namespace AlriLin.housesale.reserHouse
                     q[0].newsAddress = this.newsAddress.Text;
                     q[0].VIPCardNo = this.VIPCardNo.Text;
                     q[0].moneyRoll = PageValidate.convertStrToDouble(this.moneyRoll.Text);
+                    q[0].motion = PageValidate.convertStrToDouble(this.motion.Text);
                     q[0].motionCheap = PageValidate.convertStrToDouble(this.motionCheap.Text);
                     q[0].payMode = this.payMode1.Value.ToString();
                     q[0].payCheap = PageValidate.convertStrToDouble(this.payCheap.Text);

@@ -8,6 +8,8 @@
 function q(n) { var m = new RegExp('[?&]' + n + '=([^&]*)').exec(location.search); return m ? decodeURIComponent(m[1]) : ''; }
 function show(r) { document.getElementById("msg").innerHTML = r; }
 function done(r) { show(r == 't' ? '保存成功' : (r == 'f' ? '保存失败' : r)); }
+// 选了付款方式时，各期房款随优惠、总价重算（回调A完成后再算合计）
+function calc() { if (payMode1.GetValue()) ASPxCallback1.PerformCallback('A:' + payMode1.GetValue()); else ASPxCallback2.PerformCallback('0'); }
 function computed(s) {
     payCheap.SetText(s.cp_returnValue); depositMoney.SetText(s.cp_depositMoney); oneMoney.SetText(s.cp_oneMoney); twoMoney.SetText(s.cp_twoMoney);
     threeMoney.SetText(s.cp_threeMoney); publicMoney.SetText(s.cp_publicMoney); loansMoney.SetText(s.cp_loansMoney);
@@ -31,7 +33,7 @@ function totals(s) { cheapTotal.SetText(s.cp_cheapTotal); returnMoney.SetText(s.
 <tr><td>交房日期</td><td><dx:ASPxDateEdit ID="giveDate" runat="server" ClientInstanceName="giveDate" /></td></tr>
 <tr><td>销售面积</td><td><dx:ASPxTextBox ID="saleArea" runat="server" ClientInstanceName="saleArea" /></td></tr>
 <tr><td>单价</td><td><dx:ASPxTextBox ID="salePrice" runat="server" ClientInstanceName="salePrice" /></td></tr>
-<tr><td>总价</td><td><dx:ASPxTextBox ID="saleTotal" runat="server" ClientInstanceName="saleTotal"><ClientSideEvents ValueChanged="function(s,e){ASPxCallback2.PerformCallback('0');}" /></dx:ASPxTextBox></td></tr>
+<tr><td>总价</td><td><dx:ASPxTextBox ID="saleTotal" runat="server" ClientInstanceName="saleTotal"><ClientSideEvents ValueChanged="function(s,e){calc();}" /></dx:ASPxTextBox></td></tr>
 <tr><td>客户</td><td><dx:ASPxGridLookup ID="customerName" runat="server" ClientInstanceName="customerName" DataSourceID="LinqDataSource1" KeyFieldName="customerNo" TextFormatString="{0}">
 <Columns>
 <dx:GridViewDataTextColumn FieldName="customerName" Caption="客户" />
@@ -45,22 +47,22 @@ function totals(s) { cheapTotal.SetText(s.cp_cheapTotal); returnMoney.SetText(s.
 <tr><td>电话</td><td><dx:ASPxTextBox ID="workTel" runat="server" ClientInstanceName="workTel" /></td></tr>
 <tr><td>通讯地址</td><td><dx:ASPxTextBox ID="newsAddress" runat="server" ClientInstanceName="newsAddress" /></td></tr>
 <tr><td>VIP卡号</td><td><dx:ASPxTextBox ID="VIPCardNo" runat="server" ClientInstanceName="VIPCardNo" /></td></tr>
-<tr><td>抵用券</td><td><dx:ASPxTextBox ID="moneyRoll" runat="server" ClientInstanceName="moneyRoll"><ClientSideEvents ValueChanged="function(s,e){ASPxCallback2.PerformCallback('0');}" /></dx:ASPxTextBox></td></tr>
+<tr><td>抵用券</td><td><dx:ASPxTextBox ID="moneyRoll" runat="server" ClientInstanceName="moneyRoll"><ClientSideEvents ValueChanged="function(s,e){calc();}" /></dx:ASPxTextBox></td></tr>
 <tr><td>付款方式</td><td><dx:ASPxComboBox ID="payMode1" runat="server" ClientInstanceName="payMode1" ValueType="System.String" ValueField="modeCode" TextField="modeName">
 <ClientSideEvents SelectedIndexChanged="function(s,e){ASPxCallback1.PerformCallback('A:' + s.GetValue());}" /></dx:ASPxComboBox></td></tr>
 <tr><td>付款优惠</td><td><dx:ASPxTextBox ID="payCheap" runat="server" ClientInstanceName="payCheap"><ClientSideEvents ValueChanged="function(s,e){ASPxCallback2.PerformCallback('0');}" /></dx:ASPxTextBox></td></tr>
-<tr><td>活动</td><td><dx:ASPxTextBox ID="motion" runat="server" ClientInstanceName="motion"><ClientSideEvents ValueChanged="function(s,e){ASPxCallback2.PerformCallback('0');}" /></dx:ASPxTextBox></td></tr>
-<tr><td>活动优惠</td><td><dx:ASPxTextBox ID="motionCheap" runat="server" ClientInstanceName="motionCheap"><ClientSideEvents ValueChanged="function(s,e){ASPxCallback2.PerformCallback('0');}" /></dx:ASPxTextBox></td></tr>
-<tr><td>VIP优惠</td><td><dx:ASPxTextBox ID="VIPCheap" runat="server" ClientInstanceName="VIPCheap"><ClientSideEvents ValueChanged="function(s,e){ASPxCallback2.PerformCallback('0');}" /></dx:ASPxTextBox></td></tr>
-<tr><td>其他优惠1</td><td><dx:ASPxTextBox ID="otherCheap1" runat="server" ClientInstanceName="otherCheap1"><ClientSideEvents ValueChanged="function(s,e){ASPxCallback2.PerformCallback('0');}" /></dx:ASPxTextBox></td></tr>
-<tr><td>其他优惠2</td><td><dx:ASPxTextBox ID="otherCheap2" runat="server" ClientInstanceName="otherCheap2"><ClientSideEvents ValueChanged="function(s,e){ASPxCallback2.PerformCallback('0');}" /></dx:ASPxTextBox></td></tr>
-<tr><td>其他优惠3</td><td><dx:ASPxTextBox ID="otherCheap3" runat="server" ClientInstanceName="otherCheap3"><ClientSideEvents ValueChanged="function(s,e){ASPxCallback2.PerformCallback('0');}" /></dx:ASPxTextBox></td></tr>
-<tr><td>返租</td><td><dx:ASPxTextBox ID="returnRent" runat="server" ClientInstanceName="returnRent"><ClientSideEvents ValueChanged="function(s,e){ASPxCallback2.PerformCallback('0');}" /></dx:ASPxTextBox></td></tr>
-<tr><td>返租月数</td><td><dx:ASPxTextBox ID="returnMonth" runat="server" ClientInstanceName="returnMonth"><ClientSideEvents ValueChanged="function(s,e){ASPxCallback2.PerformCallback('0');}" /></dx:ASPxTextBox></td></tr>
+<tr><td>活动</td><td><dx:ASPxTextBox ID="motion" runat="server" ClientInstanceName="motion"><ClientSideEvents ValueChanged="function(s,e){calc();}" /></dx:ASPxTextBox></td></tr>
+<tr><td>活动优惠</td><td><dx:ASPxTextBox ID="motionCheap" runat="server" ClientInstanceName="motionCheap"><ClientSideEvents ValueChanged="function(s,e){calc();}" /></dx:ASPxTextBox></td></tr>
+<tr><td>VIP优惠</td><td><dx:ASPxTextBox ID="VIPCheap" runat="server" ClientInstanceName="VIPCheap"><ClientSideEvents ValueChanged="function(s,e){calc();}" /></dx:ASPxTextBox></td></tr>
+<tr><td>其他优惠1</td><td><dx:ASPxTextBox ID="otherCheap1" runat="server" ClientInstanceName="otherCheap1"><ClientSideEvents ValueChanged="function(s,e){calc();}" /></dx:ASPxTextBox></td></tr>
+<tr><td>其他优惠2</td><td><dx:ASPxTextBox ID="otherCheap2" runat="server" ClientInstanceName="otherCheap2"><ClientSideEvents ValueChanged="function(s,e){calc();}" /></dx:ASPxTextBox></td></tr>
+<tr><td>其他优惠3</td><td><dx:ASPxTextBox ID="otherCheap3" runat="server" ClientInstanceName="otherCheap3"><ClientSideEvents ValueChanged="function(s,e){calc();}" /></dx:ASPxTextBox></td></tr>
+<tr><td>返租</td><td><dx:ASPxTextBox ID="returnRent" runat="server" ClientInstanceName="returnRent"><ClientSideEvents ValueChanged="function(s,e){calc();}" /></dx:ASPxTextBox></td></tr>
+<tr><td>返租月数</td><td><dx:ASPxTextBox ID="returnMonth" runat="server" ClientInstanceName="returnMonth"><ClientSideEvents ValueChanged="function(s,e){calc();}" /></dx:ASPxTextBox></td></tr>
 <tr><td>返租金额</td><td><dx:ASPxTextBox ID="returnMoney" runat="server" ClientInstanceName="returnMoney" ReadOnly="true" /></td></tr>
 <tr><td>优惠合计</td><td><dx:ASPxTextBox ID="cheapTotal" runat="server" ClientInstanceName="cheapTotal" ReadOnly="true" /></td></tr>
-<tr><td>其他费用</td><td><dx:ASPxTextBox ID="ohterMoney" runat="server" ClientInstanceName="ohterMoney"><ClientSideEvents ValueChanged="function(s,e){ASPxCallback2.PerformCallback('0');}" /></dx:ASPxTextBox></td></tr>
-<tr><td>尾数调整</td><td><dx:ASPxTextBox ID="endAdjust" runat="server" ClientInstanceName="endAdjust"><ClientSideEvents ValueChanged="function(s,e){ASPxCallback2.PerformCallback('0');}" /></dx:ASPxTextBox></td></tr>
+<tr><td>其他费用</td><td><dx:ASPxTextBox ID="ohterMoney" runat="server" ClientInstanceName="ohterMoney"><ClientSideEvents ValueChanged="function(s,e){calc();}" /></dx:ASPxTextBox></td></tr>
+<tr><td>尾数调整</td><td><dx:ASPxTextBox ID="endAdjust" runat="server" ClientInstanceName="endAdjust"><ClientSideEvents ValueChanged="function(s,e){calc();}" /></dx:ASPxTextBox></td></tr>
 <tr><td>成交总价</td><td><dx:ASPxTextBox ID="totalMoney" runat="server" ClientInstanceName="totalMoney" ReadOnly="true" /></td></tr>
 <tr><td>预订原因</td><td><dx:ASPxTextBox ID="orderReason" runat="server" ClientInstanceName="orderReason" /></td></tr>
 <tr><td>备注</td><td><dx:ASPxTextBox ID="Note" runat="server" ClientInstanceName="Note" /></td></tr>
@@ -73,7 +75,7 @@ function totals(s) { cheapTotal.SetText(s.cp_cheapTotal); returnMoney.SetText(s.
 <tr><td>置业顾问</td><td><dx:ASPxTextBox ID="salePerson" runat="server" ClientInstanceName="salePerson" ReadOnly="true" /></td></tr>
 <tr><td>客户编号</td><td><dx:ASPxTextBox ID="customerNo" runat="server" ClientInstanceName="customerNo" /></td></tr>
 </table>
-<input type="button" value="计算" onclick="ASPxCallback2.PerformCallback('0')" /> <input type="button" value="保存变更" onclick="ASPxCallback3.PerformCallback('0')" /> <a href="javascript:history.back()">返回</a>
+<input type="button" value="计算" onclick="calc()" /> <input type="button" value="保存变更" onclick="ASPxCallback3.PerformCallback('0')" /> <a href="javascript:history.back()">返回</a>
 <span id="msg"></span>
 </form>
 </body>

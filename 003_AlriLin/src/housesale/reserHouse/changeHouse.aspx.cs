@@ -53,6 +53,8 @@ namespace AlriLin.housesale.reserHouse
                     moneyRoll.Text = obj.moneyRoll.ToString();
                     payMode1.Value = obj.payMode;
                     payCheap.Text = obj.payCheap.ToString();
+                    motion.Text = obj.motion.ToString();
+                    motionCheap.Text = obj.motionCheap.ToString();
                     VIPCheap.Text = obj.VIPCheap.ToString();
                     returnRent.Text = obj.returnRent.ToString();
                     returnMonth.Text = obj.returnMonth.ToString();
@@ -104,6 +106,7 @@ namespace AlriLin.housesale.reserHouse
                 houseList[0].newsAddress = newsAddress.Text;
                 houseList[0].VIPCardNo = VIPCardNo.Text;
                 houseList[0].moneyRoll = AlriLin.Common.PageValidate.convertStrToDouble(moneyRoll.Text);
+                houseList[0].motion = AlriLin.Common.PageValidate.convertStrToDouble(motion.Text);
                 houseList[0].motionCheap = AlriLin.Common.PageValidate.convertStrToDouble(motionCheap.Text);
                 houseList[0].payMode = payMode1.Value.ToString();
                 houseList[0].payCheap = AlriLin.Common.PageValidate.convertStrToDouble(payCheap.Text);
@@ -300,6 +303,7 @@ namespace AlriLin.housesale.reserHouse
         {
             double moneyRolls = PageValidate.convertStrToDouble(moneyRoll.Text);
             double payCheaps = PageValidate.convertStrToDouble(payCheap.Text);
+            double motions = PageValidate.convertStrToDouble(motion.Text);
             double motionCheaps = PageValidate.convertStrToDouble(motionCheap.Text);
             double VIPCheaps = PageValidate.convertStrToDouble(VIPCheap.Text);
             double otherCheap1s = PageValidate.convertStrToDouble(otherCheap1.Text);
@@ -315,7 +319,7 @@ namespace AlriLin.housesale.reserHouse
 
             double cheapTotales = moneyRolls + payCheaps + motionCheaps + VIPCheaps + otherCheap1s + otherCheap2s + otherCheap3s;
             returnMoneys = returnRents * returnMonths;
-            totalMoneys = saleTotals - cheapTotales - returnMoneys - endAdjusts + ohterMoneys;
+            totalMoneys = saleTotals - motions - cheapTotales - returnMoneys - endAdjusts + ohterMoneys;
 
             ASPxCallback2.JSProperties["cp_cheapTotal"] = Convert.ToDouble(cheapTotales).ToString("f2");
             ASPxCallback2.JSProperties["cp_returnMoney"] = Convert.ToDouble(returnMoneys).ToString("f2");
