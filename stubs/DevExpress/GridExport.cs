@@ -131,10 +131,10 @@ namespace DevExpress.Web.ASPxGridView.Export
             PdfPage page = null;
             XGraphics gfx = null;
             double y = 0, colWidth = 0;
-            int r = -1;
-            while (r < values.Count)
+            for (int r = 0; r < values.Count || page == null; r++)
             {
-                if (page == null || y + rowHeight > page.Height.Point - margin)
+                List<string>[] cells = gfx == null ? null : Wrap(gfx, texts[r], font, colWidth);
+                if (page == null || y + RowHeight(cells, rowHeight) > page.Height.Point - margin)
                 {
                     if (gfx != null) gfx.Dispose();
                     page = doc.AddPage();
@@ -144,31 +144,55 @@ namespace DevExpress.Web.ASPxGridView.Export
                     colWidth = (page.Width.Point - 2 * margin) / Math.Max(1, headers.Count);
                     y = margin;
                     if (!string.IsNullOrEmpty(PageHeader)) { gfx.DrawString(PageHeader, boldFont, XBrushes.Black, new XRect(margin, y, page.Width.Point - 2 * margin, rowHeight), XStringFormats.Center); y += rowHeight; }
-                    DrawRow(gfx, headers.ToArray(), boldFont, margin, y, colWidth, rowHeight, XBrushes.LightGray);
-                    y += rowHeight;
-                    if (r < 0) r = 0;
-                    continue;
+                    y += DrawRow(gfx, Wrap(gfx, headers.ToArray(), boldFont, colWidth), boldFont, margin, y, colWidth, rowHeight, XBrushes.LightGray);
+                    cells = r < values.Count ? Wrap(gfx, texts[r], font, colWidth) : null;
                 }
-                if (r >= values.Count) break;
-                DrawRow(gfx, texts[r], font, margin, y, colWidth, rowHeight, null);
-                y += rowHeight;
-                r++;
+                if (cells != null) y += DrawRow(gfx, cells, font, margin, y, colWidth, rowHeight, null);
             }
             if (gfx != null) gfx.Dispose();
             doc.Save(stream, false);
         }
 
-        static void DrawRow(XGraphics gfx, string[] cells, XFont font, double x, double y, double w, double h, XBrush fill)
+        const double lineHeight = 11;
+
+        // each cell's text in lines that fit the column: a long value (a number with no spaces too) goes on in the next line
+        static List<string>[] Wrap(XGraphics gfx, string[] cells, XFont font, double w)
         {
+            var result = new List<string>[cells.Length];
+            for (int c = 0; c < cells.Length; c++)
+            {
+                var lines = new List<string>();
+                string line = "";
+                foreach (char ch in cells[c] ?? "")
+                {
+                    if (line.Length > 0 && gfx.MeasureString(line + ch, font).Width > w - 4) { lines.Add(line); line = ""; }
+                    line += ch;
+                }
+                lines.Add(line);
+                result[c] = lines;
+            }
+            return result;
+        }
+
+        static double RowHeight(List<string>[] cells, double min)
+        {
+            int n = cells == null ? 1 : cells.Max(l => l.Count);
+            return Math.Max(min, n * lineHeight + 5);
+        }
+
+        static double DrawRow(XGraphics gfx, List<string>[] cells, XFont font, double x, double y, double w, double min, XBrush fill)
+        {
+            double h = RowHeight(cells, min);
             for (int c = 0; c < cells.Length; c++)
             {
                 var rect = new XRect(x + c * w, y, w, h);
                 if (fill != null) gfx.DrawRectangle(fill, rect);
                 gfx.DrawRectangle(XPens.Gray, rect);
-                string text = cells[c] ?? "";
-                while (text.Length > 1 && gfx.MeasureString(text, font).Width > w - 4) text = text.Substring(0, text.Length - 1);
-                gfx.DrawString(text, font, XBrushes.Black, new XRect(rect.X + 2, rect.Y, rect.Width - 4, rect.Height), XStringFormats.CenterLeft);
+                double top = y + (h - cells[c].Count * lineHeight) / 2;
+                for (int i = 0; i < cells[c].Count; i++)
+                    gfx.DrawString(cells[c][i], font, XBrushes.Black, new XRect(rect.X + 2, top + i * lineHeight, w - 4, lineHeight), XStringFormats.CenterLeft);
             }
+            return h;
         }
 
         void Send(byte[] data, string fileName, string contentType, bool saveAsFile)

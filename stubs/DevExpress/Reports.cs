@@ -138,7 +138,7 @@ namespace DevExpress.XtraReports.UI
 
         internal override void Render(StringBuilder sb, object row, float scale)
         {
-            sb.Append("<table border=\"1\" cellspacing=\"0\" style=\"position:absolute;border-collapse:collapse;left:").Append(Px(LocationF.X))
+            sb.Append("<table border=\"1\" cellspacing=\"0\" style=\"position:relative;border-collapse:collapse;table-layout:fixed;word-break:break-all;left:").Append(Px(LocationF.X))
               .Append("px;top:").Append(Px(LocationF.Y)).Append("px;width:").Append(Px(SizeF.Width)).Append("px\">");
             foreach (var r in rows)
             {
@@ -242,7 +242,8 @@ namespace DevExpress.XtraReports.UI
 
         void Place(StringBuilder page, Band band, object row, ref float y)
         {
-            page.Append("<div style=\"position:relative;height:").Append(XRControl.Px(band.HeightF)).Append("px\">");
+            // a table in the band grows with its text (cells wrap, as CanGrow does), and the band with it
+            page.Append("<div style=\"position:relative;min-height:").Append(XRControl.Px(band.HeightF)).Append("px\">");
             foreach (var c in band.Controls) if (c.Visible) c.Render(page, row, 1);
             page.Append("</div>");
             y += band.HeightF;

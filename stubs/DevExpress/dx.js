@@ -350,11 +350,14 @@ var dx = (function () {
     });
     function PopupMenu(id, name, props, events) {
         Menu.call(this, id, name, props, events);
-        var self = this, target = props.popupElement ? $(props.popupElement) : null;
-        if (target) target.addEventListener(props.popupAction == "LeftMouseClick" ? "click" : "contextmenu", function (ev) {
-            ev.preventDefault(); self.ShowAtPos(ev.pageX, ev.pageY);
+        var self = this;
+        // the element is found when the click happens: it may be rendered after the menu, or again by a postback
+        if (props.popupElement) document.addEventListener(props.popupAction == "LeftMouseClick" ? "click" : "contextmenu", function (ev) {
+            var target = $(props.popupElement);
+            if (!target || !target.contains(ev.target)) return;
+            ev.preventDefault(); self.shownBy = ev; self.ShowAtPos(ev.pageX, ev.pageY);
         });
-        document.addEventListener("click", function (ev) { var el = self.GetMainElement(); if (el && !el.contains(ev.target)) self.Hide(); });
+        document.addEventListener("click", function (ev) { var el = self.GetMainElement(); if (el && ev != self.shownBy && !el.contains(ev.target)) self.Hide(); });
     }
     PopupMenu.prototype = extend(Object.create(Menu.prototype), {
         ShowAtPos: function (x, y) { var el = this.GetMainElement(); el.style.left = x + "px"; el.style.top = y + "px"; el.style.display = "block"; this.raise("PopUp", {}); },

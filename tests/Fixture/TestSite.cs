@@ -105,7 +105,9 @@ http {{
     }}
   }}
 }}", dir, port, site, fcgi));
-            Run("MONO_IOMAP=all exec fastcgi-mono-server4 --applications=/:" + site + " --socket=tcp:127.0.0.1:" + fcgi + " >" + dir + "/fcgi.log 2>&1");
+            // a web server has no display: without one the code's server-side MessageBox fails at once (a window test's Xvfb
+            // would leave it open, waiting for a click)
+            Run("MONO_IOMAP=all exec env -u DISPLAY fastcgi-mono-server4 --applications=/:" + site + " --socket=tcp:127.0.0.1:" + fcgi + " >" + dir + "/fcgi.log 2>&1");
             Run("exec nginx -c " + dir + "/nginx.conf >" + dir + "/nginx.log 2>&1");
 
             string baseUrl = "http://127.0.0.1:" + port + "/";

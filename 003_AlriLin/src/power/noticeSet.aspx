@@ -9,7 +9,7 @@
             if (name == "query") { grid1.Refresh(); return; }
             if (name == "add") { openfwin("noticeAdd1.aspx?opt=a", 760, 520); return; }
             withSelected(grid1, "rowID", function (id) {
-                if (name == "edit" || name == "see") openfwin("noticeAdd1.aspx?opt=" + name + "&rowID=" + id, 760, 520);
+                if (name == "edit" || name == "see") openfwin("noticeAdd1.aspx?opt=" + (name == "edit" ? "e" : name) + "&rowID=" + id, 760, 520);
                 if (name == "project") openfwin("noticeProjectAdd.aspx?YRowID=" + id, 600, 400);
                 if (name == "del" && confirm("确定删除该公告及其附件？")) cb1.PerformCallback(id);
             });

@@ -7,13 +7,13 @@
     <script type="text/javascript">
         function menuClick(name) {
             if (name == "add") { openfwin("operatorSetAdd.aspx?opt=a&dm=", 420, 240); return; }
+            if (name == "role") { withSelected(grid1, "yhlb", function (role) { window.open("purviewSetRoleConfig.aspx?dm=" + encodeURIComponent(role), "role", "width=420,height=560,scrollbars=yes"); }); return; }
             withSelected(grid1, "EmpID", function (id) {
                 if (name == "edit") openfwin("operatorSetAdd.aspx?opt=e&dm=" + id, 420, 240);
                 if (name == "project") openfwin("personProjectAdd.aspx?empid=" + id, 640, 440);
                 if (name == "del" && confirm("确定删除该操作员？")) cb1.PerformCallback("2");
                 if (name == "pwd" && confirm("确定将密码重置为000000？")) cb1.PerformCallback("4");
             });
-            if (name == "role") withSelected(grid1, "yhlb", function (role) { window.open("purviewSetRoleConfig.aspx?dm=" + encodeURIComponent(role), "role", "width=420,height=560,scrollbars=yes"); });
         }
     </script>
 </head>

@@ -9,7 +9,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <dx:ASPxMenu ID="ASPxMenu2" runat="server">
         <Items><dx:MenuItem Name="compute" Text="计算" /></Items>
-        <ClientSideEvents ItemClick="function(s, e) { grid1.Refresh(); }" />
+        <ClientSideEvents ItemClick="function(s, e) { grid1.GotoPage(0); }" />
     </dx:ASPxMenu>
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table>

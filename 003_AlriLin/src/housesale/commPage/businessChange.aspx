@@ -6,6 +6,10 @@
 <title>业务移交</title>
 <script type="text/javascript">
 function show(r) { document.getElementById("msg").innerHTML = r; }
+// the form's selects carry the same names as the combo boxes, so the check reads the client objects from here
+function handOver() {
+    if (window.EmpName1.GetValue() == null || window.EmpName2.GetValue() == null) show('请选择移交人和接收人'); else ASPxCallback1.PerformCallback('0');
+}
 </script>
 </head>
 <body>
@@ -17,7 +21,7 @@ function show(r) { document.getElementById("msg").innerHTML = r; }
 <tr><td>移交人</td><td><dx:ASPxComboBox ID="EmpName1" runat="server" ClientInstanceName="EmpName1" DataSourceID="LinqDataSource1" ValueField="empNO" TextField="empName" ValueType="System.String" /></td></tr>
 <tr><td>接收人</td><td><dx:ASPxComboBox ID="EmpName2" runat="server" ClientInstanceName="EmpName2" DataSourceID="LinqDataSource1" ValueField="empNO" TextField="empName" ValueType="System.String" /></td></tr>
 </table>
-<input type="button" value="移交" onclick="if (EmpName1.GetValue() == null || EmpName2.GetValue() == null) show('请选择移交人和接收人'); else ASPxCallback1.PerformCallback('0')" />
+<input type="button" value="移交" onclick="handOver()" />
 <span id="msg"></span>
 </form>
 </body>

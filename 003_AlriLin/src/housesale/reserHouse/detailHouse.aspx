@@ -18,7 +18,6 @@ function done(r) { show(r == 't' ? '保存成功' : (r == 'f' ? '保存失败' :
 <tr><td>房屋名称</td><td><dx:ASPxTextBox ID="houseName" runat="server" ClientInstanceName="houseName" /></td></tr>
 <tr><td>房间号</td><td><dx:ASPxTextBox ID="roomCode" runat="server" ClientInstanceName="roomCode" /></td></tr>
 <tr><td>层数</td><td><dx:ASPxTextBox ID="layerNum" runat="server" ClientInstanceName="layerNum" /></td></tr>
-<tr><td>户型</td><td><dx:ASPxTextBox ID="holdType" runat="server" ClientInstanceName="holdType" /></td></tr>
 <tr><td>建筑面积</td><td><dx:ASPxTextBox ID="buildArea" runat="server" ClientInstanceName="buildArea" /></td></tr>
 <tr><td>预测建筑面积</td><td><dx:ASPxTextBox ID="estBuildArea" runat="server" ClientInstanceName="estBuildArea" /></td></tr>
 <tr><td>预测套内面积</td><td><dx:ASPxTextBox ID="estSetArea" runat="server" ClientInstanceName="estSetArea" /></td></tr>

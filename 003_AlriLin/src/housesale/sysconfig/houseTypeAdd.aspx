@@ -19,7 +19,7 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dx:ASPxHiddenField ID="ASPxHiddenField1" ClientInstanceName="ASPxHiddenField1" runat="server" />
     <table>
-        <tr><td>项目</td><td><dx:ASPxComboBox ID="projectNoComo" runat="server" DataSourceID="linqDataProjectNo" TextField="projectNo" ValueField="projectNo" DropDownStyle="DropDown" /></td>
+        <tr><td>项目</td><td><dx:ASPxComboBox ID="projectNoComo" runat="server" DataSourceID="linqDataProjectNo" TextField="projectName" ValueField="projectNo" DropDownStyle="DropDown" /></td>
             <td>户型代码</td><td><dx:ASPxTextBox ID="holdsNo" runat="server" /></td>
             <td>户型名称</td><td><dx:ASPxTextBox ID="holdsName" runat="server" /></td></tr>
         <tr><td>建筑面积</td><td><dx:ASPxTextBox ID="buildArea" runat="server" /></td>
