@@ -145,7 +145,7 @@ namespace DevExpress.Web.ASPxGridView.Export
                     y = margin;
                     if (!string.IsNullOrEmpty(PageHeader)) { gfx.DrawString(PageHeader, boldFont, XBrushes.Black, new XRect(margin, y, page.Width.Point - 2 * margin, rowHeight), XStringFormats.Center); y += rowHeight; }
                     y += DrawRow(gfx, Wrap(gfx, headers.ToArray(), boldFont, colWidth), boldFont, margin, y, colWidth, rowHeight, XBrushes.LightGray);
-                    cells = r < values.Count ? Wrap(gfx, texts[r], font, colWidth) : null;
+                    if (cells == null && r < values.Count) cells = Wrap(gfx, texts[r], font, colWidth);
                 }
                 if (cells != null) y += DrawRow(gfx, cells, font, margin, y, colWidth, rowHeight, null);
             }
