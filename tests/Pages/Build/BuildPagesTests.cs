@@ -180,7 +180,11 @@ namespace Tests.Pages
             Assert.Equal("A1", saved["holdsNo"]);
             Assert.Equal("两室一厅", saved["holdsName"]);
             Assert.Equal(95.5, Convert.ToDouble(saved["buildArea"]));
-            Assert.Equal("A1", Field(client.Get(Dir + "houseCreateGuideRoom.aspx"), "ASPxCB_holdsName"));
+            // reopened and saved again without choosing the type: the type and its name kept
+            room = client.Get(Dir + "houseCreateGuideRoom.aspx");
+            Assert.Equal("A1", Field(room, "ASPxCB_holdsName"));
+            client.PostBack(room, Form(room, "ASPxTB_salePrice", "9000", "ASPxBtn_save", "保存"));
+            Assert.Equal("两室一厅", One("SELECT holdsName FROM houseDetail WHERE houseNo = @p0", houses[3]));
 
             Exec("UPDATE buildingUnitDetail SET houseState = '05' WHERE houseNo = @p0", houses[2]);
             Assert.Equal("e", Call(client, client.Get(Dir + "houseCreatGuideroom.aspx?houseNo=" + houses[2] + "&projectNo=" + projectNo), "ASPxCallback3", "0"));

@@ -87,7 +87,11 @@ namespace Tests.Pages
             string t = client.Callback(page, "ASPxCallback2", "0", Form(page, all));
             Assert.Equal("30000.00", Prop(t, "cp_cheapTotal"));
             Assert.Equal("970000.00", Prop(t, "cp_totalMoney"));
-            return Call(client, page, "ASPxCallback3", "0", all.Concat(new[] { "cheapTotal", "30000.00", "totalMoney", "970000.00" }).ToArray());
+            string[] save = all.Concat(new[] { "cheapTotal", "30000.00", "totalMoney", "970000.00" }).ToArray();
+            string saved = Call(client, page, "ASPxCallback3", "0", save);
+            // 保存 pressed again on the same page, as after correcting a field
+            Assert.Equal(saved, Call(client, page, "ASPxCallback3", "0", save));
+            return saved;
         }
 
         [Fact]
@@ -146,6 +150,7 @@ namespace Tests.Pages
             Assert.Equal("t", Sell(client, Dir + "apprHouseAdd.aspx?houseNO=" + houses[1] + "&bussionNo=null&bussionType=rgdj", zhang));
             Assert.Equal("04", State(houses[1]));
             string b2 = One("SELECT businessNo FROM buildingUnitDetail WHERE houseNo = @p0", houses[1]);
+            Assert.Equal(970000, Items(b2).Where(i => i.Key.StartsWith("01") || i.Key.StartsWith("03")).Sum(i => i.Value));
             Assert.Equal("t", Call(client, client.Get(Dir + "apprHouse.aspx?houseNO=" + houses[1] + "&bussionNo=" + b2), "ASPxCallback2", "0", "deductMoney", "1000", "backReason", "客户放弃"));
             Assert.Equal("01", State(houses[1]));
             Assert.Equal(-1000, Items(b2)["0106"]);

@@ -160,6 +160,7 @@ namespace AlriLin.housesale.houseBuild
                     if (!(string.IsNullOrEmpty(houseDetailList[0].holdsNo)))
                     {
                         ASPxCB_holdsName.Value = houseDetailList[0].holdsNo;
+                        myASPxHiddenField.Set("holdsName", houseDetailList[0].holdsName);
                     }
                     //buildArea
                     if (houseDetailList[0].buildArea.HasValue)

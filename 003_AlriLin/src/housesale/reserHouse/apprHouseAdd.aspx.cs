@@ -328,7 +328,7 @@ namespace AlriLin.housesale.reserHouse
 
                 //保存收款条目
                 var r = from p in dc.houseGatheringItems
-                        where p.businessNo == this.sBussionNo && p.itemNo != "0101"
+                        where p.businessNo == this.businessNo.Text.Trim() && p.itemNo != "0101"
                         select p;
                 dc.houseGatheringItems.DeleteAllOnSubmit(r);
                 if (PageValidate.convertStrToDouble(this.depositMoney.Text) != 0)
