@@ -63,6 +63,9 @@ namespace AlriLin.Common
                 smtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;   
                 smtpClient.Host = "smtp." + mailMessage.From.Host; 
                 smtpClient.SendCompleted += new SendCompletedEventHandler(CompletedMethod);
+                SmtpClient client = smtpClient;
+                MailMessage message = mailMessage;
+                smtpClient.SendCompleted += (s, ev) => { message.Dispose(); client.Dispose(); };
                 smtpClient.SendAsync(mailMessage, mailMessage.Body);
             }
         }
@@ -85,6 +88,12 @@ namespace AlriLin.Common
                 catch (Exception e)
                 {
                     e.Message.ToString();
+                    throw;
+                }
+                finally
+                {
+                    smtpClient.Dispose();
+                    mailMessage.Dispose();
                 }
             }
         }
