@@ -99,7 +99,7 @@ select convert(bit,'False') as 选择,'' as 字段名, convert(bit,'False') as �
         {
             if (sql.Contains("delete") || sql.Contains("update") || sql.Contains("create") || sql.Contains("drop") || sql.Contains("alter"))
             {
-                MessageBox.Show("不能包含敏感关键字");
+                showMsg("不能包含敏感关键字");
                 return null;
 
             }
@@ -123,7 +123,7 @@ select convert(bit,'False') as 选择,'' as 字段名, convert(bit,'False') as �
         {
             if (sql.Contains("delete") || sql.Contains("update") || sql.Contains("create") || sql.Contains("drop") || sql.Contains("alter"))
             {
-                MessageBox.Show("不能包含敏感关键字");
+                showMsg("不能包含敏感关键字");
                 return null;
 
             }
@@ -131,11 +131,13 @@ select convert(bit,'False') as 选择,'' as 字段名, convert(bit,'False') as �
             try
             {
                 ds = new DataSet();
-                SqlConnection conn = new SqlConnection(con);
-                conn.Open();
-                SqlDataAdapter adapter = new SqlDataAdapter(sql, conn);
-                adapter.Fill(ds);
-                conn.Close();
+                using (SqlConnection conn = new SqlConnection(con))
+                {
+                    conn.Open();
+                    SqlDataAdapter adapter = new SqlDataAdapter(sql, conn);
+                    adapter.Fill(ds);
+                    conn.Close();
+                }
             }
             catch (Exception ex)
             {
@@ -149,15 +151,18 @@ select convert(bit,'False') as 选择,'' as 字段名, convert(bit,'False') as �
         {
             if (sql.Contains("delete") || sql.Contains("update"))
             {
+                showMsg("不能包含敏感关键字");
                 return 1;
             }
             try
             {
-                SqlConnection conn = new SqlConnection(connectionString);
-                conn.Open();
-                SqlCommand comm = new SqlCommand(sql, conn);
-                comm.ExecuteNonQuery();
-                conn.Close();
+                using (SqlConnection conn = new SqlConnection(connectionString))
+                {
+                    conn.Open();
+                    SqlCommand comm = new SqlCommand(sql, conn);
+                    comm.ExecuteNonQuery();
+                    conn.Close();
+                }
                 return null;
             }
             catch (Exception ex)
@@ -310,11 +315,14 @@ select convert(bit,'False') as 选择,'' as 字段名, convert(bit,'False') as �
                     valueDropDownList.DataBind();
                     return;
                 }
-                string str = string.Format("select distinct top 100  {0} as value from {1} order by {0}", ddl.SelectedValue, viewName);
+                if (ddDataSet.Tables[3].Select(string.Format("[字段名] = '{0}'", ddl.SelectedValue.Replace("'", "''"))).Length == 0)
+                {
+                    return;
+                }
+                string str = string.Format("select distinct top 100  [{0}] as value from {1} order by [{0}]", ddl.SelectedValue.Replace("]", "]]"), viewName);
                 DataSet ds = GetDataSet(str);
                 if (ds == null)
                 {
-                    MessageBox.Show("根据字段查询值，null");
                     return;
                 }
                 if (ds.Tables.Count == 0)
@@ -397,12 +405,12 @@ select convert(bit,'False') as 选择,'' as 字段名, convert(bit,'False') as �
             {
                 if (sql.Contains("group by"))
                 {
-                    sql.Replace("order by", string.Format("and {0} group by", defaultSql));
+                    sql = sql.Replace("group by", string.Format("and {0} group by", defaultSql));
                     return sql;
                 }
                 else if (sql.Contains("order by"))
                 {
-                    sql.Replace("order by", string.Format("and {0} order by", defaultSql));
+                    sql = sql.Replace("order by", string.Format("and {0} order by", defaultSql));
                     return sql;
                 }
             }
@@ -410,18 +418,18 @@ select convert(bit,'False') as 选择,'' as 字段名, convert(bit,'False') as �
             {
                 if (sql.Contains("group by"))
                 {
-                    sql.Replace("order by", string.Format("where {0} group by", defaultSql));
+                    sql = sql.Replace("group by", string.Format("where {0} group by", defaultSql));
                     return sql;
                 }
                 else if (sql.Contains("order by"))
                 {
-                    sql.Replace("order by", string.Format("where {0} order by", defaultSql));
+                    sql = sql.Replace("order by", string.Format("where {0} order by", defaultSql));
                     return sql;
                 }
                 sql += "\nwhere " + defaultSql;
                 return sql;
             }
-            return sql;
+            return sql + "\nand " + defaultSql;
         }
 
   
@@ -516,12 +524,12 @@ select convert(bit,'False') as 选择,'' as 字段名, convert(bit,'False') as �
                     if (SymbolDrop.SelectedItem.Value == "like")
                     {
                         substr = substr + fieldDrop.SelectedItem.Text + " " + SymbolDrop.SelectedItem.Value + " '%" +
-                                 inputTextBox.Text + "%'";
+                                 inputTextBox.Text.Replace("'", "''") + "%'";
                     }
                     else
                     {
                         substr = substr + fieldDrop.SelectedItem.Text + " " + SymbolDrop.SelectedItem.Value + " '" +
-                                 inputTextBox.Text + "'";
+                                 inputTextBox.Text.Replace("'", "''") + "'";
 
                     }
                     if (right_bracketBox.Checked)
@@ -638,7 +646,7 @@ select convert(bit,'False') as 选择,'' as 字段名, convert(bit,'False') as �
             {
                 return;
             }
-            dsResult = GetDataSet(currentSqlHiddenField.Value);
+            dsResult = GetDataSet(currentSqlHiddenField.Value.ToLower());
             if (dsResult == null)
             {
                 return;
@@ -788,7 +796,7 @@ select convert(bit,'False') as 选择,'' as 字段名, convert(bit,'False') as �
             {
                 return;
             }
-            dsResult = GetDataSet(currentSqlHiddenField.Value);
+            dsResult = GetDataSet(currentSqlHiddenField.Value.ToLower());
             if (dsResult == null)
             {
                 return;

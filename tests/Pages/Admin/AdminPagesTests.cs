@@ -207,9 +207,11 @@ namespace Tests.Pages.Admin
             var xls = c.PostBack(run, null, "ASPxMenu1", "4");
             Assert.Equal(200, xls.Status);
             Assert.DoesNotContain("<form", xls.Html);
-            // a statement with a refused keyword stops at the code's server-side message box: an error page, nothing run
+            // a statement with a refused keyword is refused with the page's message, nothing run
             var before = Scalar("SELECT COUNT(*) FROM program");
-            Assert.Equal(500, c.PostBack(run, Fields("sqlTextBox", "delete from program"), "ASPxMenu1", "3").Status);
+            var refused = c.PostBack(run, Fields("sqlTextBox", "delete from program"), "ASPxMenu1", "3");
+            Assert.Equal(200, refused.Status);
+            Assert.Contains("不能包含敏感关键字", refused.Html);
             Assert.Equal(before, Scalar("SELECT COUNT(*) FROM program"));
             var unnamed = c.PostBack(run, Fields("programNameTextBox", ""), "ASPxMenu1", "5");
             Assert.Contains("请输入方案名称！", unnamed.Html);
