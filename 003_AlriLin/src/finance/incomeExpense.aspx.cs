@@ -60,8 +60,8 @@ namespace AlriLin.finance
                string roomCodeValue = roomCode.Text.ToString().Trim();
                string acceptMoneyValue =acceptMoney.Text.ToString().Trim();
             String acceptDateValue=acceptDateASPxDateEdit.Text.ToString().Trim();
-            string acceptTypeValue=acceptType.Value.ToString();
-            string payTypeValue=payType.Value.ToString();
+            string acceptTypeValue=Convert.ToString(acceptType.Value);
+            string payTypeValue=Convert.ToString(payType.Value);
             string itemsNameValue=itemsName.Text.ToString().Trim();
             string invoiceNoValue = invoiceNo.Text.ToString().Trim();
             string invoiceTypeValue = invoiceType.Text.ToString().Trim();
@@ -85,6 +85,7 @@ namespace AlriLin.finance
                 h.acceptType = acceptTypeValue;
                 h.acceptMoney =mone;
                 h.payType = payTypeValue;
+                h.itemNo = Convert.ToString(itemsName.Value);
                 h.itemsName = itemsNameValue;
                 h.invoiceNo = invoiceNoValue;
                 h.invoiceType = invoiceTypeValue;
