@@ -57,7 +57,11 @@ namespace AlriLin.housesale.customer
 
                     if (optType.ToLower() == "e" && rowID.ToString() != "")
                     {
-                        VIPDetial cs = dbMeun.VIPDetial.Where(p => p.rowID.ToString() == rowID).ToList<VIPDetial>()[0];
+                        VIPDetial cs = dbMeun.VIPDetial.Where(p => p.rowID.ToString() == rowID).FirstOrDefault();
+                        if (cs == null)
+                        {
+                            return;
+                        }
                         customerNo.Text = cs.customerNo;
                         customerNameBtnEdit.Text = cs.customerName;
                         customerNameBtnEdit.Enabled = false;
@@ -112,7 +116,7 @@ namespace AlriLin.housesale.customer
                 }
                 string ASPxTxtB_saleMoneys = ASPxTxtB_saleMoney.Text.Trim();
                 string ASPxMemo_Notes = ASPxMemo_Note.Text.Trim();
-                string salePersons = cm_salePerson.Value.ToString();
+                string salePersons = Convert.ToString(cm_salePerson.Value);
                 string ASPxCmB_customerSource2s = ASPxCmB_customerSource2.Text;
         
                 using (RenbeZoDataClassesDataContext dbMeun = new RenbeZoDataClassesDataContext())
@@ -132,7 +136,12 @@ namespace AlriLin.housesale.customer
                         cs.effecDate = ASPxDateE_effecDates;
                         if (ASPxTxtB_saleMoneys != "")
                         {
-                            cs.saleMoney = double.Parse(ASPxTxtB_saleMoneys);
+                            double saleMoneyValue;
+                            if (!double.TryParse(ASPxTxtB_saleMoneys, out saleMoneyValue))
+                            {
+                                return "f";
+                            }
+                            cs.saleMoney = saleMoneyValue;
                         }
                         cs.Note = ASPxMemo_Notes;
                         cs.salePerson = salePersons;
