@@ -33,7 +33,11 @@ namespace AlriLin.housesale.customer
 
                     if (optType.ToLower() == "e" && rowID.ToString() != "")
                     {
-                        var vipDetial = dtsource.VIPDetial.Where(p => p.rowID.ToString() == rowID).ToList()[0];
+                        var vipDetial = dtsource.VIPDetial.Where(p => p.rowID.ToString() == rowID).FirstOrDefault();
+                        if (vipDetial == null)
+                        {
+                            return;
+                        }
                         customerNo.Text = vipDetial.customerNo;
                         ASPxTxtB_cardID.Text = vipDetial.cardID;
                         ASPxTxtB_newsAddress.Text = vipDetial.newsAddress;
@@ -90,7 +94,7 @@ namespace AlriLin.housesale.customer
 
             string saleMoney = ASPxTxtB_saleMoney.Text.Trim();
             string Note = ASPxMemo_Note.Text.Trim();
-            string salePerson = cm_salePerson.Value.ToString();
+            string salePerson = Convert.ToString(cm_salePerson.Value);
             string saleReason = ASPxCmB_customerSource2.Text;
 
             using (var dtsource = new AlriLinDB.RenbeZoDataClassesDataContext())
@@ -110,7 +114,12 @@ namespace AlriLin.housesale.customer
                     ct.effecDate = effecDate;
                     if (saleMoney != "")
                     {
-                        ct.saleMoney = (double)float.Parse(saleMoney);
+                        double saleMoneyValue;
+                        if (!double.TryParse(saleMoney, out saleMoneyValue))
+                        {
+                            return "f";
+                        }
+                        ct.saleMoney = saleMoneyValue;
                     }
                     ct.Note = Note;
                     ct.salePerson = salePerson;
