@@ -69,7 +69,9 @@ namespace AlriLin.housesale.customer
                         from p in dao.VIPDetial
                         where p.rowID.ToString() == rowID
                         select p;
-                    delRow = list1.ToList()[0];
+                    delRow = list1.FirstOrDefault();
+                    if (delRow == null)
+                        return;
                     dao.VIPDetial.DeleteOnSubmit(delRow);
                     dao.SubmitChanges();
                 }
