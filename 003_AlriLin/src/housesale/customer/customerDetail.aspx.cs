@@ -91,7 +91,11 @@ namespace AlriLin.housesale.customer
                     //编辑
                     if (optType.ToLower() == "e" && rowID.ToString() != "")
                     {
-                        costumerDetail c = dbdt.costumerDetail.Where(p => p.rowID.ToString() == rowID).ToList()[0];
+                        costumerDetail c = dbdt.costumerDetail.Where(p => p.rowID.ToString() == rowID).FirstOrDefault();
+                        if (c == null)
+                        {
+                            return;
+                        }
                         myhidden.Value = c.customerNo;
                         ASPxTxtB_customerName.Text = c.customerName;
                         ASPxTxtB_cardID.Text = c.cardID;
