@@ -87,8 +87,11 @@ namespace AlriLin.housesale.customer
                 else
                 {
                     var emp = db.costumerReturn.Where(p => p.rowID.ToString() == rowID).ToList();
-                    // With no match nothing is modified, SubmitChanges has no work to do, and the
-                    // method still returns "t".
+                    // With no match nothing is modified and the method returns "f".
+                    if (emp.Count == 0)
+                    {
+                        return "f";
+                    }
                     if (emp.Count > 0)
                     { emp[0].customerNo = customerNo;
                     emp[0].customerName = customerName;
@@ -148,10 +151,9 @@ namespace AlriLin.housesale.customer
                 {
                    t.s_rowID = value[value.Count - 1].ToString();
                     AlriLinDB.costumerReturn cm = new AlriLinDB.costumerReturn();
-                    // ToList()[0] needs a matching record and runs outside the try block, so a
-                    // missing row throws instead of being ignored.
-                    cm = mydc.costumerReturn.Where(p => p.rowID.ToString() == t.s_rowID).ToList()[0];
-
+                    cm = mydc.costumerReturn.Where(p => p.rowID.ToString() == t.s_rowID).FirstOrDefault();
+                    if (cm == null)
+                        return;
                     mydc.costumerReturn.DeleteOnSubmit(cm);
                     try
                     {
@@ -159,6 +161,7 @@ namespace AlriLin.housesale.customer
                     }
                     catch
                     {
+                        throw;
                     }
                 }
             }
