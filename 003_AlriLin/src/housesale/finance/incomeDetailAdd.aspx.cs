@@ -81,6 +81,7 @@ namespace AlriLin.housesale.finance
                     houseGather.acceptMoney = PageValidate.convertStrToDouble(acceptMoney.Text);
                     houseGather.acceptType = acceptType.Text;
                     houseGather.payType = payType.Text;
+                    houseGather.itemNo = itemsName.Value == null ? null : itemsName.Value.ToString();
                     houseGather.itemsName = itemsName.Text;
                     houseGather.invoiceNo = invoiceNo.Text;
                     houseGather.invoiceType = invoiceType.Text;
@@ -114,7 +115,7 @@ namespace AlriLin.housesale.finance
                         houseGather.acceptMoney = PageValidate.convertStrToDouble(acceptMoney.Text);
                         houseGather.acceptType = acceptType.Text;
                         houseGather.payType = payType.Text;
-                        houseGather.itemNo = itemsName.Value.ToString();
+                        houseGather.itemNo = itemsName.Value == null ? null : itemsName.Value.ToString();
                         houseGather.itemsName = itemsName.Text;
                         houseGather.invoiceNo = invoiceNo.Text;
                         houseGather.invoiceType = invoiceType.Text;
