@@ -24,22 +24,27 @@ namespace  AlriLin.housesale.finance
                 string s_rowID = Request.QueryString["rowID"];
                 if (pagetype.ToLower() == "e" && s_rowID != "")
                 {
-                    RenbeZoDataClassesDataContext dc = new RenbeZoDataClassesDataContext();
-                    var housesales = from p in dc.invoiceDetail
-                                     where p.rowID.ToString() == s_rowID
-                                     select p;
-                    businessNo.Text = housesales.First().businessNo;
-                    houseNo.Text = housesales.First().houseNo;
-                    houseName.Text = housesales.First().houseName;
-                    customerNo.Text = housesales.First().customerNo.ToString();
-                    customerName.Text = housesales.First().customerName.ToString();
-                    cardID.Text = housesales.First().cardID.ToString();
-                    invoiceDate.Text = housesales.First().invoiceDate;
-                    invoiceNo.Text = housesales.First().invoiceNo.ToString();
-                    invoiceNote.Text = housesales.First().invoiceNote.ToString();
-                    invoiceMoney.Text = housesales.First().invoiceMoney.ToString();
-                    regPerson.Text = housesales.First().regPerson.ToString();
-                    dc.Dispose();
+                    using (RenbeZoDataClassesDataContext dc = new RenbeZoDataClassesDataContext())
+                    {
+                        var housesales = from p in dc.invoiceDetail
+                                         where p.rowID.ToString() == s_rowID
+                                         select p;
+                        var hs = housesales.FirstOrDefault();
+                        if (hs != null)
+                        {
+                            businessNo.Text = hs.businessNo;
+                            houseNo.Text = hs.houseNo;
+                            houseName.Text = hs.houseName;
+                            customerNo.Text = hs.customerNo;
+                            customerName.Text = hs.customerName;
+                            cardID.Text = hs.cardID;
+                            invoiceDate.Text = hs.invoiceDate;
+                            invoiceNo.Text = hs.invoiceNo;
+                            invoiceNote.Text = hs.invoiceNote;
+                            invoiceMoney.Text = hs.invoiceMoney.ToString();
+                            regPerson.Text = hs.regPerson;
+                        }
+                    }
                 }
                
             }
@@ -74,7 +79,7 @@ namespace  AlriLin.housesale.finance
                     rec.customerName = customerName.Text;
                     rec.cardID=cardID.Text;
                     rec.invoiceNo = invoiceNo.Text;
-                    rec.invoiceDate = invoiceDate.Value.ToString();
+                    rec.invoiceDate = invoiceDate.Text;
                     rec.invoiceNote =invoiceNote.Text;
                     rec.invoiceMoney = PageValidate.convertStrToDouble(invoiceMoney.Text);
                     rec.regPerson = Top.loginPersonName;
