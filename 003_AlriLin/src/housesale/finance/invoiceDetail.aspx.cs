@@ -76,12 +76,13 @@ namespace AlriLin.housesale.finance
             {
               try
                 {
-                    var row = wg.houseGatheringDetail.First(p => p.rowID.ToString() == e.Parameter);
+                    var row = wg.invoiceDetail.First(p => p.rowID.ToString() == e.Parameter);
 
                     Session["rowID"] = row.rowID.ToString();
                 }
                 catch (Exception)
                 {
+                    Session.Remove("rowID");
                   
                 }
 
