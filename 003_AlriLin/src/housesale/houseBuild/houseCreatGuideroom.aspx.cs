@@ -66,7 +66,7 @@ namespace AlriLin.housesale.houseBuild
             string houseTypeNo = holdsName.Value.ToString();
             using (RenbeZoDataClassesDataContext dataContext = new RenbeZoDataClassesDataContext())
             {
-                string s_projectNo = Request.QueryString["projectNo"];
+                string s_projectNo = Request.QueryString["projectNo"].Substring(0, 7);
                 var houseList = (from p in dataContext.houseType
                                  where p.holdsNo == houseTypeNo && p.projectNo == s_projectNo
                                  select p).ToList();
@@ -218,6 +218,7 @@ namespace AlriLin.housesale.houseBuild
                     catch (Exception)
                     {
                         ASPxHyperLink_message.Text = "保存失败！";
+                        throw;
                     }
                 }
             }
