@@ -74,7 +74,7 @@ BEGIN
       FOR j IN 1 .. COALESCE(u."columnCount", 0) LOOP
         cell := i::text || j::text;
         no := u."projectNo" || u."buildingsNo" || u."unitNo" || CASE WHEN length(cell) < 3 THEN lpad(cell, 3, '0') ELSE cell END;
-        room := CASE WHEN length(i::text) < 2 THEN rpad(i::text, 2, '0') ELSE i::text END || j::text;
+        room := i::text || CASE WHEN length(j::text) < 2 THEN lpad(j::text, 2, '0') ELSE j::text END;
         CONTINUE WHEN EXISTS (SELECT 1 FROM dbo."buildingUnitDetail" d WHERE d."houseNo" = no);
         INSERT INTO dbo."buildingUnitDetail" ("rowID", "projectNo", "buildingsNo", "unitNo", "houseNo", "houseState", "roomCode", "lineFlag", "columnFlag")
         VALUES (gen_random_uuid(), u."projectNo", u."buildingsNo", u."unitNo", no, '01', room, i, j);

@@ -125,7 +125,7 @@ namespace AlriLin.housesale.houseBuild
                             ud.unitNo = b.unitNo;
                             ud.houseNo = b.projectNo + b.buildingsNo + b.unitNo + (i.ToString() + j.ToString()).PadLeft(3, '0');
                             ud.houseState = "01";//未选
-                            ud.roomCode = i.ToString().PadRight(2, '0') + j.ToString();
+                            ud.roomCode = i.ToString() + j.ToString().PadLeft(2, '0');
                             ud.lineFlag = i;
                             ud.columnFlag = j;
                             listUnitDetail.Add(ud);
@@ -136,9 +136,9 @@ namespace AlriLin.housesale.houseBuild
                             hd.buildingsNo = buildingNo;
                             hd.unitNo = b.unitNo;
                             hd.houseNo = b.projectNo + b.buildingsNo + b.unitNo + (i.ToString() + j.ToString()).PadLeft(3, '0');
-                            hd.roomCode = i.ToString().PadRight(2, '0') + j.ToString();
+                            hd.roomCode = i.ToString() + j.ToString().PadLeft(2, '0');
 
-                            hd.houseName = projectName + buildingName + b.unitName + i.ToString().PadRight(2, '0') + j.ToString() + "号";
+                            hd.houseName = projectName + buildingName + b.unitName + i.ToString() + j.ToString().PadLeft(2, '0') + "号";
                             listHouseDetail.Add(hd);
                         }
                     }
@@ -240,7 +240,7 @@ namespace AlriLin.housesale.houseBuild
         protected void ASPxCallback2_Callback(object source, DevExpress.Web.ASPxCallback.CallbackEventArgs e)
         {
             e.Result = "0";
-            string projectNo = Session["projectNo"].ToString();
+            string projectNo = Session["projectNo"] == null ? ASPxTB_ProjectNo.Text : Session["projectNo"].ToString();
             string buildingNo = ASPxHiddenField1.Get("buildingNo").ToString();
             using (RenbeZoDataClassesDataContext renbeZo = new RenbeZoDataClassesDataContext())
             {
