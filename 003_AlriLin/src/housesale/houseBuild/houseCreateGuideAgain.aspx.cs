@@ -108,6 +108,7 @@ namespace AlriLin.housesale.houseBuild
                     ASPxCB_buildingType.Value = lstNew[0].buildingType;
                     ASPxCB_houseType.Value = lstNew[0].houseType;
                     ASPxCB_layerCount.Value = lstNew[0].layerCount;
+                    ASPxMemo_Note.Text = lstNew[0].Note;
                 }
             }
         }
@@ -125,7 +126,8 @@ namespace AlriLin.housesale.houseBuild
 
             newrow.columnCount = int.Parse(e.NewValues["columnCount"].ToString());
             newrow.lineCount = int.Parse(e.NewValues["lineCount"].ToString());
-            newrow.roomNum = e.NewValues["roomNum"].ToString();
+            newrow.Note = e.NewValues["Note"] == null ? null : e.NewValues["Note"].ToString();
+            newrow.roomNum = e.NewValues["roomNum"] == null ? null : e.NewValues["roomNum"].ToString();
             newrow.unitName = e.NewValues["unitName"].ToString();
             newrow.unitNo = e.NewValues["unitNo"].ToString();
 
@@ -162,7 +164,7 @@ namespace AlriLin.housesale.houseBuild
                 List<buildingUnitDetail> s_list = list.ToList();
                 if(s_list.Count>0)
                 {
-                    MessageBox.Show("该单元下存在发生业务的房屋，不允许删除单元！");
+                    grid1.Caption = "该单元下存在发生业务的房屋，不允许删除单元！";
                     e.Cancel = true;
                 }
             }
@@ -227,7 +229,7 @@ namespace AlriLin.housesale.houseBuild
         protected void ASPxCallback2_Callback(object source, DevExpress.Web.ASPxCallback.CallbackEventArgs e)
         {
             e.Result = "0";
-            string projectNo = Session["projectNo"].ToString();
+            string projectNo = Session["projectNo"] == null ? ASPxTB_ProjectNo.Text : Session["projectNo"].ToString();
             string buildingno = ASPxHiddenField1.Get("buildingNo").ToString();
             using (RenbeZoDataClassesDataContext dao = new RenbeZoDataClassesDataContext())
             {
