@@ -116,7 +116,8 @@ namespace AlriLin.housesale.houseBuild
 
 
 
-                            var uploadfile = db.uploadFileImage.Where(p => p.YWrowID.ToString() == s_rowID).ToList();
+                            string s_buildRowID = obj.rowID.ToString();
+                            var uploadfile = db.uploadFileImage.Where(p => p.YWrowID.ToString() == s_buildRowID).ToList();
                             if (uploadfile.Count == 0)
                             {
                                 return;
