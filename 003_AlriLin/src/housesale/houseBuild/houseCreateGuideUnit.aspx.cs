@@ -115,8 +115,8 @@ namespace AlriLin.housesale.houseBuild
                 {
                     t_buildingUnit[0].columnCount = int.Parse(e.NewValues["columnCount"].ToString());
                     t_buildingUnit[0].lineCount = int.Parse(e.NewValues["lineCount"].ToString());
-                    t_buildingUnit[0].Note = e.NewValues["Note"].ToString();
-                    t_buildingUnit[0].roomNum = e.NewValues["roomNum"].ToString();
+                    t_buildingUnit[0].Note = e.NewValues["Note"] == null ? null : e.NewValues["Note"].ToString();
+                    t_buildingUnit[0].roomNum = e.NewValues["roomNum"] == null ? null : e.NewValues["roomNum"].ToString();
                     t_buildingUnit[0].unitName = e.NewValues["unitName"].ToString();
                     t_buildingUnit[0].unitNo = e.NewValues["unitNo"].ToString();
                 }
@@ -154,7 +154,8 @@ namespace AlriLin.housesale.houseBuild
             t_buildingUnit.buildingsNo = buildingNo;
             t_buildingUnit.columnCount = int.Parse(e.NewValues["columnCount"].ToString());
             t_buildingUnit.lineCount = int.Parse(e.NewValues["lineCount"].ToString());
-            t_buildingUnit.roomNum = e.NewValues["roomNum"].ToString();
+            t_buildingUnit.Note = e.NewValues["Note"] == null ? null : e.NewValues["Note"].ToString();
+            t_buildingUnit.roomNum = e.NewValues["roomNum"] == null ? null : e.NewValues["roomNum"].ToString();
             t_buildingUnit.unitName = e.NewValues["unitName"].ToString();
             t_buildingUnit.unitNo = e.NewValues["unitNo"].ToString();
 
