@@ -42,6 +42,7 @@ namespace AlriLin.housesale.houseBuild
                     if (optType == "e" && !string.IsNullOrEmpty(rowID))
                     {
                         var obj = (from p in db.buildingUnit where p.rowID.ToString() == rowID select p).ToList();
+                        if (obj.Count == 0) return;
                         unitNo.Text = obj[0].unitNo;
                         unitName.Text = obj[0].unitName;
                         roomNum.Text = obj[0].roomNum;
