@@ -46,7 +46,7 @@ namespace AlriLin.housesale.houseGathering
                     grid1.DataSource = tHouse;
                     grid1.DataBind();
                 }
-                catch (Exception) { }
+                catch (Exception) { throw; }
             }
         }
 
