@@ -81,6 +81,7 @@ namespace AlriLin.housesale.houseGathering
                 }
                 catch (Exception ex)
                 {
+                    throw;
                 }
             }
         }
@@ -107,6 +108,7 @@ namespace AlriLin.housesale.houseGathering
                 }
                 catch (Exception ex)
                 {
+                    throw;
                 }
             }
         }
