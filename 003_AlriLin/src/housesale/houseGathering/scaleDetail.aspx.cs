@@ -9,6 +9,7 @@ using DevExpress.Web.ASPxTabControl;
 using DevExpress.Web.ASPxEditors;
 using DevExpress.Web.ASPxGridView;
 using AlriLin.Common;
+using System.Text.RegularExpressions;
 
 namespace AlriLin.housesale.houseGathering
 {
@@ -73,6 +74,7 @@ namespace AlriLin.housesale.houseGathering
             }
             catch(Exception)
             {
+                ScriptManager.RegisterStartupScript(this, this.GetType(), "saveError", "alert('提成保存失败');", true);
             }
             finally
             {
@@ -97,6 +99,9 @@ namespace AlriLin.housesale.houseGathering
              stringsql = stringsql.Replace("单价", housePrice);
 
              stringsql = stringsql.Replace("面积", houseArea);
+
+             if (!Regex.IsMatch(stringsql, @"^[\w\s\.\+\-\*/%\(\),<>=]+$") || Regex.IsMatch(stringsql, @"\bselect\b", RegexOptions.IgnoreCase))
+                 throw new ArgumentException("bonusFormula");
             
 
             strRewarMoney = DBUtility.DbHelperSQL.Query("select " + stringsql +  " as numValue").Tables[0].Rows[0]["numValue"].ToString();
