@@ -120,7 +120,7 @@ namespace AlriLin.housesale.project
             upload.tRelativePath = "/UploadControl/UploadImages/";
             fileinfor fi =upload.SavePostedFile(e.UploadedFile);
             string s_rowID = ASPxHiddenField1.Get("rowID").ToString();
-            RenbeZoDataClassesDataContext db = new RenbeZoDataClassesDataContext();
+            using (RenbeZoDataClassesDataContext db = new RenbeZoDataClassesDataContext()) {
             projectDeatil pro = db.projectDeatil.First(p => p.rowID.ToString() == s_rowID);
             string oldPath = pro.logoAbsolutePath + pro.logoNewName;
             if (pro.logoAbsolutePath != null) {
@@ -134,6 +134,7 @@ namespace AlriLin.housesale.project
             pro.logoFileSize = fi.FileSize;
             db.SubmitChanges();
             e.CallbackData = string.Format("../..{0}{1}", fi.RelativePath, fi.NewFileName);
+            }
         }
         protected void ASPxCallback1_Callback(object source, DevExpress.Web.ASPxCallback.CallbackEventArgs e)
         {
@@ -193,6 +194,7 @@ namespace AlriLin.housesale.project
                         Session["projectName"] = ASPxTextBox_projectName.Text.Trim();
                     }
                     catch { 
+                        return "f";
                     }
                     return projectDeatil.rowID.ToString();
                 }
