@@ -57,6 +57,7 @@ namespace AlriLin.housesale.project
                 }
                 catch
                 {
+                    throw;
                 }
                 grid1.DataBind();
 
@@ -95,6 +96,7 @@ namespace AlriLin.housesale.project
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
             }
         }
