@@ -28,7 +28,7 @@ namespace AlriLin.housesale.reserHouse
                     houseNo.Text = obj.houseNo;
                     houseName.Text = obj.houseName;
                     signingDate.Text = obj.signingDate;
-                    contractNo.Text = obj.signingDate;
+                    contractNo.Text = obj.contractNo;
                     saleArea.Text = obj.saleArea.ToString();
                     salePrice.Text = obj.salePrice.ToString();
                     saleTotal.Text = obj.saleTotal.ToString();
