@@ -39,7 +39,7 @@ namespace AlriLin.housesale.reserHouse
                 using (RenbeZoDataClassesDataContext dc = new RenbeZoDataClassesDataContext())
                 {
                     houseSale p = (from m in dc.houseSale where m.businessNo == sBussionNo select m).ToList()[0];
-                    payMode PMod = (from m in dc.payMode where m.projectNo == sProjectNo && m.modeCode == p.payMode select m).ToList()[0];
+                    payMode PMod = (from m in dc.payMode where m.projectNo == sProjectNo && m.modeCode == p.payMode select m).FirstOrDefault();
                     businessNo.Text = p.businessNo;//业务编号
                     orderNo.Text = p.orderNo;//订单号
                     contractNo.Text = p.contractNo;//原合同号
@@ -60,10 +60,10 @@ namespace AlriLin.housesale.reserHouse
                     newsAddress.Text = p.newsAddress;//通讯地址
                     VIPCardNo.Text = p.VIPCardNo;//VIP卡号
                     moneyRoll.Text = p.moneyRoll.ToString();//定金(认购金)
-                    payMode1.Text = PMod.modeName; //付款方式
+                    if (PMod != null) payMode1.Text = PMod.modeName; //付款方式
                     payCheap.Text = p.payCheap.ToString();//付款方式优惠
                     VIPCheap.Text = p.VIPCheap.ToString();//VIP卡优惠
-                    returnRent.Text = p.returnMoney.ToString();//返租
+                    returnRent.Text = p.returnRent.ToString();//返租
                     returnMonth.Text = p.returnMonth.ToString();//返租月数
                     returnMoney.Text = p.returnMoney.ToString();//返租金额
                     otherCheap1.Text = p.otherCheap1.ToString();//其他优惠
