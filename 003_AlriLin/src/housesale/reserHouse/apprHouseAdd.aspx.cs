@@ -178,6 +178,7 @@ namespace AlriLin.housesale.reserHouse
                             this.salePerson.Text = q1.ToList()[0].empName;
                         }
                         this.orderReason.Text = obj.orderReason;
+                        this.Note.Text = obj.Note;
 
                     }
                 }
