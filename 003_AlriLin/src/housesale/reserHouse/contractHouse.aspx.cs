@@ -53,12 +53,15 @@ namespace AlriLin.housesale.reserHouse
                     {
                         var p = (from m in db.payMode
                                  where m.modeCode == obj.payMode && m.projectNo == this.sProjectNo
-                                 select m).ToList()[0];
-                        this.payMode1.Text = p.modeName;
+                                 select m).FirstOrDefault();
+                        if (p != null)
+                        {
+                            this.payMode1.Text = p.modeName;
+                        }
                     }
                     this.payCheap.Text = obj.payCheap.ToString();
                     this.VIPCheap.Text = obj.VIPCheap.ToString();
-                    this.returnRent.Text = obj.returnMoney.ToString();
+                    this.returnRent.Text = obj.returnRent.ToString();
                     this.returnMonth.Text = obj.returnMonth.ToString();
                     this.returnMoney.Text = obj.returnMoney.ToString();
                     this.otherCheap1.Text = obj.otherCheap1.ToString();
