@@ -71,8 +71,8 @@ namespace AlriLin.housesale.reserHouse
                     {
                         //房屋基本信息
                         businessNo.Text = obj.businessNo;
-                        orderNo.Text = obj.contractNo;
-                        saleNo.Text = obj.houseNo;
+                        orderNo.Text = obj.orderNo;
+                        saleNo.Text = obj.saleNo;
                         dueDate.Text = obj.dueDate;
                         if (obj.dueSaleFlag == 1)
                         {
@@ -103,14 +103,14 @@ namespace AlriLin.housesale.reserHouse
                         moneyRoll.Text = obj.moneyRoll.ToString();
                         if (obj.payMode != null)
                         {
-                            payMode pm = dc.payMode.Where(p => p.modeCode == obj.payMode && p.projectNo == sProjectNo).ToList()[0];
-                            payMode.Text = pm.modeName;
+                            payMode pm = dc.payMode.Where(p => p.modeCode == obj.payMode && p.projectNo == sProjectNo).ToList().FirstOrDefault();
+                            if (pm != null) payMode.Text = pm.modeName;
                         }
 
                         //付款优惠信息
                         payCheap.Text =obj.payCheap.ToString();
                         VIPCheap.Text = obj.VIPCheap.ToString();
-                        returnRent.Text = obj.returnMoney.ToString();
+                        returnRent.Text = obj.returnRent.ToString();
                         returnMonth.Text = obj.returnMonth.ToString();
                         returnMoney.Text = obj.returnMoney.ToString();
                         otherCheap1.Text = obj.otherCheap1.ToString();
@@ -140,8 +140,8 @@ namespace AlriLin.housesale.reserHouse
                         deductMoney.Text = obj.deductMoney.ToString();
                         if (obj.contractState != null)
                         {
-                            codeDictionary cd = dc.codeDictionary.Where(p => p.typeName == "合同状态" && p.code == obj.contractState).ToList()[0];
-                            contractState.Text = cd.codename;
+                            codeDictionary cd = dc.codeDictionary.Where(p => p.typeName == "合同状态" && p.code == obj.contractState).FirstOrDefault();
+                            if (cd != null) contractState.Text = cd.codename;
                         }
                         infoLack.Text = obj.infoLack;
                         executeNote.Text =obj.executeNote;
