@@ -65,7 +65,7 @@ namespace AlriLin.housesale.reserHouse
                     houseNo.Text = obj.houseNo;
                     houseName.Text = obj.houseName;
                     signingDate.Text = obj.signingDate;
-                    contractNo.Text = obj.signingDate;
+                    contractNo.Text = obj.contractNo;
                     saleArea.Text = obj.saleArea.ToString();
                     salePrice.Text = obj.salePrice.ToString();
                     saleTotal.Text = obj.saleTotal.ToString();
@@ -100,7 +100,7 @@ namespace AlriLin.housesale.reserHouse
             }
             else
             {
-                double temp = PageValidate.convertStrToDouble(payMode.Text) - PageValidate.convertStrToDouble(otherDuteMoney.Text);
+                double temp = PageValidate.convertStrToDouble(deductMoney.Text) - PageValidate.convertStrToDouble(otherDuteMoney.Text);
                 ASPxCallback2.JSProperties["cp_returnMoney"] = temp;
             }
         }
