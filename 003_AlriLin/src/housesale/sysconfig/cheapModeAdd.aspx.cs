@@ -43,6 +43,8 @@ namespace AlriLin.housesale.sysconfig
                                 where p.rowID.ToString() == s_rowID
                                 select p;
                         List<AlriLinDB.cheapMode> lq = q.ToList();
+                        if (lq.Count == 0)
+                            return;
                         AlriLinDB.cheapMode mess = lq[0];
                         projectNoComo.Value = mess.projectNo;
                         cheapCode.Text = mess.cheapCode;
@@ -84,6 +86,10 @@ namespace AlriLin.housesale.sysconfig
                         lq[0].cheapType = cheapType.Text;
                         lq[0].cheapFormula = cheapFormula.Text;
 
+                    }
+                    else
+                    {
+                        return "f";
                     }
                 }
 
