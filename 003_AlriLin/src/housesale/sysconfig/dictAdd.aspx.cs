@@ -33,12 +33,13 @@ namespace AlriLin.housesale.sysconfig
                 rowID = Request.QueryString["rowID"];
 
                 #region 新增
-                if (((string)optType).ToLower() == "a" && ((string)typeName) != "")
+                if (((string)optType).ToLower() == "a" && !string.IsNullOrEmpty(rowID))
                 {
                     using (RenbeZoDataClassesDataContext dc = new RenbeZoDataClassesDataContext())
                     {
-                        codeDictionary p = dc.codeDictionary.Where(x => x.rowID.ToString() == rowID).ToList()[0];
-                        ASPxTextBox_typeName.Text = p.typeName;
+                        codeDictionary p = dc.codeDictionary.Where(x => x.rowID.ToString() == rowID).FirstOrDefault();
+                        if (p != null)
+                            ASPxTextBox_typeName.Text = p.typeName;
                     }
                 }
                 #endregion
@@ -47,7 +48,9 @@ namespace AlriLin.housesale.sysconfig
                 {
                     using (RenbeZoDataClassesDataContext dc = new RenbeZoDataClassesDataContext())
                     {
-                        codeDictionary p = dc.codeDictionary.Where(x => x.rowID.ToString() == rowID).ToList()[0];
+                        codeDictionary p = dc.codeDictionary.Where(x => x.rowID.ToString() == rowID).FirstOrDefault();
+                        if (p == null)
+                            return;
                         ASPxTextBox_code.Text = p.code;
                         ASPxTextBox_codename.Text = p.codename;
                         ASPxTextBox_typeName.Text = p.typeName;
@@ -123,6 +126,11 @@ namespace AlriLin.housesale.sysconfig
                         {
                             p[0].stopFlag = 0;
                         }
+                    }
+                    else
+                    {
+                        Response.Write("<script>alert('保存失败！');</script>");
+                        return;
                     }
                     try
                     {
