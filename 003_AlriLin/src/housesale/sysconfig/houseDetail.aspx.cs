@@ -217,9 +217,12 @@ namespace AlriLin.housesale.sysconfig
                         #region 总行数大于0的情况
                         //总行数大于0的情况
 
-                        Int32 R = Convert.ToInt32(e.GetValue("Color").ToString().Substring(1, 2), 16);
-                        Int32 G = Convert.ToInt32(e.GetValue("Color").ToString().Substring(3, 2), 16);
-                        Int32 B = Convert.ToInt32(e.GetValue("Color").ToString().Substring(5, 2), 16);
+                        Int32 R, G, B;
+                        if (code.Length < 7
+                            || !Int32.TryParse(code.Substring(1, 2), System.Globalization.NumberStyles.AllowHexSpecifier, null, out R)
+                            || !Int32.TryParse(code.Substring(3, 2), System.Globalization.NumberStyles.AllowHexSpecifier, null, out G)
+                            || !Int32.TryParse(code.Substring(5, 2), System.Globalization.NumberStyles.AllowHexSpecifier, null, out B))
+                            return;
 
                         e.Row.BackColor = Color.FromArgb(R, G, B);
                         #endregion
@@ -350,7 +353,8 @@ namespace AlriLin.housesale.sysconfig
             {
                 string[] strp = e.Parameter.Split(':');
 
-                Session[strp[0]] = strp[1];
+                if (strp[0] == "houseNo")
+                    Session[strp[0]] = strp[1];
             }
             catch (Exception)
             {
