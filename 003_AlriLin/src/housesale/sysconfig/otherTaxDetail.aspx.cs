@@ -36,7 +36,11 @@ namespace AlriLin.housesale.sysconfig
                 {
                     string s_rowID = values[values.Count - 1].ToString();
                     AlriLinDB.otherTaxDetail p = new AlriLinDB.otherTaxDetail();
-                    p = dc.otherTaxDetail.Where(x => x.rowID.ToString() == s_rowID).ToList()[0];
+                    p = dc.otherTaxDetail.Where(x => x.rowID.ToString() == s_rowID).ToList().FirstOrDefault();
+                    if (p == null)
+                    {
+                        return;
+                    }
                     dc.otherTaxDetail.DeleteOnSubmit(p);
                     dc.SubmitChanges();
 
