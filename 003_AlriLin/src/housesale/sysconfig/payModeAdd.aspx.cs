@@ -52,7 +52,8 @@ namespace AlriLin.housesale.sysconfig
                 {
                     using (RenbeZoDataClassesDataContext d = new RenbeZoDataClassesDataContext())
                     {
-                        AlriLinDB.payMode item = d.payMode.Where(p => p.rowID.ToString() == s_rowID).ToList()[0];
+                        AlriLinDB.payMode item = d.payMode.Where(p => p.rowID.ToString() == s_rowID).FirstOrDefault();
+                        if (item == null) return;
                         this.projectNoComo.Value = item.projectNo;
                         this.modeCode.Text = item.modeCode;
                         this.modeName.Text  = item.modeName;
@@ -121,6 +122,10 @@ namespace AlriLin.housesale.sysconfig
                         items[0].publicMoney = this.publicMoney.Text.Trim();
                         items[0].loansMoney = this.loansMoney.Text;
                         items[0].Note = this.Note.Text.Trim();
+                    }
+                    else
+                    {
+                        return "f";
                     }
                 }
                 try
