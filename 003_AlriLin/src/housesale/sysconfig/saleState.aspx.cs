@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.Globalization;
 using System.Web;
 using System.Web.Security;
 using System.Web.UI;
@@ -21,9 +22,10 @@ namespace AlriLin.housesale.sysconfig
             {
                 Int32 r,g,b;
                 string s = e.CellValue.ToString().Substring(1, 2);
-                r = Convert.ToInt32(e.CellValue.ToString().Substring(1, 2), 16);
-                g = Convert.ToInt32(e.CellValue.ToString().Substring(3, 2), 16);
-                b = Convert.ToInt32(e.CellValue.ToString().Substring(5, 2), 16);
+                if (!Int32.TryParse(e.CellValue.ToString().Substring(1, 2), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out r)
+                    || !Int32.TryParse(e.CellValue.ToString().Substring(3, 2), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out g)
+                    || !Int32.TryParse(e.CellValue.ToString().Substring(5, 2), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out b))
+                    return;
 
                 // r 为Red的数值
                 // g 为Green的数值
