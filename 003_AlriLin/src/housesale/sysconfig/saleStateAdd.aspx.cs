@@ -36,7 +36,9 @@ namespace AlriLin.housesale.sysconfig
                 {
                     using (RenbeZoDataClassesDataContext dc = new RenbeZoDataClassesDataContext())
                     {
-                        houseState p = dc.houseState.Where(x => x.rowID.ToString() == s_rowID).ToList()[0];
+                        houseState p = dc.houseState.Where(x => x.rowID.ToString() == s_rowID).FirstOrDefault();
+                        if (p == null)
+                            return;
 
                         txCode.Text = p.code;
                         txCodeName.Text = p.codename;
