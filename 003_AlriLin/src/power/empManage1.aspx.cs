@@ -117,6 +117,9 @@ namespace AlriLin.power
                 catch (Exception) {
 
                 }
+                finally {
+                    cnTORVABEX.Dispose();
+                }
             }
         }
 
@@ -149,7 +152,8 @@ namespace AlriLin.power
                 cnTORVABEX.empManage.DeleteOnSubmit(row);
                 cnTORVABEX.SubmitChanges();
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
+            finally { cnTORVABEX.Dispose(); }
         }
 
         protected void grid1_CustomErrorText(object sender, ASPxGridViewCustomErrorTextEventArgs e) {
