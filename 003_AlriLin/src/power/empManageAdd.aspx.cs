@@ -31,6 +31,7 @@ namespace AlriLin.power
                         List<empManage> emp = (from p in power.empManage
                                               where p.rowID.ToString() == this.rowID
                                                select p).ToList();                       
+                        if (emp.Count == 0) return;
                         empName.Text = emp[0].empName;
                         unitCode.Text  = emp[0].unitCode;
                         sexName.Value = emp[0].sexName;
@@ -110,6 +111,7 @@ namespace AlriLin.power
         /// <returns></returns>
         protected string Button_save_Click()
         {
+            if (Session["UserName"] == null || Request.QueryString["opt"] == null) return "f";
             string personName = Session["UserName"].ToString();
             string opt = Request.QueryString["opt"];
             string rowID=Request.QueryString["rowID"];
