@@ -72,6 +72,8 @@ namespace AlriLin.power
             fl.tRelativePath = "/image/";
 
             string strFile = uploadfile.getAbsolutePath("~/image/") + pointName + ".jpg";
+            if (!e.IsValid || e.UploadedFile == null || !e.UploadedFile.IsValid)
+                return;
             //先删除原文件
             uploadfile.DeleteFile(strFile);
             //保存图片
