@@ -240,6 +240,13 @@ namespace AlriLin.power
             catch (Exception _e)
             {
             }
+            finally
+            {
+                if (db != null)
+                {
+                    ((IDisposable)db).Dispose();
+                }
+            }
         }
 
         protected string GetFileType(GridViewDataItemTemplateContainer container)
