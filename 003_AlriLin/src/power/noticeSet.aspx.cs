@@ -22,17 +22,17 @@ namespace AlriLin.power
             {
                 try
                 {
-                    var uploads = db.uploadFileImage.Where(p => p.YWrowID.ToString() == rid) ;
-                    foreach (var upload in uploads){
-                        String path = upload.logoAbsolutePath + upload.logoNewName;
-                        uploadfile.DeleteFile(path);
-                    }
+                    var uploads = db.uploadFileImage.Where(p => p.YWrowID.ToString() == rid).ToList();
                     db.uploadFileImage.DeleteAllOnSubmit(uploads);
                     var notice = db.notice.First(p => p.rowID.ToString() == rid);
                     db.notice.DeleteOnSubmit(notice);
                     var npro = db.noticeProject.Where(p => p.YRowID.ToString() == rid).ToList();
                     db.noticeProject.DeleteAllOnSubmit(npro);
                     db.SubmitChanges();
+                    foreach (var upload in uploads){
+                        String path = upload.logoAbsolutePath + upload.logoNewName;
+                        uploadfile.DeleteFile(path);
+                    }
                     return "t";
                 }
                 catch (Exception ex)
@@ -54,7 +54,8 @@ namespace AlriLin.power
         }
         protected void detailgrid_RowDeleting(object sender, DevExpress.Web.Data.ASPxDataDeletingEventArgs e)
         {
-            RenbeZoDataClassesDataContext db = new RenbeZoDataClassesDataContext();
+            using (RenbeZoDataClassesDataContext db = new RenbeZoDataClassesDataContext())
+            {
             try
             {
                 var upload = db.uploadFileImage.First(p => p.rowID == (Guid)e.Keys["rowID"]);
@@ -62,6 +63,7 @@ namespace AlriLin.power
                 uploadfile.DeleteFile(tableUrl);
             }
             catch (Exception ex) { }
+            }
         }
 
         protected void ASPxPopupMenu1_ItemClick(object source, DevExpress.Web.ASPxMenu.MenuItemEventArgs e)
