@@ -56,7 +56,12 @@ namespace AlriLin.power
                 {
                     using (RenbeZoDataClassesDataContext WSdb = new RenbeZoDataClassesDataContext())
                     {
-                        T_Operator o = WSdb.T_Operator.Where(p => p.EmpID.ToString()== empID).ToList()[0]; 
+                        T_Operator o = WSdb.T_Operator.Where(p => p.EmpID.ToString()== empID).FirstOrDefault();
+                        if (o == null)
+                        {
+                            Response.Write("<script>alert('该操作员记录不存在！');</script>");
+                            return;
+                        }
                         ASPxTextBox_number.Text = o.Number;
                         ASPxTextBox_name.Text = o.Name;
                         ASPxCB_role.Value = o.yhlb.ToString();
@@ -69,6 +74,11 @@ namespace AlriLin.power
             string number = ASPxTextBox_number.Text.Trim();
             string name = ASPxTextBox_name.Text.Trim();
             string password = "000000";
+            if (ASPxCB_role.Value == null)
+            {
+                Response.Write("<script>alert('请选择角色！');</script>");
+                return;
+            }
             string role = ASPxCB_role.Value.ToString();
             if (Session["UserYHLB"].ToString() != "00" && role == "00")
             {
@@ -92,7 +102,15 @@ namespace AlriLin.power
                         return;
                     }
                     db.T_Operator.InsertOnSubmit(obj);
-                    db.SubmitChanges();
+                    try
+                    {
+                        db.SubmitChanges();
+                    }
+                    catch
+                    {
+                        Response.Write("<script>alert('数据保存失败！');</script>");
+                        return;
+                    }
 
                     List<OperatorProject> newobj = new List<OperatorProject>();
                     List<OperatorProject> objList = db.OperatorProject.Where(p => p.empID.ToString() == Session["UserEmpID"].ToString()).ToList();
@@ -126,7 +144,7 @@ namespace AlriLin.power
                     }
                     catch
                     {
-                        Response.Write("<script>alert('数据保存失败，请检查登录名是否重复！');</script>");
+                        Response.Write("<script>alert('数据保存失败！');</script>");
                     }
                 }
             }
@@ -143,6 +161,11 @@ namespace AlriLin.power
                         objList[0].Name = name;
                         objList[0].yhlb = role;
 
+                    }
+                    else
+                    {
+                        Response.Write("<script>alert('该操作员记录不存在！');</script>");
+                        return;
                     }
                     try
                     {
