@@ -18,7 +18,7 @@ namespace DBUtility
 
 		public static string GetConnectionString(string configName)
 		{
-			string connectionString = ConfigurationSettings.AppSettings["ConnectionString"];
+			string connectionString = ConfigurationSettings.AppSettings[configName];
 			return connectionString;
 		}
 
