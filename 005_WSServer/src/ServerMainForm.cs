@@ -49,7 +49,8 @@ namespace WSServer
             // The dialog result becomes its enum name, "OK" or "Cancel", which is lowercased and
             // compared below.
             string dr = MessageBox.Show("是否确定启动WSServer服务[" + serparamname +"]？", "提示信息", MessageBoxButtons.OKCancel).ToString();
-            ServerManager.serverURL = ServerManager.serverURL + serparamport + "/";
+            if (!ServerManager.serverURL.EndsWith(serparamport + "/"))
+                ServerManager.serverURL = ServerManager.serverURL + serparamport + "/";
 
             if (dr.ToLower() == "ok")
             {
@@ -308,7 +309,8 @@ namespace WSServer
             string serparamport = des.getServerPort("YOUR_KEY");
             // dr is fixed to "ok", so the start branch always runs once the license check passes.
             string dr = "ok";
-            ServerManager.serverURL = ServerManager.serverURL + serparamport + "/";
+            if (!ServerManager.serverURL.EndsWith(serparamport + "/"))
+                ServerManager.serverURL = ServerManager.serverURL + serparamport + "/";
 
             if (dr.ToLower() == "ok")
             {
