@@ -29,7 +29,11 @@ namespace AlriLin.housesale.customer
 
                     if (optType == "e" && !String.IsNullOrEmpty(rowID))
                     {
-                        AlriLinDB.costumerDetail costumerEntity = db.costumerDetail.Where(p => p.rowID.ToString() == rowID).ToList()[0];
+                        AlriLinDB.costumerDetail costumerEntity = db.costumerDetail.Where(p => p.rowID.ToString() == rowID).FirstOrDefault();
+                        if (costumerEntity == null)
+                        {
+                            return;
+                        }
                         myhidden.Value = costumerEntity.customerNo;
                         ASPxTxtB_customerName.Text = costumerEntity.customerName;
                         ASPxTxtB_cardID.Text = costumerEntity.cardID;

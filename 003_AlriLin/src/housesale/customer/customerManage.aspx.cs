@@ -56,7 +56,9 @@ namespace AlriLin.housesale.customer
                 {
                     s_rowID = selectedRow[selectedRow.Count - 1].ToString();
                     costumerDetail p = new costumerDetail();
-                    p = myDB.costumerDetail.Where(c => c.rowID.ToString() == s_rowID).ToList()[0];
+                    p = myDB.costumerDetail.Where(c => c.rowID.ToString() == s_rowID).FirstOrDefault();
+                    if (p == null)
+                        return;
                     myDB.costumerDetail.DeleteOnSubmit(p);
                     myDB.SubmitChanges();
                 }
