@@ -29,18 +29,22 @@ namespace AlriLin.housesale.finance
                     {
                         using (AlriLinDB.RenbeZoDataClassesDataContext db = new AlriLinDB.RenbeZoDataClassesDataContext())
                         {
-                            AlriLinDB.invoiceDetail obj = db.invoiceDetail.First(p => p.rowID.ToString() == rowID);
+                            AlriLinDB.invoiceDetail obj = db.invoiceDetail.FirstOrDefault(p => p.rowID.ToString() == rowID);
+                            if (obj == null)
+                            {
+                                return;
+                            }
                             businessNo.Text = obj.businessNo;
                             houseNo.Text = obj.houseNo;
                             houseName.Text = obj.houseName;
-                            customerNo.Text = obj.customerNo.ToString();
-                            customerName.Text = obj.customerName.ToString();
-                            cardID.Text = obj.cardID.ToString();
+                            customerNo.Text = obj.customerNo;
+                            customerName.Text = obj.customerName;
+                            cardID.Text = obj.cardID;
                             invoiceDate.Value = obj.invoiceDate;
-                            invoiceNo.Text = obj.invoiceNo.ToString();
-                            invoiceNote.Text = obj.invoiceNote.ToString();
+                            invoiceNo.Text = obj.invoiceNo;
+                            invoiceNote.Text = obj.invoiceNote;
                             invoiceMoney.Text = obj.invoiceMoney.ToString();
-                            regPerson.Text = obj.regPerson.ToString();
+                            regPerson.Text = obj.regPerson;
                         }
                     
                     }
