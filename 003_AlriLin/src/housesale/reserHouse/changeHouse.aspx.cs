@@ -78,6 +78,7 @@ namespace AlriLin.housesale.reserHouse
                         salePerson.Text = empManageList[0].empName;
                     }
                     orderReason.Text = obj.orderReason;
+                    Note.Text = obj.Note;
                 }
             }
         }
