@@ -418,6 +418,8 @@ namespace AlriLin.housesale.houseBuild
             int index = parameter.IndexOf(":");
             string key = parameter.Substring(0, index);
             string value = parameter.Substring(index + 1, parameter.Length - index - 1);
+            if (key != "projectNo" && key != "buildingNo" && key != "roomCode" && key != "roomNo")
+                return;
             Session[key] = value;
             if (key == "roomNo")
             {
