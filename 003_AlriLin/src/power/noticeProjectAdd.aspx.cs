@@ -27,7 +27,9 @@ namespace AlriLin.power
                     string s_rowID = fieldValues[fieldValues.Count - 1].ToString();
                     AlriLinDB.noticeProject njLayout = new AlriLinDB.noticeProject();
 
-                    njLayout=(from p in dataContext.noticeProject where p.rowID.ToString()== s_rowID select p).ToList()[0];
+                    njLayout=(from p in dataContext.noticeProject where p.rowID.ToString()== s_rowID select p).FirstOrDefault();
+                    if (njLayout == null)
+                        return;
                     dataContext.noticeProject.DeleteOnSubmit(njLayout);
                     dataContext.SubmitChanges();
                 }

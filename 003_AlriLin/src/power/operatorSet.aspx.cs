@@ -65,7 +65,9 @@ namespace AlriLin.power
                 {
                     string s_empid = idValue[idValue.Count - 1].ToString();
                     AlriLinDB.T_Operator op1 = new AlriLinDB.T_Operator();
-                    op1 = db.T_Operator.Where(p => p.EmpID.ToString() == s_empid).ToList()[0];
+                    op1 = db.T_Operator.Where(p => p.EmpID.ToString() == s_empid).FirstOrDefault();
+                    if (op1 == null)
+                        return;
                     db.T_Operator.DeleteOnSubmit(op1);
                     List<OperatorProject> opp = new List<OperatorProject>();
                     opp = db.OperatorProject.Where(p => p.empID.ToString() == s_empid).ToList();

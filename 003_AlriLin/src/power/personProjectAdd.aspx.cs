@@ -36,7 +36,9 @@ namespace AlriLin.power
                 {
                     string s_rowID = idValue[idValue.Count - 1].ToString();
                     OperatorProject op1=new OperatorProject();
-                    op1 = db.OperatorProject.Where(p => p.rowID.ToString() == s_rowID).ToList()[0];
+                    op1 = db.OperatorProject.Where(p => p.rowID.ToString() == s_rowID).FirstOrDefault();
+                    if (op1 == null)
+                        return;
                     db.OperatorProject.DeleteOnSubmit(op1);
                     db.SubmitChanges();
                 }

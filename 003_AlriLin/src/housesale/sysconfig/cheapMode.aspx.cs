@@ -25,7 +25,9 @@ namespace AlriLin.housesale.sysconfig
                 {
                     string s_rowID = that[that.Count - 1].ToString();
                     AlriLinDB.cheapMode ctemp = new AlriLinDB.cheapMode();
-                    ctemp = db.cheapMode.Where(p => p.rowID.ToString() == s_rowID).ToList()[0];
+                    ctemp = db.cheapMode.Where(p => p.rowID.ToString() == s_rowID).FirstOrDefault();
+                    if (ctemp == null)
+                        return;
                     db.cheapMode.DeleteOnSubmit(ctemp);
                     db.SubmitChanges();
                 }

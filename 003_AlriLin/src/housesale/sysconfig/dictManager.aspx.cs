@@ -33,7 +33,9 @@ namespace AlriLin.housesale.sysconfig
                 {
                     string s_rowID = entityCodes[entityCodes.Count-1].ToString();
                     AlriLinDB.codeDictionary cd = new AlriLinDB.codeDictionary();
-                    cd = db.codeDictionary.Where((p) => p.rowID.ToString() == s_rowID).ToList()[0];
+                    cd = db.codeDictionary.Where((p) => p.rowID.ToString() == s_rowID).FirstOrDefault();
+                    if (cd == null)
+                        return;
                     db.codeDictionary.DeleteOnSubmit(cd);
                     db.SubmitChanges();
                 }

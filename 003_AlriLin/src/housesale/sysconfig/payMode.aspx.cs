@@ -50,7 +50,9 @@ namespace AlriLin.housesale.sysconfig
 
 
                     AlriLinDB.payMode item = new AlriLinDB.payMode();
-                    item = d.payMode.Where(p => p.rowID.ToString() == s_rowID).ToList()[0];
+                    item = d.payMode.Where(p => p.rowID.ToString() == s_rowID).FirstOrDefault();
+                    if (item == null)
+                        return;
 
                     d.payMode.DeleteOnSubmit(item);
                     d.SubmitChanges();
