@@ -32,7 +32,9 @@ namespace AlriLin.housesale.sysconfig
                 {
                     using (RenbeZoDataClassesDataContext bllDataClass = new RenbeZoDataClassesDataContext())
                     {
-                        AlriLinDB.otherTaxDetail dtlInfo = bllDataClass.otherTaxDetail.Where(p => p.rowID.ToString ()== this.s_rowID).ToList()[0];
+                        AlriLinDB.otherTaxDetail dtlInfo = bllDataClass.otherTaxDetail.Where(p => p.rowID.ToString ()== this.s_rowID).FirstOrDefault();
+                        if (dtlInfo == null)
+                            return;
 
                         this.projectNoComo.Value = dtlInfo.projectNo;
                         this.modeName1.Value = dtlInfo.modeCode;
@@ -98,6 +100,10 @@ namespace AlriLin.housesale.sysconfig
                         detail.feeFormula = this.feeFormula.Text.Trim();
                         detail.feeUnit = this.feeUnit.Text.Trim();
                         bllDataClass.SubmitChanges();
+                    }
+                    else
+                    {
+                        return "f";
                     }
 
                     try

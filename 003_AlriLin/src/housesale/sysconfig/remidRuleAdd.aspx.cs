@@ -31,7 +31,9 @@ namespace AlriLin.housesale.sysconfig
             {
                 using (AlriLinDB.RenbeZoDataClassesDataContext db = new AlriLinDB.RenbeZoDataClassesDataContext())
                 {
-                    AlriLinDB.remidRule obj = db.remidRule.Where<AlriLinDB.remidRule>(p => p.rowID.ToString()==rowID).ToList()[0];
+                    AlriLinDB.remidRule obj = db.remidRule.Where<AlriLinDB.remidRule>(p => p.rowID.ToString()==rowID).FirstOrDefault();
+                    if (obj == null)
+                        return;
                     ruleCode.Text = obj.ruleCode;
                     ruleFormula.Text = obj.ruleFormula;
                     ruleName.Text = obj.ruleName;
