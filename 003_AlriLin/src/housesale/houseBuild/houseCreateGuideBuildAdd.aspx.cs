@@ -135,6 +135,8 @@ namespace AlriLin.housesale.houseBuild
         }
         protected void uplImage_FileUploadComplete(object sender, FileUploadCompleteEventArgs e)
         {
+            if (!e.UploadedFile.IsValid)
+                return;
             uploadfile objfile = new uploadfile
 			{
                 UpPath = "~/UploadControl/UploadImages/",

@@ -115,6 +115,8 @@ namespace AlriLin.housesale.project
 
         protected void uplImage_FileUploadComplete(object sender, DevExpress.Web.ASPxUploadControl.FileUploadCompleteEventArgs e)
         {
+            if (!e.UploadedFile.IsValid)
+                return;
             uploadfile upload = new uploadfile();
             upload.UpPath = "~/UploadControl/UploadImages/";
             upload.tRelativePath = "/UploadControl/UploadImages/";

@@ -87,6 +87,8 @@ namespace AlriLin.housesale.sysconfig
         }
         protected void uplImage_FileUploadComplete(object sender, DevExpress.Web.ASPxUploadControl.FileUploadCompleteEventArgs e)
         {
+            if (!e.UploadedFile.IsValid)
+                return;
             AlriLinDB.uploadfile item = new AlriLinDB.uploadfile
             {
                 UpPath = "~/UploadControl/UploadImages/",

@@ -69,6 +69,8 @@ namespace AlriLin.housesale.sysconfig
         }
         protected void uplImage_FileUploadComplete(object sender, FileUploadCompleteEventArgs e)
         {
+            if (!e.UploadedFile.IsValid)
+                return;
             uploadfile initPF = new uploadfile
             {
                 UpPath = "~/UploadControl/UploadImages/",
