@@ -139,22 +139,24 @@ namespace AlriLin.housesale.houseBuild
                 List<AlriLinDB.uploadFileImage> lq = q.ToList();
                 if (lq.Count != 0)
                 {
-                    string path = lq[0].logoAbsolutePath + lq[0].logoNewName;
-                    try
-                    {
-                        AlriLinDB.uploadfile.DeleteFile(path);
-                       
-                    }
-                    catch (System.Exception e)
-                    {
-                        
-                    }
-
                     DB.uploadFileImage.DeleteOnSubmit(lq[0]);
                 }
                 try
                 {
                     DB.SubmitChanges();
+                    if (lq.Count != 0)
+                    {
+                        string path = lq[0].logoAbsolutePath + lq[0].logoNewName;
+                        try
+                        {
+                            AlriLinDB.uploadfile.DeleteFile(path);
+                       
+                        }
+                        catch (System.Exception e)
+                        {
+                        
+                        }
+                    }
                     //同时删除配置的装修
                     string s_sql = "exec pro_deleteProject '" + (s_project + s_build).Replace("'", "''") + "','删除楼栋'";
                     int i_sql = DBUtility.DbHelperSQL.ExecuteSql(s_sql);

@@ -36,20 +36,20 @@ namespace AlriLin.housesale.project
                     return;
                 }
                 var projectone = projectfull[0];
-                //删除物理图片文件
-                string strFile = projectone.logoAbsolutePath + projectone.logoNewName;
-                try
-                {
-                    AlriLinDB.uploadfile.DeleteFile(strFile);
-                }
-                catch (Exception)
-                {
-                }
                 //删除项目数据
                 myaccess.projectDeatil.DeleteOnSubmit(projectone);
                 try
                 {
                     myaccess.SubmitChanges();
+                    //删除物理图片文件
+                    string strFile = projectone.logoAbsolutePath + projectone.logoNewName;
+                    try
+                    {
+                        AlriLinDB.uploadfile.DeleteFile(strFile);
+                    }
+                    catch (Exception)
+                    {
+                    }
 
                     //调用项目删除历史临时保存
                     string strSQL = "exec pro_deleteProject '" + (projectfull[0].projectNo ?? "").Replace("'", "''") + "','删除项目'";

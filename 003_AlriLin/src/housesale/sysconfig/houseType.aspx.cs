@@ -22,12 +22,6 @@ namespace AlriLin.housesale.sysconfig
                 List<AlriLinDB.uploadFileImage> ufl = db.uploadFileImage.Where(p => p.YWrowID.ToString() == rid).ToList();
                 if (ufl.Count != 0)
                 {
-                    String tml = ufl[0].logoAbsolutePath + ufl[0].logoNewName;
-                    try
-                    {
-                        AlriLinDB.uploadfile.DeleteFile(tml);
-                    }
-                    catch (Exception ex) { }
                     db.uploadFileImage.DeleteOnSubmit(ufl[0]);
                 }
                 if (htl.Count != 0)
@@ -36,6 +30,15 @@ namespace AlriLin.housesale.sysconfig
                 }
 
                 db.SubmitChanges();
+                if (ufl.Count != 0)
+                {
+                    String tml = ufl[0].logoAbsolutePath + ufl[0].logoNewName;
+                    try
+                    {
+                        AlriLinDB.uploadfile.DeleteFile(tml);
+                    }
+                    catch (Exception ex) { }
+                }
             }
         }
 
