@@ -120,6 +120,9 @@ namespace Tests.Pages.Admin
             Assert.Contains("closefwin(1)", saved.Html);
             var dup = c.PostBack(Open(c, "power/operatorSetAdd.aspx?opt=a&dm="), Fields("ASPxTextBox_number", "op19", "ASPxTextBox_name", "又一个", "ASPxCB_role", "T9", "Button_save", "保存"));
             Assert.Contains("用户名重复", dup.Html);
+            var norole = c.PostBack(Open(c, "power/operatorSetAdd.aspx?opt=a&dm="), Fields("ASPxTextBox_number", "op19b", "ASPxTextBox_name", "无角色", "Button_save", "保存"));
+            Assert.Contains("请选择角色", norole.Html);
+            Assert.Null(Scalar("SELECT Number FROM T_Operator WHERE Number = 'op19b'"));
             var empId = Scalar("SELECT EmpID FROM T_Operator WHERE Number = 'op19'").ToString();
             Assert.Equal("000000", Scalar("SELECT Password FROM T_Operator WHERE Number = 'op19'"));
 

@@ -64,11 +64,15 @@ namespace Tests.Pages
             // a money that is no number is refused
             Assert.Equal("1", Call(client, page, "ASPxCallback2", "0", receipt.Concat(new[] { "acceptMoney", "三万" }).ToArray()));
             Assert.Equal("50000", One("SELECT SUM(acceptMoney) FROM houseGatheringDetail WHERE businessNo = @p0", b1));
+            Assert.Equal("0103", One("SELECT MIN(itemNo) FROM houseGatheringDetail WHERE businessNo = @p0", b1));
+            // a receipt with no receipt type or pay mode chosen is saved too
+            Assert.Equal("t", Call(client, page, "ASPxCallback2", "0", "acceptMoney", "100"));
+            Assert.Equal("50100", One("SELECT SUM(acceptMoney) FROM houseGatheringDetail WHERE businessNo = @p0", b1));
 
             // incomeDetailAdd: a new receipt for the second sale, then an edit of it
             string id = Call(client, client.Get(Dir + "incomeDetailAdd.aspx?opt=a&rowID="), "ASPxCallback1", "0", "businessNo", b2, "houseNo", p + "H2",
                 "houseName", "收款项目2室", "roomNo", "102", "acceptDate", "2026-12-05", "acceptMoney", "40000", "acceptType", "01", "payType", "01", "itemsName", "0103");
-            Assert.Equal("40000", One("SELECT acceptMoney FROM houseGatheringDetail WHERE rowID = @p0", Guid.Parse(id)));
+            Assert.Equal("40000 0103", string.Join(" ", Rows("SELECT acceptMoney, itemNo FROM houseGatheringDetail WHERE rowID = @p0", Guid.Parse(id)).Rows[0].ItemArray));
             var edit = client.Get(Dir + "incomeDetailAdd.aspx?opt=e&rowID=" + id);
             Assert.Equal("40000", Field(edit, "acceptMoney"));
             Assert.Equal(id, Call(client, edit, "ASPxCallback1", "0", "acceptMoney", "45000"));

@@ -141,10 +141,14 @@ namespace Tests.Pages
             Assert.Equal(DateTime.Today.AddDays(7).ToString("yyyy-MM-dd"), One("SELECT shouldDate FROM houseGatheringItems WHERE businessNo = @p0 AND itemNo = '0102'", b));
             Assert.Equal("05", State(h));
             Assert.Equal("0", One("SELECT businessFlag FROM buildingUnitDetail WHERE houseNo = @p0", h));
+            // the contract's number, rent-back and note are shown where they belong and kept by a save that leaves them alone
+            Exec("UPDATE houseSale SET contractNo = 'HT-001', returnRent = 500, Note = '老客户' WHERE businessNo = @p0", b);
+            Assert.Equal("老客户", Field(client.Get(Dir + "apprHouseAdd.aspx?houseNO=" + h + "&bussionNo=" + b + "&bussionType=xsdj"), "Note"));
 
             // W33 review: confirmed (05, reviewed); a second room subscribed anew is cancelled with a deduction
             var confirm = client.Get(Dir + "apprHouse.aspx?houseNO=" + h + "&bussionNo=" + b);
             Assert.Equal("970000", Field(confirm, "totalMoney"));
+            Assert.Equal("500", Field(confirm, "returnRent"));
             Assert.Equal("t", Call(client, confirm, "ASPxCallback2", "1"));
             Assert.Equal("1", One("SELECT businessFlag FROM buildingUnitDetail WHERE houseNo = @p0", h));
             Assert.Equal("t", Sell(client, Dir + "apprHouseAdd.aspx?houseNO=" + houses[1] + "&bussionNo=null&bussionType=rgdj", zhang));
@@ -168,6 +172,7 @@ namespace Tests.Pages
             Assert.Equal("950000.00", Prop(client.Callback(change, "ASPxCallback2", "0", Form(change, "motion", "20000")), "cp_totalMoney"));
             Assert.Equal("t", Call(client, change, "ASPxCallback3", "0", "motion", "20000", "totalMoney", "950000", "depositMoney", "15000", "oneMoney", "265000", "loansMoney", "665000"));
             Assert.Equal(950000, Convert.ToDouble(One("SELECT totalMoney FROM houseSale WHERE businessNo = @p0", b)));
+            Assert.Equal("老客户", One("SELECT Note FROM houseSale WHERE businessNo = @p0", b));
             Assert.Equal("20000", Field(client.Get(Dir + "changeHouse.aspx?houseNO=" + h + "&bussionNo=" + b), "motion"));
             items = Items(b);
             Assert.Equal(5000, items["0101"]);
@@ -175,6 +180,7 @@ namespace Tests.Pages
             Assert.Equal(665000, items["0301"]);
 
             // W35 contract tracking
+            Assert.Equal("500", Field(client.Get(Dir + "contractHouse.aspx?houseNO=" + h + "&bussionNo=" + b), "returnRent"));
             string state = One("SELECT MIN(code) FROM codeDictionary WHERE typeName = '合同状态'");
             Assert.Equal("t", Call(client, client.Get(Dir + "contractHouse.aspx?houseNO=" + h + "&bussionNo=" + b), "ASPxCallback2", "0",
                 "contractState", state, "infoLack", "户口本", "executeNote", "已网签", "infoFlag", "", "lendingFlag", "C"));
@@ -189,10 +195,12 @@ namespace Tests.Pages
             Assert.Equal(h, Field(detail, "houseNo"));
             Assert.Equal("王五", Field(detail, "customerName"));
             Assert.Equal("950000", Field(detail, "totalMoney"));
+            Assert.Equal("500", Field(detail, "returnRent"));
             Assert.Equal(One("SELECT codename FROM codeDictionary WHERE typeName = '合同状态' AND code = @p0", state), Field(detail, "contractState"));
 
             // W38 area adjustment: 2 m² more at 10000 gives a 20000 item 0108
             var adjust = client.Get(Dir + "adjusHouse.aspx?bussionNo=" + b);
+            Assert.Equal("HT-001", Field(adjust, "contractNo"));
             string preview = client.Callback(adjust, "ASPxCallback2", "1", Form(adjust, "newSaleArea", "102"));
             Assert.Equal("20000", Prop(preview, "cp_adjusMoney"));
             Assert.Equal("t", Call(client, adjust, "ASPxCallback2", "0", "newSaleArea", "102"));
@@ -201,6 +209,9 @@ namespace Tests.Pages
 
             // W37 return: refund item 0106, the room free again on the board
             var ret = client.Get(Dir + "returnHouse.aspx?houseNO=" + h + "&bussionNo=" + b);
+            Assert.Equal("HT-001", Field(ret, "contractNo"));
+            // nothing received yet: the deduction is what is due
+            Assert.Equal("3000", Prop(client.Callback(ret, "ASPxCallback2", "1", Form(ret, "deductMoney", "3000")), "cp_returnMoney"));
             Assert.Equal("t", Call(client, ret, "ASPxCallback2", "0", "deductMoney", "3000", "backReason", "贷款未批"));
             Assert.Equal(-3000, Items(b)["0106"]);
             Assert.Equal("01", State(h));
