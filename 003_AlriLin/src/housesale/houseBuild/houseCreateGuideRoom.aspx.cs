@@ -58,7 +58,6 @@ namespace AlriLin.housesale.houseBuild
             if (Request.Cookies["projectNo"] != null)
             {
                 projectNo = Request.Cookies["projectNo"].Value.ToString();
-                Session["projectNo"].ToString();
 
             }
             #endregion--参数传递--

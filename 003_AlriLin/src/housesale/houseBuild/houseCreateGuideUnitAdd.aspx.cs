@@ -60,6 +60,7 @@ namespace AlriLin.housesale.houseBuild
             {
                 if (optType.ToLower() == "a")
                 {
+                    if (Session["projectNo"] == null || Session["buildingNo"] == null) return "f";
                     buildingUnit building = new buildingUnit();
                     building.rowID = Guid.NewGuid();
                     building.buildingsNo = Session["buildingNo"].ToString();
