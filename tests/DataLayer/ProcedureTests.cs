@@ -84,6 +84,21 @@ namespace Tests.DataLayer
         }
 
         [Fact]
+        public void Layout_TenthFloorRoomsGetCodesOfTheirOwn()
+        {
+            string project = Tag();
+            Building(project, 10, 2);
+            using (var db = Db())
+            {
+                var codes = db.vi_houseDetail.Where(p => p.projectNo == project).Select(r => r.roomCode).ToList();
+                Assert.Equal(20, codes.Distinct().Count());
+                Assert.Contains("101", codes);
+                Assert.Contains("1001", codes);
+                Assert.Contains("1002", codes);
+            }
+        }
+
+        [Fact]
         public void Numbers_FollowOnFromTheLastOneIssued()
         {
             string project = Tag();

@@ -102,6 +102,10 @@ namespace Tests.Pages
             Assert.Equal(id1, Call(client, edit, "ASPxCallback1", "0", "ASPxTB_buildingName", "一号楼"));
             Assert.Equal("一号楼", One("SELECT buildingsName FROM buildingBase WHERE rowID = @p0", Guid.Parse(id1)));
 
+            Exec("UPDATE uploadFileImage SET logoRelativePath = '/UploadControl/UploadImages/', logoNewName = 'b1.png' WHERE YWrowID = @p0", id1);
+            var see = client.Get(Dir + "houseCreateGuideBuildAdd.aspx?opt=see&projectNo=" + projectNo + "&buildingNo=001");
+            Assert.Contains("/UploadControl/UploadImages/b1.png", see.Html);
+
             var list = client.Get(Dir + "houseCreateGuideBuild.aspx");
             Assert.Contains("一号楼", list.Html);
             Assert.Contains("2号楼", list.Html);
@@ -137,9 +141,12 @@ namespace Tests.Pages
             Assert.Equal("10", One("SELECT COUNT(*) FROM houseDetail WHERE projectNo = @p0", projectNo));
 
             // houseCreateGuideAgain: the building renamed, a third unit added in its grid, the layout made again
+            Exec("UPDATE buildingBase SET Note = '南区' WHERE projectNo = @p0", projectNo);
             var again = client.Get(Dir + "houseCreateGuideAgain.aspx");
             Assert.Equal("1号楼", Field(again, "ASPxTB_buildingName"));
+            Assert.Equal("南区", Field(again, "ASPxMemo_Note"));
             Assert.Equal("001", Call(client, again, "ASPxCallback1", "0", "ASPxTB_buildingName", "一号楼"));
+            Assert.Equal("南区", One("SELECT Note FROM buildingBase WHERE projectNo = @p0", projectNo));
             Assert.Equal("一号楼", One("SELECT buildingsName FROM buildingBase WHERE projectNo = @p0", projectNo));
             form = client.PostBack(again, null, grid, "NEW");
             client.PostBack(form, Form(form, "ASPxHiddenField1", "{\"buildingNo\":\"001\"}", "E_unitNo", "03", "E_unitName", "三单元", "E_roomNum", "1", "E_lineCount", "1", "E_columnCount", "1"), grid, "UPDATE");
