@@ -109,16 +109,16 @@ namespace AlriLin.power
 
         protected void grid1_HtmlDataCellPrepared(object sender, ASPxGridViewTableDataCellEventArgs e) {
             if (e.DataColumn.FieldName == "unitCode") {
-                RenbeZoDataClassesDataContext cnTORVABEX = new RenbeZoDataClassesDataContext();
+                RenbeZoDataClassesDataContext db = new RenbeZoDataClassesDataContext();
                 try {
-                    projectDeatil row = cnTORVABEX.projectDeatil.First(p => p.projectNo == e.CellValue.ToString());//unitCode是工程号   
+                    projectDeatil row = db.projectDeatil.First(p => p.projectNo == e.CellValue.ToString());//unitCode是工程号   
                     e.Cell.Text = row.projectName;
                 }
                 catch (Exception) {
 
                 }
                 finally {
-                    cnTORVABEX.Dispose();
+                    db.Dispose();
                 }
             }
         }
@@ -146,14 +146,14 @@ namespace AlriLin.power
         }
 
         protected void ASPxCallback1_Callback(object source, CallbackEventArgs e) {
-            RenbeZoDataClassesDataContext cnTORVABEX = new RenbeZoDataClassesDataContext();
+            RenbeZoDataClassesDataContext db = new RenbeZoDataClassesDataContext();
             try {
-                empManage row = cnTORVABEX.empManage.First(p => p.rowID.ToString() == e.Parameter);
-                cnTORVABEX.empManage.DeleteOnSubmit(row);
-                cnTORVABEX.SubmitChanges();
+                empManage row = db.empManage.First(p => p.rowID.ToString() == e.Parameter);
+                db.empManage.DeleteOnSubmit(row);
+                db.SubmitChanges();
             }
             catch (Exception) { throw; }
-            finally { cnTORVABEX.Dispose(); }
+            finally { db.Dispose(); }
         }
 
         protected void grid1_CustomErrorText(object sender, ASPxGridViewCustomErrorTextEventArgs e) {
