@@ -5,7 +5,7 @@
 # Settings (environment): WEB_PORT (8080) the site, FCGI_PORT (9080) nginx -> mono, SQL_PORT (1433) the stand-in,
 # PG_PORT (5432) PostgreSQL, VF_PORT (8020) WSServer's verification host, WEB_RUN_DIR (/tmp/alrilin-web) logs and PIDs.
 # SQL_PORT and VF_PORT are written into src/Web.config while it runs; stop puts the file back.
-# Mail (W57): the code sends through "smtp." + the sender's domain; MAIL_DOMAIN (mail.example) gets a hosts entry for
+# Mail: the code sends through "smtp." + the sender's domain; MAIL_DOMAIN (mail.example) gets a hosts entry for
 # this machine, where a local SMTP server on port 25 writes what it receives to $run/mail.log (use a sender address of
 # that domain in 邮件参数).
 set -e

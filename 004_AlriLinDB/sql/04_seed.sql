@@ -1,4 +1,4 @@
--- The least data the jobs need: one operator of the super-admin role 00 (login admin, password admin: Default.aspx
+-- The least data the pages need: one operator of the super-admin role 00 (login admin, password admin: Default.aspx
 -- compares the password as stored), the menu and the role's rights on it, the dictionary types the pages ask for, the
 -- house states with their colours and the payment items.
 

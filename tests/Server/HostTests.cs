@@ -1,5 +1,5 @@
 /*
- * Jobs S2, S3, S4, S9, S10, S11 behind the licence: the three hosts started through ServerManager, as the start
+ * The server's jobs behind the licence: the three hosts started through ServerManager, as the start
  * sequence does, on a free loopback port.
  */
 using System;
@@ -54,7 +54,7 @@ namespace Tests.Server
         }
 
         [Fact]
-        public void S2_hosts_come_up_at_serverURL()
+        public void hosts_come_up_at_serverURL()
         {
             Assert.Equal(CommunicationState.Opened, ServerManager.crossDomainHost.State);
             Assert.Equal(ServerManager.serverURL + "public", ServerManager.publicHost.BaseAddresses[0].ToString());
@@ -62,7 +62,7 @@ namespace Tests.Server
         }
 
         [Fact]
-        public void S3_closeServer_stops_every_host_and_a_start_comes_up_again()
+        public void closeServer_stops_every_host_and_a_start_comes_up_again()
         {
             var host = ServerManager.verificationHost;
             ServerManager.closeServer();
@@ -77,7 +77,7 @@ namespace Tests.Server
         }
 
         [Fact]
-        public void S4_console_prints_while_shown_and_clears()
+        public void console_prints_while_shown_and_clears()
         {
             var output = new StringWriter();
             var stdout = Console.Out;
@@ -98,7 +98,7 @@ namespace Tests.Server
         }
 
         [Fact]
-        public void S9_crossDomain_host_serves_both_policy_files()
+        public void crossDomain_host_serves_both_policy_files()
         {
             var web = new WebClient();
             var doc = new XmlDocument();
@@ -111,14 +111,14 @@ namespace Tests.Server
         }
 
         [Fact]
-        public void S10_public_service_returns_server_time()
+        public void public_service_returns_server_time()
         {
             DateTime time = Client<IWSPublicService>("public").returnServerTime();
             Assert.InRange(time, DateTime.Now.AddMinutes(-1), DateTime.Now);
         }
 
         [Fact]
-        public void S11_handshake_answers_but_check_refuses_without_licence()
+        public void handshake_answers_but_check_refuses_without_licence()
         {
             var client = Client<IDrateNorService>("verification");
             // the key is built from the two numbers: v2[0] @ v1[1] K v2[2] g v1[3] W; the web side's value must match

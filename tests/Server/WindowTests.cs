@@ -1,5 +1,5 @@
 /*
- * Jobs S1, S5, S6, S7, S8 of WSServer's window, and the licence gate in front of S2, S3 and S4, driven through the
+ * WSServer's window, and the licence gate in front of its start, stop and console buttons, driven through the
  * window under Xvfb. No licence ships: reg/License.xml beside the program is absent.
  */
 using System;
@@ -31,14 +31,14 @@ namespace Tests.Server
         }
 
         [Fact]
-        public void S1_window_opens_and_load_reports_missing_licence()
+        public void window_opens_and_load_reports_missing_licence()
         {
             Assert.Equal(Refused, window.Start());
             Assert.Equal("WS服务管理器", window.Form.Text);
         }
 
         [Fact]
-        public void S2_S3_S4_buttons_refuse_without_licence()
+        public void buttons_refuse_without_licence()
         {
             window.Start();
             foreach (string button in new[] { "btn_startServer", "btn_closeServer", "btn_showConsole", "btn_clearConsole", "btn_closeConsole" })
@@ -49,7 +49,7 @@ namespace Tests.Server
         }
 
         [Fact]
-        public void S5_exports_registration_request_of_this_machine()
+        public void exports_registration_request_of_this_machine()
         {
             string path = Path.Combine(Path.GetTempPath(), "wsserver-request-" + Guid.NewGuid() + ".xml");
             window.Start();
@@ -73,7 +73,7 @@ namespace Tests.Server
         }
 
         [Fact]
-        public void S6_imports_file_into_reg_then_S7_finds_it_not_valid()
+        public void imports_file_into_reg_then_check_finds_it_not_valid()
         {
             // a file in the licence's form whose fingerprint is not this machine's
             string path = Path.Combine(Path.GetTempPath(), "wsserver-licence-" + Guid.NewGuid() + ".xml");
@@ -97,7 +97,7 @@ namespace Tests.Server
         }
 
         [Fact]
-        public void S7_check_reports_missing_licence()
+        public void check_reports_missing_licence()
         {
             window.Start();
             window.Click("btn_checkInfo");
@@ -105,7 +105,7 @@ namespace Tests.Server
         }
 
         [Fact]
-        public void S8_exit_closes_window_and_ends_program()
+        public void exit_closes_window_and_ends_program()
         {
             window.Start();
             window.Click("btn_exit");

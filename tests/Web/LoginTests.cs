@@ -9,7 +9,7 @@ namespace Tests.Web
 {
     public class LoginTests
     {
-        // W1: the login asks WSServer's verification service first; without a licence it never gets past it
+        // the login asks WSServer's verification service first; without a licence it never gets past it
         [Fact]
         public void Login_stops_at_the_verification_service()
         {

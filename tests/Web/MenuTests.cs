@@ -7,7 +7,7 @@ namespace Tests.Web
 {
     public class MenuTests
     {
-        // W2: main.htm frames Left.aspx, whose menu holds one link per PURVIEW_LIST row the operator's role allows
+        // main.htm frames Left.aspx, whose menu holds one link per PURVIEW_LIST row the operator's role allows
         [Fact]
         public void Left_shows_the_menu_rows_of_the_operators_role()
         {

@@ -7,7 +7,7 @@ namespace Tests.Web
 {
     public class NoticeTests
     {
-        // W3: notice.aspx (the main frame's first page) shows the current notices published to the operator's projects
+        // notice.aspx (the main frame's first page) shows the current notices published to the operator's projects
         [Fact]
         public void Notice_board_shows_the_current_notices_of_the_operators_projects()
         {

@@ -1,4 +1,4 @@
-// Jobs W14-W24 (administration, power/*, and the ad-hoc query pages) through the served site: what each page returns
+// Administration (power/*) and the ad-hoc query pages through the served site: what each page returns
 // and what reached the database.
 using System;
 using System.Collections.Generic;
@@ -20,7 +20,7 @@ namespace Tests.Pages.Admin
         }
 
         [Fact]
-        public void W14_DepartmentIsAddedAndADuplicateCodeIsRefused()
+        public void DepartmentIsAddedAndADuplicateCodeIsRefused()
         {
             var c = TestSite.SignIn();
             var list = Grid(c, Grid(c, Open(c, "power/deptSet1.aspx"), "grid1", "NEW"), "grid1", "UPDATE", Fields("grid1$EF$orgCode", "D141", "grid1$EF$orgName", "销售部"));
@@ -32,7 +32,7 @@ namespace Tests.Pages.Admin
         }
 
         [Fact]
-        public void W15_EmployeeIsAddedListedUnderItsProjectAndDeleted()
+        public void EmployeeIsAddedListedUnderItsProjectAndDeleted()
         {
             Project("T150001", "员工测试项目");
             var c = TestSite.SignIn();
@@ -52,20 +52,20 @@ namespace Tests.Pages.Admin
         }
 
         [Fact]
-        public void W16_BannerImageIsReplacedAndTheFrameShowsIt()
+        public void BannerImageIsReplacedAndTheFrameShowsIt()
         {
             var c = TestSite.SignIn();
             var page = Open(c, "power/logmanageAdd.aspx?indx=2");
             Assert.Contains("TITLE.jpg", page.Html);
-            var jpg = System.Text.Encoding.ASCII.GetBytes("new banner W16");
+            var jpg = System.Text.Encoding.ASCII.GetBytes("new banner");
             var done = c.PostBack(page, Fields("__DXUPLOAD", "uploader"), null, "", File("uploader", "title.jpg", jpg));
             Assert.Contains("\"isValid\":true", done.Html);
             Assert.Contains("image/TITLE.jpg", Open(c, "main.aspx").Html);
-            Assert.Equal("new banner W16", c.Get("image/TITLE.jpg").Html);
+            Assert.Equal("new banner", c.Get("image/TITLE.jpg").Html);
         }
 
         [Fact]
-        public void W17_NoticeIsPublishedWithAnAttachmentToTheOperatorsProjects()
+        public void NoticeIsPublishedWithAnAttachmentToTheOperatorsProjects()
         {
             TestSite.Execute("INSERT INTO T_Operator (ID, Number, Name, Password, yhlb) VALUES ('123', 'op17', '发布员', '000000', '00')");
             foreach (var no in new[] { "T170001", "T170002" })
@@ -97,7 +97,7 @@ namespace Tests.Pages.Admin
         }
 
         [Fact]
-        public void W18_ArrearsReportListsOwedSalesAndExports()
+        public void ArrearsReportListsOwedSalesAndExports()
         {
             Project("T180001", "欠款测试项目");
             TestSite.Execute("INSERT INTO houseGatheringItems (rowID, businessNo, houseNo, houseName, itemNo, itemsName, shouldMoney, shouldDate) VALUES (@r, 'B180001', 'T1800010101101', '一号楼101', '0103', '首付', 50000, '2024-06-01')",
@@ -111,7 +111,7 @@ namespace Tests.Pages.Admin
         }
 
         [Fact]
-        public void W19_OperatorIsCreatedWithARoleThatDecidesItsMenu()
+        public void OperatorIsCreatedWithARoleThatDecidesItsMenu()
         {
             var c = TestSite.SignIn();
             TestSite.Execute("INSERT INTO PURVIEW (qxdm, qxmc, purview) VALUES ('T9', '测试角色', @p)", P("@p", "")); 
@@ -144,7 +144,7 @@ namespace Tests.Pages.Admin
         }
 
         [Fact]
-        public void W20_OperatorIsGrantedProjectsAndOneIsTakenAway()
+        public void OperatorIsGrantedProjectsAndOneIsTakenAway()
         {
             Project("T200001", "授权测试项目甲");
             Project("T200002", "授权测试项目乙");
@@ -164,7 +164,7 @@ namespace Tests.Pages.Admin
         }
 
         [Fact]
-        public void W21_RolePermissionsAreSavedFromTheTreeAndShapeTheMenu()
+        public void RolePermissionsAreSavedFromTheTreeAndShapeTheMenu()
         {
             TestSite.Execute("INSERT INTO PURVIEW (qxdm, qxmc, purview) VALUES ('T8', '权限角色', '')");
             TestSite.Execute("INSERT INTO T_Operator (ID, Number, Name, Password, yhlb) VALUES ('123', 'op21', '权限员', '000000', 'T8')");
@@ -183,7 +183,7 @@ namespace Tests.Pages.Admin
         }
 
         [Fact]
-        public void W22_LoanCalculatorShowsTheMonthlySchedule()
+        public void LoanCalculatorShowsTheMonthlySchedule()
         {
             var c = TestSite.SignIn();
             var page = Open(c, "power/rateComputer.aspx");
@@ -194,7 +194,7 @@ namespace Tests.Pages.Admin
         }
 
         [Fact]
-        public void W23_AdHocQueryIsBuiltRunAndSaved()
+        public void AdHocQueryIsBuiltRunAndSaved()
         {
             var c = TestSite.SignIn();
             var page = Open(c, "HouseWebApplication/chooseQuery.aspx?viewName=vi_houseDetail");
@@ -223,7 +223,7 @@ namespace Tests.Pages.Admin
         }
 
         [Fact]
-        public void W24_SavedSchemeIsListedForItsViewAndDeleted()
+        public void SavedSchemeIsListedForItsViewAndDeleted()
         {
             TestSite.Execute("INSERT INTO program (userID, systemName, viewName, program, sql) VALUES ('op24', '', 'vi_houseLoans', '贷款方案', 'select * from vi_houseLoans')");
             TestSite.Execute("INSERT INTO program (userID, systemName, viewName, program, sql) VALUES ('op24', '', 'vi_houseLoans', '贷款方案二', 'select businessNo from vi_houseLoans')");

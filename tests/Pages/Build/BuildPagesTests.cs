@@ -6,7 +6,7 @@ using static Tests.Pages.PageKit;
 
 namespace Tests.Pages
 {
-    /// <summary>Jobs W25–W29: projects, buildings, units and the generated layout, rooms, the room-state board.</summary>
+    /// <summary>Projects, buildings, units and the generated layout, rooms, the room-state board.</summary>
     public class BuildPagesTests
     {
         const string Dir = "housesale/houseBuild/";
@@ -52,7 +52,7 @@ namespace Tests.Pages
         }
 
         [Fact]
-        public void W25_projects_are_added_edited_listed_made_current_and_deleted_within_the_licence()
+        public void projects_are_added_edited_listed_made_current_and_deleted_within_the_licence()
         {
             int before = int.Parse(One("SELECT COUNT(*) FROM projectDeatil"));
             var client = TestSite.SignIn(projectReg: (before + 2).ToString());
@@ -85,7 +85,7 @@ namespace Tests.Pages
         }
 
         [Fact]
-        public void W26_buildings_are_added_within_the_licence_edited_listed_and_deleted()
+        public void buildings_are_added_within_the_licence_edited_listed_and_deleted()
         {
             int before = int.Parse(One("SELECT COUNT(*) FROM buildingBase"));
             var client = TestSite.SignIn(buildNoReg: (before + 2).ToString());
@@ -118,7 +118,7 @@ namespace Tests.Pages
         }
 
         [Fact]
-        public void W27_units_are_entered_and_the_layout_is_generated()
+        public void units_are_entered_and_the_layout_is_generated()
         {
             var client = TestSite.SignIn();
             string projectNo = NewProject(client, "单元项目");
@@ -155,7 +155,7 @@ namespace Tests.Pages
         }
 
         [Fact]
-        public void W28_room_attributes_are_saved_and_only_unsold_rooms_deleted()
+        public void room_attributes_are_saved_and_only_unsold_rooms_deleted()
         {
             var client = TestSite.SignIn();
             string projectNo = LaidOutProject(client, "房屋项目");
@@ -202,7 +202,7 @@ namespace Tests.Pages
         }
 
         [Fact]
-        public void W29_the_board_colours_rooms_by_state_and_holds_and_releases_a_room()
+        public void the_board_colours_rooms_by_state_and_holds_and_releases_a_room()
         {
             var client = TestSite.SignIn();
             string projectNo = LaidOutProject(client, "房态项目");

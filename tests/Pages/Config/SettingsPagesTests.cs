@@ -1,4 +1,4 @@
-// Jobs W4-W13 (system settings, housesale/sysconfig) through the served site: what each page returns and what
+// System settings (housesale/sysconfig) through the served site: what each page returns and what
 // reached the database.
 using System;
 using System.IO;
@@ -15,7 +15,7 @@ namespace Tests.Pages.Config
         const string Dir = "housesale/sysconfig/";
 
         [Fact]
-        public void W4_DictionaryEntryIsAddedToItsTypeEditedAndDeleted()
+        public void DictionaryEntryIsAddedToItsTypeEditedAndDeleted()
         {
             var c = TestSite.SignIn();
             var sibling = Scalar("SELECT TOP 1 rowID FROM codeDictionary WHERE typeName = @t", P("@t", "楼栋类别")).ToString();
@@ -37,7 +37,7 @@ namespace Tests.Pages.Config
         }
 
         [Fact]
-        public void W5_BonusFormulaIsInsertedAndUpdatedInTheGridEditForm()
+        public void BonusFormulaIsInsertedAndUpdatedInTheGridEditForm()
         {
             var c = TestSite.SignIn();
             var form = Grid(c, Open(c, Dir + "bonusFormula.aspx"), "grid", "NEW");
@@ -54,7 +54,7 @@ namespace Tests.Pages.Config
         }
 
         [Fact]
-        public void W6_DiscountSchemeIsSavedForItsProjectAndDeleted()
+        public void DiscountSchemeIsSavedForItsProjectAndDeleted()
         {
             Project("T060001", "优惠测试项目");
             var c = TestSite.SignIn();
@@ -76,7 +76,7 @@ namespace Tests.Pages.Config
         }
 
         [Fact]
-        public void W7_MailParametersAreSavedAndAShortServerNameIsRefused()
+        public void MailParametersAreSavedAndAShortServerNameIsRefused()
         {
             var c = TestSite.SignIn();
             var form = Grid(c, Open(c, Dir + "emailArg.aspx"), "grid", "NEW");
@@ -88,7 +88,7 @@ namespace Tests.Pages.Config
         }
 
         [Fact]
-        public void W8_HouseTypeIsSavedWithItsFloorPlanAndTheListShowsIt()
+        public void HouseTypeIsSavedWithItsFloorPlanAndTheListShowsIt()
         {
             Project("T080001", "户型测试项目");
             var c = TestSite.SignIn();
@@ -112,7 +112,7 @@ namespace Tests.Pages.Config
         }
 
         [Fact]
-        public void W9_RoomBrowserSetsTheSaleStateAndChecksLoans()
+        public void RoomBrowserSetsTheSaleStateAndChecksLoans()
         {
             Project("T090001", "房源测试项目");
             TestSite.Execute("INSERT INTO buildingBase (rowID, projectNo, buildingsNo, buildingsName, buildingType) VALUES (@r, 'T090001', '01', '一号楼', '01')", P("@r", Guid.NewGuid()));
@@ -137,7 +137,7 @@ namespace Tests.Pages.Config
         }
 
         [Fact]
-        public void W10_OtherTaxIsSavedForAPaymentModeOfItsProject()
+        public void OtherTaxIsSavedForAPaymentModeOfItsProject()
         {
             Project("T100001", "税费测试项目");
             TestSite.Execute("INSERT INTO payMode (rowID, projectNo, modeCode, modeName) VALUES (@r, 'T100001', '01', '一次性付款'), (@r2, 'T100001', '02', '按揭')",
@@ -153,7 +153,7 @@ namespace Tests.Pages.Config
         }
 
         [Fact]
-        public void W11_PaymentModeIsAddedEditedAndDeleted()
+        public void PaymentModeIsAddedEditedAndDeleted()
         {
             Project("T110001", "付款测试项目");
             var c = TestSite.SignIn();
@@ -172,7 +172,7 @@ namespace Tests.Pages.Config
         }
 
         [Fact]
-        public void W12_ReminderRuleIsAddedInTheGridAndEditedInItsPage()
+        public void ReminderRuleIsAddedInTheGridAndEditedInItsPage()
         {
             var c = TestSite.SignIn();
             var form = Grid(c, Open(c, Dir + "remidRule.aspx"), "grid1", "NEW");
@@ -186,7 +186,7 @@ namespace Tests.Pages.Config
         }
 
         [Fact]
-        public void W13_SaleStateColourIsChangedAndShown()
+        public void SaleStateColourIsChangedAndShown()
         {
             var c = TestSite.SignIn();
             var id = Scalar("SELECT rowID FROM houseState WHERE code = '04'").ToString();

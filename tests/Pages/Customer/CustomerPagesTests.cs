@@ -7,7 +7,7 @@ using static Tests.Pages.PageKit;
 
 namespace Tests.Pages
 {
-    /// <summary>Jobs W44–W51: customers, their follow-up visits, VIP memberships and returned sales.</summary>
+    /// <summary>Customers, their follow-up visits, VIP memberships and returned sales.</summary>
     public class CustomerPagesTests
     {
         const string Dir = "housesale/customer/";
@@ -44,7 +44,7 @@ namespace Tests.Pages
             "cb_holdSatisfied", "满意", "cb_priceSatisfied", "一般", "cb_enviSatosfied", "满意", "cb_demandLevel", "强", "cb_acceptPrice", "8000", "cb_saleReason", "自住" };
 
         [Fact]
-        public void W44_customers_are_found_by_project_and_name_deleted_and_exported()
+        public void customers_are_found_by_project_and_name_deleted_and_exported()
         {
             var client = TestSite.SignIn();
             string p = Project("客户项目"), other = Project("别的项目");
@@ -72,7 +72,7 @@ namespace Tests.Pages
         }
 
         [Fact]
-        public void W45_W46_customers_get_generated_numbers_are_edited_and_viewed()
+        public void customers_get_generated_numbers_are_edited_and_viewed()
         {
             var client = TestSite.SignIn();
             string p = Project("新客户项目");
@@ -102,7 +102,7 @@ namespace Tests.Pages
             Assert.Equal(p, saved["projectNo"]);
             Assert.Equal(rows[0]["customerNo"], saved["customerNo"]);
 
-            // W46 the read-only view: the survey answers come back as ticked boxes
+            // the read-only view: the survey answers come back as ticked boxes
             var view = client.Get(Dir + "customerDetail.aspx?opt=e&rowID=" + id);
             Assert.Equal("周五", Field(view, "ASPxTxtB_customerName"));
             Assert.Equal("13900000005", Field(view, "ASPxTxtB_mobileTel"));
@@ -111,7 +111,7 @@ namespace Tests.Pages
         }
 
         [Fact]
-        public void W47_the_customer_picker_finds_by_card_number()
+        public void the_customer_picker_finds_by_card_number()
         {
             var client = TestSite.SignIn();
             string p = Project("选客户项目");
@@ -125,7 +125,7 @@ namespace Tests.Pages
         }
 
         [Fact]
-        public void W48_follow_up_visits_are_recorded_listed_and_deleted()
+        public void follow_up_visits_are_recorded_listed_and_deleted()
         {
             var client = TestSite.SignIn();
             string p = Project("回访项目");
@@ -148,7 +148,7 @@ namespace Tests.Pages
         }
 
         [Fact]
-        public void W49_W50_VIP_memberships_are_added_with_their_fee_edited_listed_and_deleted()
+        public void VIP_memberships_are_added_with_their_fee_edited_listed_and_deleted()
         {
             var client = TestSite.SignIn();
             string p = Project("VIP项目");
@@ -183,7 +183,7 @@ namespace Tests.Pages
             Assert.Equal("t", Call(client, edit, "ASPxCallback2", "0", "customerNameBtnEdit", "陈一", "ASPxTxtB_saleMoney", "2500", "cm_salePerson", "张三"));
             Assert.Equal("2500", One("SELECT saleMoney FROM VIPDetial WHERE rowID = @p0", Guid.Parse(id1)));
 
-            // W49 the list: filter by VIP number, delete the selected one
+            // the list: filter by VIP number, delete the selected one
             var manage = client.Get(Dir + "VIPManage.aspx");
             Assert.Contains("褚二", client.PostBack(manage, Form(manage, "projectNoComo", p)).Html);
             var found = client.PostBack(manage, Form(manage, "tx_VIPNo", p + "V1"));
@@ -194,7 +194,7 @@ namespace Tests.Pages
         }
 
         [Fact]
-        public void W51_returned_sales_are_listed_by_project()
+        public void returned_sales_are_listed_by_project()
         {
             var client = TestSite.SignIn();
             string p = Project("退房项目", 3);

@@ -12,7 +12,7 @@ using static Tests.Pages.PageKit;
 
 namespace Tests.Pages
 {
-    /// <summary>Jobs W52–W57: house stock, receipts, invoices and the outgoing mail.</summary>
+    /// <summary>House stock, receipts, invoices and the outgoing mail.</summary>
     public class FinancePagesTests
     {
         const string Dir = "housesale/finance/";
@@ -32,7 +32,7 @@ namespace Tests.Pages
         static readonly string[] Popup = { "trueGroup", "falseGroup", "trueFilter", "falseFilter", "exportXLS", "exportPDF" };
 
         [Fact]
-        public void W52_house_stock_is_listed_by_project_and_exported()
+        public void house_stock_is_listed_by_project_and_exported()
         {
             var client = TestSite.SignIn();
             string p = Project("房源项目", 2), other = Project("别的房源", 1);
@@ -49,7 +49,7 @@ namespace Tests.Pages
         }
 
         [Fact]
-        public void W53_W54_receipts_are_entered_edited_listed_and_deleted()
+        public void receipts_are_entered_edited_listed_and_deleted()
         {
             var client = TestSite.SignIn();
             string p = Project("收款项目", 2);
@@ -83,7 +83,7 @@ namespace Tests.Pages
             Assert.Equal(first, Call(client, client.Get(Dir + "incomeDetailAdd.aspx?opt=e&rowID=" + first), "ASPxCallback1", "0", "Note", "已核对"));
             Assert.Equal("房款 现金 已核对", string.Join(" ", Rows("SELECT acceptType, payType, Note FROM houseGatheringDetail WHERE rowID = @p0", Guid.Parse(first)).Rows[0].ItemArray));
 
-            // W54 the list of the project, by room; delete one
+            // the list of the project, by room; delete one
             var list = client.Get(Dir + "incomeDetail.aspx");
             var found = client.PostBack(list, Form(list, "projectNoComo", p, "beginDateEdit", "2000-01-01", "endDateEdit", "2099-12-31"));
             Assert.Contains("30000", found.Html);
@@ -96,7 +96,7 @@ namespace Tests.Pages
         }
 
         [Fact]
-        public void W55_W56_invoices_are_registered_against_what_was_paid_listed_and_deleted()
+        public void invoices_are_registered_against_what_was_paid_listed_and_deleted()
         {
             var client = TestSite.SignIn();
             string p = Project("发票项目", 2);
@@ -131,7 +131,7 @@ namespace Tests.Pages
             Assert.Equal(new[] { "7500", "0", "3000" }, rows.Select(r => r["invoiceMoney"].ToString()));
             Assert.Equal("补开", rows[2]["invoiceNote"]);
 
-            // W56 the list by project and invoice number; delete one
+            // the list by project and invoice number; delete one
             var list = client.Get(Dir + "invoiceDetail.aspx");
             var dates = new[] { "projectNoComo", p, "beginDateEdit", "2026-12-01", "endDateEdit", "2026-12-31" };
             var found = client.PostBack(list, Form(list, dates));
@@ -175,7 +175,7 @@ namespace Tests.Pages
         }
 
         [Fact]
-        public void W57_a_mail_with_two_attachments_reaches_the_senders_smtp_host()
+        public void a_mail_with_two_attachments_reaches_the_senders_smtp_host()
         {
             // the code sends to "smtp." + the sender's domain: that name points at this machine (a loopback address of its
             // own, so that a mail server the start script runs on 127.0.0.1:25 is left alone)

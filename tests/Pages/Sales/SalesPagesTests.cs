@@ -7,7 +7,7 @@ using static Tests.Pages.PageKit;
 
 namespace Tests.Pages
 {
-    /// <summary>Jobs W30–W39: a room sold from the room-state board, step by step, and a salesperson's handover.</summary>
+    /// <summary>A room sold from the room-state board, step by step, and a salesperson's handover.</summary>
     public class SalesPagesTests
     {
         const string Dir = "housesale/reserHouse/";
@@ -95,7 +95,7 @@ namespace Tests.Pages
         }
 
         [Fact]
-        public void W30_to_W38_a_room_is_reserved_subscribed_sold_changed_tracked_adjusted_and_returned()
+        public void a_room_is_reserved_subscribed_sold_changed_tracked_adjusted_and_returned()
         {
             var client = TestSite.SignIn();
             string p = Project(client);
@@ -103,7 +103,7 @@ namespace Tests.Pages
             string h = houses[0], zhang = Emp(p, "置业甲");
             var board = client.Get("housesale/houseBuild/houseBuildList1.aspx?menuType=yddj");
 
-            // W30 reservation with deposit: room 03, the deposit item 0101
+            // reservation with deposit: room 03, the deposit item 0101
             var reserve = client.Get(Dir + "reserHouseAdd.aspx?houseNO=" + h);
             string b = Field(reserve, "businessNo");
             Assert.False(string.IsNullOrEmpty(b));
@@ -113,7 +113,7 @@ namespace Tests.Pages
             Assert.Equal(5000, Items(b)["0101"]);
             Assert.Contains("houseState='03'", Call(client, board, "ASPxCallback_loadRoom", p + ":001"));
 
-            // W31 review: cancelling with no deduction entered is refused; advancing makes it a subscription (04, reviewed)
+            // review: cancelling with no deduction entered is refused; advancing makes it a subscription (04, reviewed)
             var review = client.Get(Dir + "reserHouse.aspx?houseNO=" + h + "&bussionNo=" + b);
             Assert.Equal("王五", Field(review, "customerName"));
             Assert.Contains("预订订金", review.Html);
@@ -127,7 +127,7 @@ namespace Tests.Pages
             Assert.Equal("01", State(houses[2]));
             Assert.Equal(-2000, Items(b3)["0107"]);
 
-            // W32 sale contract on the subscription: pay mode, discount, totals, receivable schedule; room 05 awaiting review
+            // sale contract on the subscription: pay mode, discount, totals, receivable schedule; room 05 awaiting review
             Assert.Equal("t", Sell(client, Dir + "apprHouseAdd.aspx?houseNO=" + h + "&bussionNo=" + b + "&bussionType=xsdj", zhang));
             var sale = Rows("SELECT totalMoney, payMode, cheapTotal FROM houseSale WHERE businessNo = @p0", b).Rows[0];
             Assert.Equal(970000, Convert.ToDouble(sale["totalMoney"]));
@@ -145,7 +145,7 @@ namespace Tests.Pages
             Exec("UPDATE houseSale SET contractNo = 'HT-001', returnRent = 500, Note = '老客户' WHERE businessNo = @p0", b);
             Assert.Equal("老客户", Field(client.Get(Dir + "apprHouseAdd.aspx?houseNO=" + h + "&bussionNo=" + b + "&bussionType=xsdj"), "Note"));
 
-            // W33 review: confirmed (05, reviewed); a second room subscribed anew is cancelled with a deduction
+            // review: confirmed (05, reviewed); a second room subscribed anew is cancelled with a deduction
             var confirm = client.Get(Dir + "apprHouse.aspx?houseNO=" + h + "&bussionNo=" + b);
             Assert.Equal("970000", Field(confirm, "totalMoney"));
             Assert.Equal("500", Field(confirm, "returnRent"));
@@ -160,7 +160,7 @@ namespace Tests.Pages
             Assert.Equal(-1000, Items(b2)["0106"]);
             Assert.Equal("1", One("SELECT returnFlag FROM houseSale WHERE businessNo = @p0", b2));
 
-            // W34 contract change: the stored discounts loaded; 感性降价 20000 more, new total 950000 and its plan, regenerated
+            // contract change: the stored discounts loaded; 感性降价 20000 more, new total 950000 and its plan, regenerated
             // receivables, the reservation deposit kept
             var change = client.Get(Dir + "changeHouse.aspx?houseNO=" + h + "&bussionNo=" + b);
             Assert.Equal("01", Field(change, "payMode1"));
@@ -179,7 +179,7 @@ namespace Tests.Pages
             Assert.Equal(265000, items["0103"]);
             Assert.Equal(665000, items["0301"]);
 
-            // W35 contract tracking
+            // contract tracking
             Assert.Equal("500", Field(client.Get(Dir + "contractHouse.aspx?houseNO=" + h + "&bussionNo=" + b), "returnRent"));
             string state = One("SELECT MIN(code) FROM codeDictionary WHERE typeName = '合同状态'");
             Assert.Equal("t", Call(client, client.Get(Dir + "contractHouse.aspx?houseNO=" + h + "&bussionNo=" + b), "ASPxCallback2", "0",
@@ -190,7 +190,7 @@ namespace Tests.Pages
             Assert.Equal("0", track["infoFlag"].ToString());
             Assert.Equal("1", track["lendingFlag"].ToString());
 
-            // W36 details of the room and its sale
+            // details of the room and its sale
             var detail = client.Get(Dir + "detailHouse.aspx?houseNO=" + h + "&bussionNo=" + b);
             Assert.Equal(h, Field(detail, "houseNo"));
             Assert.Equal("王五", Field(detail, "customerName"));
@@ -198,7 +198,7 @@ namespace Tests.Pages
             Assert.Equal("500", Field(detail, "returnRent"));
             Assert.Equal(One("SELECT codename FROM codeDictionary WHERE typeName = '合同状态' AND code = @p0", state), Field(detail, "contractState"));
 
-            // W38 area adjustment: 2 m² more at 10000 gives a 20000 item 0108
+            // area adjustment: 2 m² more at 10000 gives a 20000 item 0108
             var adjust = client.Get(Dir + "adjusHouse.aspx?bussionNo=" + b);
             Assert.Equal("HT-001", Field(adjust, "contractNo"));
             string preview = client.Callback(adjust, "ASPxCallback2", "1", Form(adjust, "newSaleArea", "102"));
@@ -207,7 +207,7 @@ namespace Tests.Pages
             Assert.Equal(20000, Items(b)["0108"]);
             Assert.Equal(102, Convert.ToDouble(One("SELECT realArea FROM houseSale WHERE businessNo = @p0", b)));
 
-            // W37 return: refund item 0106, the room free again on the board
+            // return: refund item 0106, the room free again on the board
             var ret = client.Get(Dir + "returnHouse.aspx?houseNO=" + h + "&bussionNo=" + b);
             Assert.Equal("HT-001", Field(ret, "contractNo"));
             // nothing received yet: the deduction is what is due
@@ -218,7 +218,7 @@ namespace Tests.Pages
             Assert.Null(One("SELECT businessNo FROM buildingUnitDetail WHERE houseNo = @p0 AND businessNo IS NOT NULL", h));
             Assert.Contains("houseState='01' businessFlag='' businessNo=''", Call(client, board, "ASPxCallback_loadRoom", p + ":001"));
 
-            // W34 again on the room sold anew: the change goes to the new contract, not the returned one
+            // a contract change again on the room sold anew: the change goes to the new contract, not the returned one
             Assert.Equal("t", Sell(client, Dir + "apprHouseAdd.aspx?houseNO=" + h + "&bussionNo=null&bussionType=xsdj", zhang));
             string b4 = One("SELECT businessNo FROM buildingUnitDetail WHERE houseNo = @p0", h);
             Assert.Equal("t", Call(client, client.Get(Dir + "changeHouse.aspx?houseNO=" + h + "&bussionNo=" + b4), "ASPxCallback3", "0", "totalMoney", "960000"));
@@ -227,7 +227,7 @@ namespace Tests.Pages
         }
 
         [Fact]
-        public void W39_one_salespersons_business_is_handed_to_another()
+        public void one_salespersons_business_is_handed_to_another()
         {
             var client = TestSite.SignIn();
             string p = Project(client), h = Room(p, 3);

@@ -7,7 +7,7 @@ using static Tests.Pages.PageKit;
 
 namespace Tests.Pages
 {
-    /// <summary>Jobs W40–W43: loan receipts, receivables, commission, sales statistics and the sales-control report.</summary>
+    /// <summary>Loan receipts, receivables, commission, sales statistics and the sales-control report.</summary>
     public class CollectionStatsTests
     {
         const string Dir = "housesale/houseGathering/";
@@ -29,7 +29,7 @@ namespace Tests.Pages
         }
 
         [Fact]
-        public void W40_loan_money_received_is_recorded_and_the_board_sees_the_loan_paid()
+        public void loan_money_received_is_recorded_and_the_board_sees_the_loan_paid()
         {
             var client = TestSite.SignIn();
             var s = SoldRoom(client, 4);
@@ -50,7 +50,7 @@ namespace Tests.Pages
         }
 
         [Fact]
-        public void W41_receivables_are_listed_and_a_payment_and_an_owe_note_recorded()
+        public void receivables_are_listed_and_a_payment_and_an_owe_note_recorded()
         {
             var client = TestSite.SignIn();
             var s = SoldRoom(client, 5);
@@ -76,7 +76,7 @@ namespace Tests.Pages
         }
 
         [Fact]
-        public void W42_commission_is_computed_from_the_salespersons_formula_and_released()
+        public void commission_is_computed_from_the_salespersons_formula_and_released()
         {
             var client = TestSite.SignIn();
             var s = SoldRoom(client, 6);
@@ -93,7 +93,7 @@ namespace Tests.Pages
         }
 
         [Fact]
-        public void W43_sales_control_statistics_sales_detail_and_the_report_follow_the_chosen_project()
+        public void sales_control_statistics_sales_detail_and_the_report_follow_the_chosen_project()
         {
             var client = TestSite.SignIn();
             var s = SoldRoom(client, 7);
