@@ -54,19 +54,19 @@ namespace AlriLin.finance
 
         protected string save()
         {
-            string businessNoValue = businessNo.Text.ToString().Trim();
-            string houseNoValue = houseNo.Text.ToString().Trim();
-            string houseNameValue = houseName.Text.ToString().Trim();
-               string roomCodeValue = roomCode.Text.ToString().Trim();
-               string acceptMoneyValue =acceptMoney.Text.ToString().Trim();
-            String acceptDateValue=acceptDateASPxDateEdit.Text.ToString().Trim();
+            string businessNoValue = businessNo.Text.Trim();
+            string houseNoValue = houseNo.Text.Trim();
+            string houseNameValue = houseName.Text.Trim();
+               string roomCodeValue = roomCode.Text.Trim();
+               string acceptMoneyValue =acceptMoney.Text.Trim();
+            String acceptDateValue=acceptDateASPxDateEdit.Text.Trim();
             string acceptTypeValue=Convert.ToString(acceptType.Value);
             string payTypeValue=Convert.ToString(payType.Value);
-            string itemsNameValue=itemsName.Text.ToString().Trim();
-            string invoiceNoValue = invoiceNo.Text.ToString().Trim();
-            string invoiceTypeValue = invoiceType.Text.ToString().Trim();
-            string acceptPersonValue=acceptPerson.Text.ToString().Trim();
-           string NoteValue=Note.Text.ToString().Trim();
+            string itemsNameValue=itemsName.Text.Trim();
+            string invoiceNoValue = invoiceNo.Text.Trim();
+            string invoiceTypeValue = invoiceType.Text.Trim();
+            string acceptPersonValue=acceptPerson.Text.Trim();
+           string NoteValue=Note.Text.Trim();
            double mone;
            bool flag = double.TryParse(acceptMoneyValue, out mone);
             using (RenbeZoDataClassesDataContext wg = new RenbeZoDataClassesDataContext())

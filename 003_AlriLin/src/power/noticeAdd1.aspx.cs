@@ -109,7 +109,7 @@ namespace AlriLin.power
             {
                 if (_database != null)
                 {
-                    ((IDisposable)_database).Dispose();
+                    _database.Dispose();
                 }
             }
         }
@@ -151,7 +151,7 @@ namespace AlriLin.power
                     //使用完后释放数据库资源
                     if (db != null)
                     {
-                        ((IDisposable)db).Dispose();
+                        db.Dispose();
                     }
                 }
             }
@@ -212,7 +212,7 @@ namespace AlriLin.power
                 {
                     if (_database != null)
                     {
-                        ((IDisposable)_database).Dispose();
+                        _database.Dispose();
                     }
                 }
             }
@@ -244,7 +244,7 @@ namespace AlriLin.power
             {
                 if (db != null)
                 {
-                    ((IDisposable)db).Dispose();
+                    db.Dispose();
                 }
             }
         }

@@ -210,7 +210,6 @@ namespace AlriLin.housesale.houseBuild
             {
                 foreach (AlriLinDB.buildingBase bb in bbList)
                 {
-                    AlriLinDB.buildingBase tempbb = bb;
                     Table table = new Table();
                     table.GridLines = GridLines.Both;
                     table.BorderStyle = BorderStyle.None;
@@ -232,7 +231,6 @@ namespace AlriLin.housesale.houseBuild
                 TableRow row = new TableRow();    //定义表行
                 foreach (AlriLinDB.buildingBase bb in bbList)
                 {
-                    AlriLinDB.buildingBase tempbb = bb;
                     Table table = new Table();
                     table.GridLines = GridLines.Both;
                     table.BorderStyle = BorderStyle.None;

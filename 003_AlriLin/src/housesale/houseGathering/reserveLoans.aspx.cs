@@ -66,7 +66,7 @@ namespace AlriLin.housesale.houseGathering
                 this.sitemName = dataContext.vi_houseLoans.Where(p => p.businessNo == this.sBussionNo && p.itemNo == this.sitemNo).ToList()[0].itemsName;
                 njLayout.itemsName = this.sitemName;
                 njLayout.itemNo= this.sitemNo;
-                njLayout.Note=acceptVouchers.Text.ToString();
+                njLayout.Note=acceptVouchers.Text;
 
                 dataContext.houseGatheringDetail.InsertOnSubmit(njLayout);
                 try

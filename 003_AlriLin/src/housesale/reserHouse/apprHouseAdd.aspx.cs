@@ -477,7 +477,7 @@ namespace AlriLin.housesale.reserHouse
                         String[] strResult = payModeCompu(e.Parameter.Substring(2, 2));
                         double dblReturnValue = Convert.ToDouble(strResult[1]);
                         double dblDepositMoney1 = Convert.ToDouble(dblReturnValue - dblDepositMoney);
-                        String strDepositMoney1 = Convert.ToDouble(dblDepositMoney1).ToString("f2");
+                        String strDepositMoney1 = dblDepositMoney1.ToString("f2");
                         ASPxCallback1.JSProperties["cp_result"] = "A";
                         ASPxCallback1.JSProperties["cp_returnValue"] = strResult[0];
                         ASPxCallback1.JSProperties["cp_depositMoney"] = Convert.ToDouble(strDepositMoney1).ToString("f2");
@@ -567,9 +567,9 @@ namespace AlriLin.housesale.reserHouse
             //合计金额
             totalMonry = saleTotal - motion - cheapTotal - returnMoney - endAdjust + ohterMoney;
 
-            ASPxCallback2.JSProperties["cp_cheapTotal"] = Convert.ToDouble(cheapTotal).ToString("f2");
-            ASPxCallback2.JSProperties["cp_returnMoney"] = Convert.ToDouble(returnMoney).ToString("f2");
-            ASPxCallback2.JSProperties["cp_totalMoney"] = Convert.ToDouble(totalMonry).ToString("f2");
+            ASPxCallback2.JSProperties["cp_cheapTotal"] = cheapTotal.ToString("f2");
+            ASPxCallback2.JSProperties["cp_returnMoney"] = returnMoney.ToString("f2");
+            ASPxCallback2.JSProperties["cp_totalMoney"] = totalMonry.ToString("f2");
         }
 
         protected void ASPxCallback3_Callback(object source, DevExpress.Web.ASPxCallback.CallbackEventArgs e)

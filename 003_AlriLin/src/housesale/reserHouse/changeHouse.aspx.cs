@@ -322,9 +322,9 @@ namespace AlriLin.housesale.reserHouse
             returnMoneys = returnRents * returnMonths;
             totalMoneys = saleTotals - motions - cheapTotales - returnMoneys - endAdjusts + ohterMoneys;
 
-            ASPxCallback2.JSProperties["cp_cheapTotal"] = Convert.ToDouble(cheapTotales).ToString("f2");
-            ASPxCallback2.JSProperties["cp_returnMoney"] = Convert.ToDouble(returnMoneys).ToString("f2");
-            ASPxCallback2.JSProperties["cp_totalMoney"] = Convert.ToDouble(totalMoneys).ToString("f2");
+            ASPxCallback2.JSProperties["cp_cheapTotal"] = cheapTotales.ToString("f2");
+            ASPxCallback2.JSProperties["cp_returnMoney"] = returnMoneys.ToString("f2");
+            ASPxCallback2.JSProperties["cp_totalMoney"] = totalMoneys.ToString("f2");
         }
         /// <summary>
         /// 计算付款方式涉及费用

@@ -33,7 +33,7 @@ namespace AlriLin.housesale.sysconfig
                 rowID = Request.QueryString["rowID"];
 
                 #region 新增
-                if (((string)optType).ToLower() == "a" && !string.IsNullOrEmpty(rowID))
+                if (optType.ToLower() == "a" && !string.IsNullOrEmpty(rowID))
                 {
                     using (RenbeZoDataClassesDataContext dc = new RenbeZoDataClassesDataContext())
                     {
@@ -44,7 +44,7 @@ namespace AlriLin.housesale.sysconfig
                 }
                 #endregion
                 #region 修改
-                if (((string)optType).ToLower() == "e" && rowID.ToString() != "")
+                if (optType.ToLower() == "e" && rowID.ToString() != "")
                 {
                     using (RenbeZoDataClassesDataContext dc = new RenbeZoDataClassesDataContext())
                     {
@@ -74,7 +74,7 @@ namespace AlriLin.housesale.sysconfig
             rowID = Request.QueryString["rowID"];
 
             #region 新增
-            if (((string)optType).ToLower() == "a")
+            if (optType.ToLower() == "a")
             {
                 using (RenbeZoDataClassesDataContext dc = new RenbeZoDataClassesDataContext())
                 {
@@ -84,7 +84,7 @@ namespace AlriLin.housesale.sysconfig
                     p.codename = txt_codename;
                     p.typeName = txt_typeName;
                     p.note = txt_note;
-                    if (((string)txt_stopFlag) != "")
+                    if (txt_stopFlag != "")
                     {
                         p.stopFlag = int.Parse(txt_stopFlag);
                     }
@@ -118,7 +118,7 @@ namespace AlriLin.housesale.sysconfig
                         p[0].codename = txt_codename;
                         p[0].typeName = txt_typeName;
                         p[0].note = txt_note;
-                        if (((string)txt_stopFlag) != "")
+                        if (txt_stopFlag != "")
                         {
                             p[0].stopFlag = int.Parse(txt_stopFlag);
                         }

@@ -21,7 +21,6 @@ namespace AlriLin.housesale.sysconfig
             if (e.CellValue.ToString().Length >= 7 && e.CellValue.ToString().Substring(0, 1) == "#")
             {
                 Int32 r,g,b;
-                string s = e.CellValue.ToString().Substring(1, 2);
                 if (!Int32.TryParse(e.CellValue.ToString().Substring(1, 2), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out r)
                     || !Int32.TryParse(e.CellValue.ToString().Substring(3, 2), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out g)
                     || !Int32.TryParse(e.CellValue.ToString().Substring(5, 2), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out b))

@@ -32,7 +32,7 @@ namespace AlriLin.housesale.sysconfig
             if (!IsPostBack)
             {
                 #region 编辑
-                if (((string)optType).ToLower() == "e" && s_rowID != "")
+                if (optType.ToLower() == "e" && s_rowID != "")
                 {
                     using (RenbeZoDataClassesDataContext dc = new RenbeZoDataClassesDataContext())
                     {
