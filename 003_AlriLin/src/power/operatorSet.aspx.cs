@@ -59,18 +59,15 @@ namespace AlriLin.power
         {
             using (AlriLinDB.RenbeZoDataClassesDataContext db = new AlriLinDB.RenbeZoDataClassesDataContext())
             {
-                List<object> idValue = new List<object>();
-                idValue = grid1.GetSelectedFieldValues("empid").OfType<Object>().ToList();
+                List<object> idValue = grid1.GetSelectedFieldValues("empid").OfType<Object>().ToList();
                 if (idValue.Count > 0)
                 {
                     string s_empid = idValue[idValue.Count - 1].ToString();
-                    AlriLinDB.T_Operator op1 = new AlriLinDB.T_Operator();
-                    op1 = db.T_Operator.Where(p => p.EmpID.ToString() == s_empid).FirstOrDefault();
+                    AlriLinDB.T_Operator op1 = db.T_Operator.Where(p => p.EmpID.ToString() == s_empid).FirstOrDefault();
                     if (op1 == null)
                         return;
                     db.T_Operator.DeleteOnSubmit(op1);
-                    List<OperatorProject> opp = new List<OperatorProject>();
-                    opp = db.OperatorProject.Where(p => p.empID.ToString() == s_empid).ToList();
+                    List<OperatorProject> opp = db.OperatorProject.Where(p => p.empID.ToString() == s_empid).ToList();
                     db.OperatorProject.DeleteAllOnSubmit(opp);
                     db.SubmitChanges();
                 }
@@ -81,13 +78,11 @@ namespace AlriLin.power
         {
             using (AlriLinDB.RenbeZoDataClassesDataContext db = new AlriLinDB.RenbeZoDataClassesDataContext())
             {
-                List<object> idValue = new List<object>();
-                idValue = grid1.GetSelectedFieldValues("empid").OfType<Object>().ToList();
+                List<object> idValue = grid1.GetSelectedFieldValues("empid").OfType<Object>().ToList();
                 if (idValue.Count > 0)
                 {
                     string s_empid = idValue[idValue.Count - 1].ToString();
-                    List<T_Operator> opp = new List<T_Operator>();
-                    opp = db.T_Operator.Where(p => p.EmpID.ToString() == s_empid).ToList();
+                    List<T_Operator> opp = db.T_Operator.Where(p => p.EmpID.ToString() == s_empid).ToList();
                     opp[0].Password = "000000";
                     db.SubmitChanges();
                 }

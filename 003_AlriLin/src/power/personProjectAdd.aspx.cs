@@ -30,13 +30,11 @@ namespace AlriLin.power
         {
             using (RenbeZoDataClassesDataContext db = new RenbeZoDataClassesDataContext())
             {
-                List<Object> idValue = new List<Object>();
-                idValue = grid1.GetSelectedFieldValues("rowID").OfType<Object>().ToList();
+                List<Object> idValue = grid1.GetSelectedFieldValues("rowID").OfType<Object>().ToList();
                 if (idValue.Count > 0)
                 {
                     string s_rowID = idValue[idValue.Count - 1].ToString();
-                    OperatorProject op1=new OperatorProject();
-                    op1 = db.OperatorProject.Where(p => p.rowID.ToString() == s_rowID).FirstOrDefault();
+                    OperatorProject op1 = db.OperatorProject.Where(p => p.rowID.ToString() == s_rowID).FirstOrDefault();
                     if (op1 == null)
                         return;
                     db.OperatorProject.DeleteOnSubmit(op1);

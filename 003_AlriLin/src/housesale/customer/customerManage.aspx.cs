@@ -55,8 +55,7 @@ namespace AlriLin.housesale.customer
                 if (selectedRow.Count > 0)
                 {
                     s_rowID = selectedRow[selectedRow.Count - 1].ToString();
-                    costumerDetail p = new costumerDetail();
-                    p = myDB.costumerDetail.Where(c => c.rowID.ToString() == s_rowID).FirstOrDefault();
+                    costumerDetail p = myDB.costumerDetail.Where(c => c.rowID.ToString() == s_rowID).FirstOrDefault();
                     if (p == null)
                         return;
                     myDB.costumerDetail.DeleteOnSubmit(p);

@@ -150,8 +150,7 @@ namespace AlriLin.housesale.customer
                 if (value.Count > 0)
                 {
                    t.s_rowID = value[value.Count - 1].ToString();
-                    AlriLinDB.costumerReturn cm = new AlriLinDB.costumerReturn();
-                    cm = mydc.costumerReturn.Where(p => p.rowID.ToString() == t.s_rowID).FirstOrDefault();
+                    AlriLinDB.costumerReturn cm = mydc.costumerReturn.Where(p => p.rowID.ToString() == t.s_rowID).FirstOrDefault();
                     if (cm == null)
                         return;
                     mydc.costumerReturn.DeleteOnSubmit(cm);

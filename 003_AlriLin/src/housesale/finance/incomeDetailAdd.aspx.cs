@@ -30,8 +30,7 @@ namespace AlriLin.housesale.finance
                 {
                     using (RenbeZoDataClassesDataContext db = new RenbeZoDataClassesDataContext())
                     {
-                        List<houseGatheringDetail> houseColl = new List<houseGatheringDetail>();
-                        houseColl = db.houseGatheringDetail.Where(p => p.rowID.ToString() == s_rowID).ToList();
+                        List<houseGatheringDetail> houseColl = db.houseGatheringDetail.Where(p => p.rowID.ToString() == s_rowID).ToList();
                         if (houseColl.Count != 0)
                         {
                             houseGatheringDetail houseGather = houseColl[0];
@@ -98,8 +97,7 @@ namespace AlriLin.housesale.finance
             {
                 using (RenbeZoDataClassesDataContext db = new RenbeZoDataClassesDataContext())
                 {
-                    List<houseGatheringDetail> houseColl = new List<houseGatheringDetail>();
-                    houseColl = db.houseGatheringDetail.Where(p => p.rowID.ToString() == s_rowID).ToList();
+                    List<houseGatheringDetail> houseColl = db.houseGatheringDetail.Where(p => p.rowID.ToString() == s_rowID).ToList();
                     if (houseColl.Count == 0)
                     {
                         return "f";

@@ -24,8 +24,7 @@ namespace AlriLin.housesale.sysconfig
                 if (that.Count > 0)
                 {
                     string s_rowID = that[that.Count - 1].ToString();
-                    AlriLinDB.cheapMode ctemp = new AlriLinDB.cheapMode();
-                    ctemp = db.cheapMode.Where(p => p.rowID.ToString() == s_rowID).FirstOrDefault();
+                    AlriLinDB.cheapMode ctemp = db.cheapMode.Where(p => p.rowID.ToString() == s_rowID).FirstOrDefault();
                     if (ctemp == null)
                         return;
                     db.cheapMode.DeleteOnSubmit(ctemp);

@@ -32,8 +32,7 @@ namespace AlriLin.housesale.sysconfig
                 if (entityCodes.Count > 0)
                 {
                     string s_rowID = entityCodes[entityCodes.Count-1].ToString();
-                    AlriLinDB.codeDictionary cd = new AlriLinDB.codeDictionary();
-                    cd = db.codeDictionary.Where((p) => p.rowID.ToString() == s_rowID).FirstOrDefault();
+                    AlriLinDB.codeDictionary cd = db.codeDictionary.Where((p) => p.rowID.ToString() == s_rowID).FirstOrDefault();
                     if (cd == null)
                         return;
                     db.codeDictionary.DeleteOnSubmit(cd);

@@ -35,8 +35,7 @@ namespace AlriLin.housesale.sysconfig
                 if (values.Count > 0)
                 {
                     string s_rowID = values[values.Count - 1].ToString();
-                    AlriLinDB.otherTaxDetail p = new AlriLinDB.otherTaxDetail();
-                    p = dc.otherTaxDetail.Where(x => x.rowID.ToString() == s_rowID).ToList().FirstOrDefault();
+                    AlriLinDB.otherTaxDetail p = dc.otherTaxDetail.Where(x => x.rowID.ToString() == s_rowID).ToList().FirstOrDefault();
                     if (p == null)
                     {
                         return;

@@ -49,8 +49,7 @@ namespace AlriLin.housesale.sysconfig
                     String s_rowID = items[items.Count - 1].ToString();
 
 
-                    AlriLinDB.payMode item = new AlriLinDB.payMode();
-                    item = d.payMode.Where(p => p.rowID.ToString() == s_rowID).FirstOrDefault();
+                    AlriLinDB.payMode item = d.payMode.Where(p => p.rowID.ToString() == s_rowID).FirstOrDefault();
                     if (item == null)
                         return;
 
