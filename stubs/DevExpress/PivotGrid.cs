@@ -1,5 +1,5 @@
 // Stands in for DevExpress v11.1 (DevExpress.XtraPivotGrid, DevExpress.Web.ASPxPivotGrid, DevExpress.XtraPrinting):
-// the export event arguments and the types their constructors take, as 001 derives from them.
+// the export event arguments and the types their constructors take, as DevExpressWebASPxPivotGridExport derives from them.
 namespace DevExpress.XtraPrinting
 {
     /// <summary>A printed element of an exported document.</summary>

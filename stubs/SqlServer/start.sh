@@ -5,7 +5,7 @@
 #   PG_PORT      PostgreSQL port on 127.0.0.1                      (default 5432)
 #   SQL_PORT     the stand-in's port on 127.0.0.1                  (default 1433)
 #   SQL_DB       database name                                     (default WSPublicDBGroup)
-#   SQL_FRESH=1  build a fresh database from 004_AlriLinDB/sql/*.sql (also done when the database does not exist)
+#   SQL_FRESH=1  build a fresh database from AlriLinDB/sql/*.sql (also done when the database does not exist)
 #   SQL_EXE      the stand-in program (default: built from stubs/SqlServer/SqlServer.csproj)
 # PIDs go to $SQL_RUN_DIR/postgres.pid and $SQL_RUN_DIR/sqlserver.pid; stop.sh ends them.
 set -e

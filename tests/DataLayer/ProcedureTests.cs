@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests.DataLayer
 {
-    /// <summary>004's seed data, procedures and views, as the pages call them, through the SQL Server stand-in.</summary>
+    /// <summary>AlriLinDB's seed data, procedures and views, as the pages call them, through the SQL Server stand-in.</summary>
     public class ProcedureTests
     {
         static RenbeZoDataClassesDataContext Db() { return new RenbeZoDataClassesDataContext(TestDatabase.ConnectionString); }
@@ -49,7 +49,7 @@ namespace Tests.DataLayer
                     .Select(pair => pair.p2.purview1).ToList();
                 var allowed = rights[0].Split(';').Where(s => s.EndsWith("=0")).Select(s => s.Substring(0, s.IndexOf('='))).ToList();
                 var classes = db.purview_class.Select(c => c.ClassNo).ToList();
-                string site = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../003_AlriLin/src");
+                string site = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../AlriLin/src");
                 foreach (var item in db.PURVIEW_LIST.ToList())
                 {
                     Assert.Contains(item.dm, allowed);

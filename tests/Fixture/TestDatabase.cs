@@ -1,7 +1,7 @@
 /*
  * TestDatabase: the project's database for tests. On first use (once per test process, thread-safe) it starts PostgreSQL
  * and the SQL Server stand-in (stubs/SqlServer/start.sh) on free loopback ports, with a fresh database built from
- * 004_AlriLinDB/sql/*.sql, and stops both by PID when the test process exits.
+ * AlriLinDB/sql/*.sql, and stops both by PID when the test process exits.
  *
  *   TestDatabase.ConnectionString   a System.Data.SqlClient connection string to the stand-in
  */

@@ -1,5 +1,5 @@
 /*
- * TestSite: the web app (003_AlriLin/src) served for tests, as a user reaches it: nginx + fastcgi-mono-server4 on free
+ * TestSite: the web app (AlriLin/src) served for tests, as a user reaches it: nginx + fastcgi-mono-server4 on free
  * loopback ports, in front of a temporary copy of the built site whose Web.config points at TestDatabase.ConnectionString.
  * The copy also holds the test-only page TestSignIn.aspx (tests/Fixture), which signs in behind the licence check.
  * Everything starts on first use, once per test run, and stops (by PID) when the test process exits.
@@ -78,7 +78,7 @@ namespace Tests.Fixture
             AppDomain.CurrentDomain.ProcessExit += (s, e) => Stop();
             AppDomain.CurrentDomain.DomainUnload += (s, e) => Stop();
             string site = Path.Combine(dir, "site");
-            CopyDir(Path.Combine(root, "003_AlriLin/src"), site);
+            CopyDir(Path.Combine(root, "AlriLin/src"), site);
             File.Copy(Path.Combine(root, "tests/Fixture/TestSignIn.aspx"), Path.Combine(site, "TestSignIn.aspx"), true);
 
             int port = FreePort(), fcgi = FreePort();

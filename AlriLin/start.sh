@@ -1,7 +1,7 @@
 #!/bin/bash
 # Starts the web app: builds it (AlriLin.dll and what it needs into src/bin), builds a fresh database and starts
 # PostgreSQL with the SQL Server stand-in (stubs/SqlServer/start.sh), then serves the site root src/ through
-# nginx + fastcgi-mono-server4 on 127.0.0.1 and prints the URL.   `003_AlriLin/start.sh stop` stops all of it.
+# nginx + fastcgi-mono-server4 on 127.0.0.1 and prints the URL.   `AlriLin/start.sh stop` stops all of it.
 # Settings (environment): WEB_PORT (8080) the site, FCGI_PORT (9080) nginx -> mono, SQL_PORT (1433) the stand-in,
 # PG_PORT (5432) PostgreSQL, VF_PORT (8020) WSServer's verification host, WEB_RUN_DIR (/tmp/alrilin-web) logs and PIDs.
 # SQL_PORT and VF_PORT are written into src/Web.config while it runs; stop puts the file back.
