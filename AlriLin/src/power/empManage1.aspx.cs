@@ -152,7 +152,6 @@ namespace AlriLin.power
                 db.empManage.DeleteOnSubmit(row);
                 db.SubmitChanges();
             }
-            catch (Exception) { throw; }
             finally { db.Dispose(); }
         }
 

@@ -154,14 +154,7 @@ namespace AlriLin.housesale.customer
                     if (cm == null)
                         return;
                     mydc.costumerReturn.DeleteOnSubmit(cm);
-                    try
-                    {
-                        mydc.SubmitChanges();
-                    }
-                    catch
-                    {
-                        throw;
-                    }
+                    mydc.SubmitChanges();
                 }
             }
         }

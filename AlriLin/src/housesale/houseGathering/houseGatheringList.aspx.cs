@@ -36,17 +36,13 @@ namespace AlriLin.housesale.houseGathering
         {
             using (RenbeZoDataClassesDataContext dblinq = new RenbeZoDataClassesDataContext())
             {
-                try
-                {
-                    String sql = "select * from vi_houseGathering where owed<>0 and " +
-                        " projectNo in (select projectNo from dbo.fn_projectNo(" + Session["UserEmpID"] + "))" +
-                        " order by shouldDate desc";
+                String sql = "select * from vi_houseGathering where owed<>0 and " +
+                    " projectNo in (select projectNo from dbo.fn_projectNo(" + Session["UserEmpID"] + "))" +
+                    " order by shouldDate desc";
 
-                    System.Data.DataTable tHouse = DBUtility.DbHelperSQL.Query(sql).Tables[0];
-                    grid1.DataSource = tHouse;
-                    grid1.DataBind();
-                }
-                catch (Exception) { throw; }
+                System.Data.DataTable tHouse = DBUtility.DbHelperSQL.Query(sql).Tables[0];
+                grid1.DataSource = tHouse;
+                grid1.DataBind();
             }
         }
 

@@ -60,29 +60,22 @@ namespace AlriLin.housesale.houseGathering
             string s_businessNo = Request.QueryString["businessNo"];
             using (RenbeZoDataClassesDataContext db = new RenbeZoDataClassesDataContext())
             {
-                try
-                {
-                    vi_houseGathering v = db.vi_houseGathering.First(p => p.businessNo == s_businessNo);
-                    businessNo.Text = v.businessNo;
-                    houseNo.Text = v.houseNo;
-                    houseName.Text = v.houseName;
-                    acceptDate.Value = DateTime.Now.ToString("yyyy-MM-dd");
-                    refundDate.Value = DateTime.Now.ToString("yyyy-MM-dd");
-                    acceptType.Value = "01";
-                    payType.Value = "01";
-                    ASPxLabel1.Text = "（" + v.houseName + ")应收（元）:" + v.shouleMoney + "已收（元）:" + v.acceptMoney +
-                                      "欠款（元）:" + v.owed;
-                    acceptMoney.Text = null;
-                    itemsName.Text = null;
-                    oweFlag.Checked = false;
-                    oweNote.Text = null;
-                    Note.Text = null;
-                    acceptPerson.Text = Session["UserName"].ToString();
-                }
-                catch (Exception ex)
-                {
-                    throw;
-                }
+                vi_houseGathering v = db.vi_houseGathering.First(p => p.businessNo == s_businessNo);
+                businessNo.Text = v.businessNo;
+                houseNo.Text = v.houseNo;
+                houseName.Text = v.houseName;
+                acceptDate.Value = DateTime.Now.ToString("yyyy-MM-dd");
+                refundDate.Value = DateTime.Now.ToString("yyyy-MM-dd");
+                acceptType.Value = "01";
+                payType.Value = "01";
+                ASPxLabel1.Text = "（" + v.houseName + ")应收（元）:" + v.shouleMoney + "已收（元）:" + v.acceptMoney +
+                                  "欠款（元）:" + v.owed;
+                acceptMoney.Text = null;
+                itemsName.Text = null;
+                oweFlag.Checked = false;
+                oweNote.Text = null;
+                Note.Text = null;
+                acceptPerson.Text = Session["UserName"].ToString();
             }
         }
         protected void ASPxCallback1_Callback(object source, DevExpress.Web.ASPxCallback.CallbackEventArgs e)
@@ -90,25 +83,18 @@ namespace AlriLin.housesale.houseGathering
 
             using (RenbeZoDataClassesDataContext db = new RenbeZoDataClassesDataContext())
             {
-                try
+                var obj = db.houseGatheringItems.First(p => p.rowID.ToString() == e.Parameter);
+                vi_houseGathering v =
+                    db.vi_houseGathering.First(p => p.businessNo == obj.businessNo);
+                if (obj.itemNo == "0109")
                 {
-                    var obj = db.houseGatheringItems.First(p => p.rowID.ToString() == e.Parameter);
-                    vi_houseGathering v =
-                        db.vi_houseGathering.First(p => p.businessNo == obj.businessNo);
-                    if (obj.itemNo == "0109")
-                    {
-                        e.Result = obj.shouldMoney + "," + obj.itemsName + "," + v.owed + "," + obj.itemNo + ",";
-                    }
-                    else
-                    {
-                        houseSale sl = db.houseSale.First(p => p.businessNo == obj.businessNo);
-                        e.Result = obj.shouldMoney + "," + obj.itemsName + "," + v.owed + "," + obj.itemNo + "," +
-                                   sl.roomCode;
-                    }
+                    e.Result = obj.shouldMoney + "," + obj.itemsName + "," + v.owed + "," + obj.itemNo + ",";
                 }
-                catch (Exception ex)
+                else
                 {
-                    throw;
+                    houseSale sl = db.houseSale.First(p => p.businessNo == obj.businessNo);
+                    e.Result = obj.shouldMoney + "," + obj.itemsName + "," + v.owed + "," + obj.itemNo + "," +
+                               sl.roomCode;
                 }
             }
         }

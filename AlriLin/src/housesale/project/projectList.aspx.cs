@@ -38,27 +38,20 @@ namespace AlriLin.housesale.project
                 var projectone = projectfull[0];
                 //删除项目数据
                 myaccess.projectDeatil.DeleteOnSubmit(projectone);
+                myaccess.SubmitChanges();
+                //删除物理图片文件
+                string strFile = projectone.logoAbsolutePath + projectone.logoNewName;
                 try
                 {
-                    myaccess.SubmitChanges();
-                    //删除物理图片文件
-                    string strFile = projectone.logoAbsolutePath + projectone.logoNewName;
-                    try
-                    {
-                        AlriLinDB.uploadfile.DeleteFile(strFile);
-                    }
-                    catch (Exception)
-                    {
-                    }
-
-                    //调用项目删除历史临时保存
-                    string strSQL = "exec pro_deleteProject '" + (projectfull[0].projectNo ?? "").Replace("'", "''") + "','删除项目'";
-                    DBUtility.DbHelperSQL.ExecuteSql(strSQL);
+                    AlriLinDB.uploadfile.DeleteFile(strFile);
                 }
-                catch
+                catch (Exception)
                 {
-                    throw;
                 }
+
+                //调用项目删除历史临时保存
+                string strSQL = "exec pro_deleteProject '" + (projectfull[0].projectNo ?? "").Replace("'", "''") + "','删除项目'";
+                DBUtility.DbHelperSQL.ExecuteSql(strSQL);
                 grid1.DataBind();
 
                 var projectList = myaccess.projectDeatil.ToList();
@@ -87,17 +80,10 @@ namespace AlriLin.housesale.project
 
             using (RenbeZoDataClassesDataContext myaccess = new RenbeZoDataClassesDataContext())
             {
-                try
-                {
-                    var project = myaccess.projectDeatil.Where(p => p.rowID.ToString() == e.Parameter).First();
-                    Session["rowID"] = project.rowID.ToString();
-                    Session["projectNo"] = project.projectNo.ToString();
-                    Session["projectName"] = project.projectName.ToString();
-                }
-                catch (Exception)
-                {
-                    throw;
-                }
+                var project = myaccess.projectDeatil.Where(p => p.rowID.ToString() == e.Parameter).First();
+                Session["rowID"] = project.rowID.ToString();
+                Session["projectNo"] = project.projectNo.ToString();
+                Session["projectName"] = project.projectName.ToString();
             }
         }
 
