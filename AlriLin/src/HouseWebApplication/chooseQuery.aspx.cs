@@ -107,9 +107,15 @@ select convert(bit,'False') as 选择,'' as 字段名, convert(bit,'False') as �
             try
             {
                 ds = new DataSet();
-                SqlConnection conn = new SqlConnection(businessDBCon);
-                SqlDataAdapter adapter = new SqlDataAdapter(sql, conn);
-                adapter.Fill(ds);
+                using (SqlConnection conn = new SqlConnection(businessDBCon))
+                {
+                    //查询在回滚的事务中执行，语句改不了数据
+                    conn.Open();
+                    SqlTransaction readOnly = conn.BeginTransaction();
+                    SqlDataAdapter adapter = new SqlDataAdapter(new SqlCommand(sql, conn, readOnly));
+                    adapter.Fill(ds);
+                    readOnly.Rollback();
+                }
             }
             catch (Exception ex)
             {

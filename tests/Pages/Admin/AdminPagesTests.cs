@@ -216,6 +216,9 @@ namespace Tests.Pages.Admin
             Assert.Equal(200, refused.Status);
             Assert.Contains("不能包含敏感关键字", refused.Html);
             Assert.Equal(before, Scalar("SELECT COUNT(*) FROM program"));
+            // another statement runs in a transaction that is rolled back: nothing is changed
+            c.PostBack(run, Fields("sqlTextBox", "insert into program (userid, systemname, viewname, program, sql) values ('op', '', 'vi_houseDetail', '插入方案', 'select 1')"), "ASPxMenu1", "3");
+            Assert.Equal(before, Scalar("SELECT COUNT(*) FROM program"));
             var unnamed = c.PostBack(run, Fields("programNameTextBox", ""), "ASPxMenu1", "5");
             Assert.Contains("请输入方案名称！", unnamed.Html);
             c.PostBack(run, Fields("programNameTextBox", "房源方案"), "ASPxMenu1", "5");
