@@ -55,7 +55,7 @@ END $$;
 -- houseDetail per line and column of each unit, state 01 (not chosen). Rooms already there stay; rooms without business
 -- that fall outside the units' grids go.
 CREATE FUNCTION dbo."Pro_autoCreateBuildingLayout"("projectNo" varchar(50), "buildingNo" varchar(50)) RETURNS int LANGUAGE plpgsql AS $$
-DECLARE u record; i int; j int; cell text; room text; no text; pname text; bname text;
+DECLARE u record; i int; j int; room text; no text; pname text; bname text;
 BEGIN
   SELECT p."projectName" INTO pname FROM dbo."projectDeatil" p WHERE p."projectNo" = "Pro_autoCreateBuildingLayout"."projectNo";
   SELECT b."buildingsName" INTO bname FROM dbo."buildingBase" b
@@ -72,9 +72,8 @@ BEGIN
            ORDER BY x."unitNo" LOOP
     FOR i IN 1 .. COALESCE(u."lineCount", 0) LOOP
       FOR j IN 1 .. COALESCE(u."columnCount", 0) LOOP
-        cell := i::text || j::text;
-        no := u."projectNo" || u."buildingsNo" || u."unitNo" || CASE WHEN length(cell) < 3 THEN lpad(cell, 3, '0') ELSE cell END;
         room := i::text || CASE WHEN length(j::text) < 2 THEN lpad(j::text, 2, '0') ELSE j::text END;
+        no := u."projectNo" || u."buildingsNo" || u."unitNo" || room;
         CONTINUE WHEN EXISTS (SELECT 1 FROM dbo."buildingUnitDetail" d WHERE d."houseNo" = no);
         INSERT INTO dbo."buildingUnitDetail" ("rowID", "projectNo", "buildingsNo", "unitNo", "houseNo", "houseState", "roomCode", "lineFlag", "columnFlag")
         VALUES (gen_random_uuid(), u."projectNo", u."buildingsNo", u."unitNo", no, '01', room, i, j);

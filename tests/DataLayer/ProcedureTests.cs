@@ -69,12 +69,12 @@ namespace Tests.DataLayer
             {
                 var rooms = db.vi_houseDetail.Where(p => p.projectNo == project).OrderBy(p => p.houseNo).ToList();
                 Assert.Equal(new[] { "101", "102", "201", "202" }, rooms.Select(r => r.roomCode));
-                Assert.Equal(project + "00101011", rooms[0].houseNo);
+                Assert.Equal(project + "00101101", rooms[0].houseNo);
                 Assert.Equal("花园1栋1单元101号", rooms[0].houseName);
                 Assert.All(rooms, r => Assert.Equal("01", r.houseState));
                 Assert.Equal("#FFFFFF", rooms[0].Color);
 
-                db.buildingUnitDetail.Single(p => p.houseNo == project + "00101022").businessNo = "b" + project;   // a room with business
+                db.buildingUnitDetail.Single(p => p.houseNo == project + "00101202").businessNo = "b" + project;   // a room with business
                 db.buildingUnit.Single(p => p.projectNo == project).lineCount = 1;
                 db.SubmitChanges();
                 db.Pro_autoCreateBuildingLayout(project, "001");
@@ -84,14 +84,15 @@ namespace Tests.DataLayer
         }
 
         [Fact]
-        public void Layout_TenthFloorRoomsGetCodesOfTheirOwn()
+        public void Layout_RoomsOfElevenFloorsAndColumnsGetCodesAndNumbersOfTheirOwn()
         {
             string project = Tag();
-            Building(project, 10, 2);
+            Building(project, 11, 11);
             using (var db = Db())
             {
                 var codes = db.vi_houseDetail.Where(p => p.projectNo == project).Select(r => r.roomCode).ToList();
-                Assert.Equal(20, codes.Distinct().Count());
+                Assert.Equal(121, codes.Distinct().Count());
+                Assert.Equal(121, db.buildingUnitDetail.Where(p => p.projectNo == project).Select(r => r.houseNo).Distinct().Count());
                 Assert.Contains("101", codes);
                 Assert.Contains("1001", codes);
                 Assert.Contains("1002", codes);

@@ -123,7 +123,7 @@ namespace AlriLin.housesale.houseBuild
                             ud.projectNo = projectNo;
                             ud.buildingsNo = buildingNo;
                             ud.unitNo = b.unitNo;
-                            ud.houseNo = b.projectNo + b.buildingsNo + b.unitNo + (i.ToString() + j.ToString()).PadLeft(3, '0');
+                            ud.houseNo = b.projectNo + b.buildingsNo + b.unitNo + i.ToString() + j.ToString().PadLeft(2, '0');
                             ud.houseState = "01";//未选
                             ud.roomCode = i.ToString() + j.ToString().PadLeft(2, '0');
                             ud.lineFlag = i;
@@ -135,7 +135,7 @@ namespace AlriLin.housesale.houseBuild
                             hd.projectNo = projectNo;
                             hd.buildingsNo = buildingNo;
                             hd.unitNo = b.unitNo;
-                            hd.houseNo = b.projectNo + b.buildingsNo + b.unitNo + (i.ToString() + j.ToString()).PadLeft(3, '0');
+                            hd.houseNo = b.projectNo + b.buildingsNo + b.unitNo + i.ToString() + j.ToString().PadLeft(2, '0');
                             hd.roomCode = i.ToString() + j.ToString().PadLeft(2, '0');
 
                             hd.houseName = projectName + buildingName + b.unitName + i.ToString() + j.ToString().PadLeft(2, '0') + "号";
