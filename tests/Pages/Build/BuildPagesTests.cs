@@ -112,7 +112,8 @@ namespace Tests.Pages
             Assert.StartsWith("%PDF", client.PostBack(list, null, "ASPxPopupMenu1", "5").Html);
             string id2 = One("SELECT rowID FROM buildingBase WHERE projectNo = @p0 AND buildingsNo = '002'", projectNo);
             Assert.Equal("1", One("SELECT COUNT(*) FROM uploadFileImage WHERE YWrowID = @p0", id2));
-            Call(client, list, "ASPxCallback1", "2", "grid1$S", "{\"sel\":[\"" + id2 + "\"]}");
+            // with both rows chosen the last one is deleted, and the clean-up runs for it, not for the first
+            Call(client, list, "ASPxCallback1", "2", "grid1$S", "{\"sel\":[\"" + id1 + "\",\"" + id2 + "\"]}");
             Assert.Equal("1", One("SELECT COUNT(*) FROM buildingBase WHERE projectNo = @p0", projectNo));
             Assert.Equal("0", One("SELECT COUNT(*) FROM uploadFileImage WHERE YWrowID = @p0", id2));
         }

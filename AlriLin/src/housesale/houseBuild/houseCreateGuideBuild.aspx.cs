@@ -120,8 +120,8 @@ namespace AlriLin.housesale.houseBuild
                 if (lp.Count == 0 || lb.Count == 0)
                     return null;
 
-                string s_project = lp[0].ToString();
-                string s_build = lb[0].ToString();
+                string s_project = lp[lp.Count - 1].ToString();
+                string s_build = lb[lb.Count - 1].ToString();
                 var qb = from p in DB.buildingBase
                          where p.rowID.ToString() == s_rowid
                          select p;
