@@ -191,8 +191,15 @@ namespace Tests.Pages
             // reopened and saved again without choosing the type: the type and its name kept
             room = client.Get(Dir + "houseCreateGuideRoom.aspx");
             Assert.Equal("A1", Field(room, "ASPxCB_holdsName"));
-            client.PostBack(room, Form(room, "ASPxTB_salePrice", "9000", "ASPxBtn_save", "保存"));
+            room = client.PostBack(room, Form(room, "ASPxTB_salePrice", "9000", "ASPxBtn_save", "保存"));
             Assert.Equal("两室一厅", One("SELECT holdsName FROM houseDetail WHERE houseNo = @p0", houses[3]));
+            // the room before it has no type or areas yet: its boxes are empty, not the last room's
+            room = client.PostBack(room, Form(room, "ASPxBtn_prior", "上一条"));
+            Assert.Equal(One("SELECT houseName FROM houseDetail WHERE houseNo = @p0", houses[2]), Field(room, "ASPxTB_houseName"));
+            Assert.Equal("", Field(room, "ASPxTB_buildArea"));
+            Assert.Equal("", Field(room, "ASPxTB_salePrice"));
+            client.PostBack(room, Form(room, "ASPxTB_salePrice", "7000", "ASPxBtn_save", "保存"));
+            Assert.Equal(7000.0, Convert.ToDouble(One("SELECT salePrice FROM houseDetail WHERE houseNo = @p0", houses[2])));
 
             Exec("UPDATE buildingUnitDetail SET houseState = '05' WHERE houseNo = @p0", houses[2]);
             Assert.Equal("e", Call(client, client.Get(Dir + "houseCreatGuideroom.aspx?houseNo=" + houses[2] + "&projectNo=" + projectNo), "ASPxCallback3", "0"));

@@ -146,6 +146,23 @@ namespace AlriLin.housesale.houseBuild
                 }
                 else
                 {
+                    //先清空上一条记录留下的内容
+                    ASPxTB_layerNum.Text = "";
+                    ASPxCB_holdsName.Value = null;
+                    myASPxHiddenField.Set("holdsName", "");
+                    ASPxTB_buildArea.Text = "";
+                    ASPxTB_estBuildArea.Text = "";
+                    ASPxTB_estSetArea.Text = "";
+                    ASPxTB_estSaleArea.Text = "";
+                    ASPxTB_saleArea.Text = "";
+                    ASPxTB_setArea.Text = "";
+                    ASPxTB_publicArea.Text = "";
+                    ASPxTB_balconyArea.Text = "";
+                    ASPxTB_toward.Text = "";
+                    ASPxTB_layerHight.Text = "";
+                    ASPxTB_agentPrice.Text = "";
+                    ASPxTB_salePrice.Text = "";
+                    ASPxTB_Note.Text = "";
                     myASPxHiddenField.Set("rowID", houseDetailList[0].rowID);
                     myASPxHiddenField.Set("houseNo", houseDetailList[0].houseNo);
                     ASPxTB_houseName.Text = houseDetailList[0].houseName;
@@ -334,7 +351,7 @@ namespace AlriLin.housesale.houseBuild
                     //houseNo
                     houseList[0].houseNo = houseList[0].houseNo;
                     //holdsNo
-                    houseList[0].holdsNo = ASPxCB_holdsName.SelectedItem.Value.ToString();
+                    houseList[0].holdsNo = Convert.ToString(ASPxCB_holdsName.Value);
                     //holdsName
                     houseList[0].holdsName = myASPxHiddenField.Get("holdsName").ToString();
                     //regDate
