@@ -80,8 +80,8 @@ namespace Tests.Pages
             var page = client.Get(add);
             Assert.Equal("t", Call(client, page, "ASPxCallback2", "0", Survey.Concat(new[] { "projectNoComo", p, "ASPxTxtB_customerName", "周五",
                 "ASPxTxtB_cardID", "110101199001010055", "ASPxTextBox_Age", "35", "ASPxChkB_marriageFlag", "C", "dt_callDate", "2026-12-01" }).ToArray()));
-            // the age left empty is saved as no age
-            Assert.Equal("t", Call(client, client.Get(add), "ASPxCallback2", "0", Survey.Concat(new[] { "projectNoComo", p, "ASPxTxtB_customerName", "吴六", "ASPxTextBox_Age", "" }).ToArray()));
+            // the age and the survey's lists left empty are saved as none
+            Assert.Equal("t", Call(client, client.Get(add), "ASPxCallback2", "0", "projectNoComo", p, "ASPxTxtB_customerName", "吴六", "ASPxTextBox_Age", ""));
             Assert.Equal("110101199001010055X".Substring(0, 18), Call(client, page, "ASPxCallback3", "110101199001010055"));
 
             var rows = Rows("SELECT rowID, customerNo, customerName, Age, marriageFlag, callDate FROM costumerDetail WHERE projectNo = @p0 ORDER BY customerNo", p).Select();
