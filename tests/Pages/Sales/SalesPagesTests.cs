@@ -170,8 +170,9 @@ namespace Tests.Pages
             Assert.Equal("265000.00", Prop(plan, "cp_oneMoney"));
             Assert.Equal("665000.00", Prop(plan, "cp_loansMoney"));
             Assert.Equal("950000.00", Prop(client.Callback(change, "ASPxCallback2", "0", Form(change, "motion", "20000")), "cp_totalMoney"));
-            Assert.Equal("t", Call(client, change, "ASPxCallback3", "0", "motion", "20000", "totalMoney", "950000", "depositMoney", "15000", "oneMoney", "265000", "loansMoney", "665000"));
+            Assert.Equal("t", Call(client, change, "ASPxCallback3", "0", "motion", "20000", "totalMoney", "950000", "depositMoney", "15000", "oneMoney", "265000", "loansMoney", "665000", "saleTotal", "1010000"));
             Assert.Equal(950000, Convert.ToDouble(One("SELECT totalMoney FROM houseSale WHERE businessNo = @p0", b)));
+            Assert.Equal(1010000, Convert.ToDouble(One("SELECT saleTotal FROM houseSale WHERE businessNo = @p0", b)));
             Assert.Equal("老客户", One("SELECT Note FROM houseSale WHERE businessNo = @p0", b));
             Assert.Equal("20000", Field(client.Get(Dir + "changeHouse.aspx?houseNO=" + h + "&bussionNo=" + b), "motion"));
             items = Items(b);

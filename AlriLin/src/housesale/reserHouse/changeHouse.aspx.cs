@@ -99,7 +99,7 @@ namespace AlriLin.housesale.reserHouse
                 houseList[0].giveDate = AlriLin.Common.PageValidate.dateTimeToString(giveDate.Text);
                 houseList[0].saleArea = AlriLin.Common.PageValidate.convertStrToDouble(saleArea.Text);
                 houseList[0].salePrice = AlriLin.Common.PageValidate.convertStrToDouble(salePrice.Text);
-                houseList[0].totalMoney = AlriLin.Common.PageValidate.convertStrToDouble(totalMoney.Text);
+                houseList[0].saleTotal = AlriLin.Common.PageValidate.convertStrToDouble(saleTotal.Text);
                 houseList[0].customerName = customerName.Text;
                 houseList[0].cardID = cardID.Text;
                 houseList[0].mobileTel = mobileTel.Text;
