@@ -38,7 +38,7 @@
         <tr><td>备注</td><td colspan="5"><dx:ASPxMemo ID="Note" runat="server" Width="100%" Rows="3" /></td></tr>
         <tr><td><dx:ASPxLabel ID="lblSelectImage" runat="server" Text="户型图" /></td>
             <td colspan="3"><dx:ASPxUploadControl ID="uplImage" ClientInstanceName="uplImage" runat="server" OnFileUploadComplete="uplImage_FileUploadComplete">
-                    <ClientSideEvents FileUploadComplete="function(s, e) { previewImage1.SetImageUrl(e.callbackData); window.parent.closefwin(1); }" />
+                    <ClientSideEvents FileUploadComplete="function(s, e) { if (!e.isValid) { alert(e.errorText); return; } previewImage1.SetImageUrl(e.callbackData); window.parent.closefwin(1); }" />
                 </dx:ASPxUploadControl>
                 <dx:ASPxLabel ID="lblAllowebMimeType" runat="server" Text="允许的图片类型：jpg、gif、png" />
                 <dx:ASPxLabel ID="lblMaxFileSize" runat="server" Text="最大 4MB" /></td>

@@ -85,14 +85,6 @@ namespace AlriLin.housesale.sysconfig
 
                 if (logoList.Count > 0)
                 {
-                    foreach (uploadFileImage uf in logoList)
-                    {
-                        string selectImageFile = uf.logoAbsolutePath + uf.logoNewName;
-                        if (uf.logoAbsolutePath != null)
-                        {
-                            uploadfile.DeleteFile(selectImageFile);
-                        }
-                    }
                     db.uploadFileImage.DeleteAllOnSubmit(logoList);
                 }
 
@@ -113,7 +105,18 @@ namespace AlriLin.housesale.sysconfig
                 }
                 catch (Exception)
                 {
-
+                    //记录没有保存：原始图片留着，客户端得到失败
+                    e.IsValid = false;
+                    e.ErrorText = "保存失败！";
+                    return;
+                }
+                foreach (uploadFileImage uf in logoList)
+                {
+                    string selectImageFile = uf.logoAbsolutePath + uf.logoNewName;
+                    if (uf.logoAbsolutePath != null)
+                    {
+                        uploadfile.DeleteFile(selectImageFile);
+                    }
                 }
                 e.CallbackData = string.Format("../..{0}{1}",bugs.RelativePath, bugs.NewFileName);
             }
