@@ -118,14 +118,15 @@ namespace AlriLin.housesale.houseBuild
                     {
                         for (int j = 1; j <= b.columnCount; j++)
                         {
+                            string room = i.ToString() + j.ToString().PadLeft(2, '0');
                             buildingUnitDetail ud = new buildingUnitDetail();
                             ud.rowID = Guid.NewGuid();
                             ud.projectNo = projectNo;
                             ud.buildingsNo = buildingNo;
                             ud.unitNo = b.unitNo;
-                            ud.houseNo = b.projectNo + b.buildingsNo + b.unitNo + i.ToString() + j.ToString().PadLeft(2, '0');
+                            ud.houseNo = b.projectNo + b.buildingsNo + b.unitNo + room;
                             ud.houseState = "01";//未选
-                            ud.roomCode = i.ToString() + j.ToString().PadLeft(2, '0');
+                            ud.roomCode = room;
                             ud.lineFlag = i;
                             ud.columnFlag = j;
                             listUnitDetail.Add(ud);
@@ -135,10 +136,10 @@ namespace AlriLin.housesale.houseBuild
                             hd.projectNo = projectNo;
                             hd.buildingsNo = buildingNo;
                             hd.unitNo = b.unitNo;
-                            hd.houseNo = b.projectNo + b.buildingsNo + b.unitNo + i.ToString() + j.ToString().PadLeft(2, '0');
-                            hd.roomCode = i.ToString() + j.ToString().PadLeft(2, '0');
+                            hd.houseNo = b.projectNo + b.buildingsNo + b.unitNo + room;
+                            hd.roomCode = room;
 
-                            hd.houseName = projectName + buildingName + b.unitName + i.ToString() + j.ToString().PadLeft(2, '0') + "号";
+                            hd.houseName = projectName + buildingName + b.unitName + room + "号";
                             listHouseDetail.Add(hd);
                         }
                     }

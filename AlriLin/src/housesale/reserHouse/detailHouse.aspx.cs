@@ -103,7 +103,7 @@ namespace AlriLin.housesale.reserHouse
                         moneyRoll.Text = obj.moneyRoll.ToString();
                         if (obj.payMode != null)
                         {
-                            payMode pm = dc.payMode.Where(p => p.modeCode == obj.payMode && p.projectNo == sProjectNo).ToList().FirstOrDefault();
+                            payMode pm = dc.payMode.Where(p => p.modeCode == obj.payMode && p.projectNo == sProjectNo).FirstOrDefault();
                             if (pm != null) payMode.Text = pm.modeName;
                         }
 

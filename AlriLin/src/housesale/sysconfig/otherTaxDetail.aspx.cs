@@ -35,7 +35,7 @@ namespace AlriLin.housesale.sysconfig
                 if (values.Count > 0)
                 {
                     string s_rowID = values[values.Count - 1].ToString();
-                    AlriLinDB.otherTaxDetail p = dc.otherTaxDetail.Where(x => x.rowID.ToString() == s_rowID).ToList().FirstOrDefault();
+                    AlriLinDB.otherTaxDetail p = dc.otherTaxDetail.Where(x => x.rowID.ToString() == s_rowID).FirstOrDefault();
                     if (p == null)
                     {
                         return;
